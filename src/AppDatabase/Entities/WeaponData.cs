@@ -1,0 +1,7 @@
+namespace GenshinAssistant.AppDatabase.Entities
+{
+    internal partial class WeaponData
+    {
+        public WeaponData() {}
+    }
+}

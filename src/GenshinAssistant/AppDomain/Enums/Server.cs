@@ -1,0 +1,9 @@
+namespace GenshinAssistant.AppDomain.Enums
+{
+    internal enum Server
+    {
+        EU,
+        NA,
+        AS
+    }
+}

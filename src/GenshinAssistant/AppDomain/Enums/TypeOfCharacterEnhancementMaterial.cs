@@ -1,0 +1,9 @@
+namespace GenshinAssistant.AppDomain.Enums
+{
+    internal enum TypeOfCharacterEnhancementMaterial
+    {
+        Heros = 1,
+        Adventurers = 2,
+        Wanderers = 4
+    }
+}

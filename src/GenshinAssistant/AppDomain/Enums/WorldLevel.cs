@@ -1,0 +1,15 @@
+namespace GenshinAssistant.AppDomain.Enums
+{
+    internal enum WorldLevel
+    {
+        Zero,
+        One,
+        Two,
+        Three,
+        Four,
+        Five,
+        Six,
+        Seven,
+        Eight,
+    }
+}

@@ -1,0 +1,7 @@
+namespace GenshinAssistant.AppDomain.Interfaces
+{
+    internal interface ICommonDevelopmentMaterial
+    {
+        int InventoryOrder { get; init; }
+    }
+}

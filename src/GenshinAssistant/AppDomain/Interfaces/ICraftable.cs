@@ -1,0 +1,7 @@
+namespace GenshinAssistant.AppDomain.Interfaces
+{
+    internal interface ICraftable
+    {
+        int AmountRequiredToCraft(int rarity);
+    }
+}

@@ -1,0 +1,34 @@
+namespace GenshinAssistant.AppDomain.Models.Talents
+{
+    internal enum TalentMultiplier
+    {
+        None,
+        Physical_1,
+        Physical_1_Alternative,
+        Physical_2,
+        Elemental_1,
+        Elemental_1_Alternative,
+        Elemental_2,
+        EffectFlat,
+        Beidou_DMG_Reduction,
+        Zhongli_Burst,
+        Xiao_Burst,
+        Xiao_LifeDrain,
+        Yoimiya_Skill,
+        Yanfei_Burst,
+        Aloy_Skill,
+        Chongyun_Skill,
+        Diona_Skill,
+        Plus_One_Strategy,
+        Plus_Point_One_Strategy,
+        Mona_Burst,
+        Mona_Omen,
+        Xinyan_Burst,
+        Raiden_Skill,
+        Raiden_Burst,
+        Razor_Burst,
+        Traveler_Electro_Skill,
+        Traveler_Electro_Burst,
+        All
+    }
+}

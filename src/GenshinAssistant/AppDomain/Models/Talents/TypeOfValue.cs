@@ -1,0 +1,9 @@
+namespace GenshinAssistant.AppDomain.Models.Talents
+{
+    internal enum TypeOfValue
+    {
+        Percentage,
+        Flat,
+        Float
+    }
+}

@@ -1,0 +1,8 @@
+namespace GenshinAssistant.Enums
+{
+    enum Font
+    {
+        Default,
+        Trebuc
+    }
+}

@@ -1,0 +1,9 @@
+namespace GenshinAssistant.Enums
+{
+    internal enum RecyclerStyle
+    {
+        Standard,
+        Rarity,
+        Namecard
+    }
+}

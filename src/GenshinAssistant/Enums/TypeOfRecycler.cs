@@ -1,0 +1,8 @@
+namespace GenshinAssistant.Enums
+{
+    internal enum TypeOfRecycler
+    {
+        Party,
+        Database,
+    }
+}

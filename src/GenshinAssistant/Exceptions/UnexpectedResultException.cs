@@ -1,0 +1,10 @@
+using System;
+
+namespace GenshinAssistant.Exceptions
+{
+    internal class UnexpectedResultException : Exception
+    {
+        public UnexpectedResultException(string reason) 
+            : base(reason) { }
+    }
+}

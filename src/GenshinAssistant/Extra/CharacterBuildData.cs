@@ -1,0 +1,371 @@
+using System.Collections.Generic;
+using GenshinAssistant.AppDomain.Enums;
+using GenshinAssistant.AppDomain.Models.Builds;
+using GenshinAssistant.AppDomain.Models.Entities;
+using GenshinAssistant.Models.Collections;
+
+namespace GenshinAssistant.AppDatabase.Extra
+{
+    internal partial class CharacterBuildData
+    {
+        public Dictionary<Element, List<CharacterBuild>> GetTravelerData()
+        {
+            return new Dictionary<Element, List<CharacterBuild>>
+            {
+                {
+                    Element.Anemo, new List<CharacterBuild>
+                    {
+                        new()
+                        {
+                            Updated = new System.DateTime(2021, 12, 8),
+                            CompatibleWithVersion = "2.3",
+                            TypeOfBuild = "✩ Anemo DPS",
+                            WeaponBuilds = new List<WeaponBuild>
+                            {
+                                new() { Weapon = "Primordial Jade Cutter" },
+                                new() { Weapon = "Mistsplitter Reforged" },
+                                new() { Weapon = "Skyward Blade" },
+                                new() { Weapon = "Summit Shaper" },
+                                new() { Weapon = "Aquila Favonia" },
+                                new() { Weapon = "Festering Desire" },
+                                new() { Weapon = "The Flute" },
+                                new() { Weapon = "Lion's Roar" },
+                                new() { Weapon = "Blackcliff Longsword" },
+                                new() { Weapon = "Favonius Sword" },
+                                new() { Weapon = "Sacrificial Sword" },
+                                new() { Weapon = "Harbinger of Dawn" },
+                                new() { Weapon = "Sword of Descension" },
+                            },
+                            ArtifactBuilds = new List<ArtifactBuild>
+                            {
+                                new()
+                                {
+                                    ArtifactPrimarySets = TypeOfArtifact.ViridescentVenerer,
+                                },
+                                new()
+                                {
+                                    ArtifactPrimarySets = TypeOfArtifact.ViridescentVenerer,
+                                    ArtifactSecondarySets = TypeOfArtifact.NoblesseOblige | ArtifactSet.GetATKSets()
+                                },
+                                new()
+                                {
+                                    ArtifactPrimarySets = TypeOfArtifact.MartialArtist,
+                                    ArtifactSecondarySets = ArtifactSet.GetATKSets()
+                                }
+                            },
+                            ArtifactMainStats = new List<TextIcon>
+                            {
+                                new("ATK %",
+                                    2131231727),
+                                new("Energy Recharge",
+                                    2131231727),
+                                new("Anemo DMG",
+                                    2131231725),
+                                new("CRIT Rate",
+                                    2131231723),
+                                new("CRIT DMG",
+                                    2131231723),
+                            },
+                            ArtifactSubStats = new List<string>
+                            {
+                                "CRIT Rate",
+                                "CRIT DMG",
+                                "ATK %",
+                                "Energy Recharge",
+                                "Elemental Mastery",
+                                "ATK"
+                            },
+                            PriorityOfTalents = new List<string>
+                            {
+                                "Elemental Skill",
+                                "Elemental Burst",
+                                "Normal Attack"
+                            }
+                        },
+                        new()
+                        {
+                            Updated = new System.DateTime(2021, 12, 8),
+                            CompatibleWithVersion = "2.3",
+                            TypeOfBuild = "Physical DPS",
+                            WeaponBuilds = new List<WeaponBuild>
+                            {
+                                new() { Weapon = "Aquila Favonia" },
+                                new() { Weapon = "Summit Shaper" },
+                                new() { Weapon = "Primordial Jade Cutter" },
+                                new() { Weapon = "Skyward Blade" },
+                                new() { Weapon = "Blackcliff Longsword" },
+                                new() { Weapon = "The Black Sword" },
+                                new() { Weapon = "Prototype Rancour" },
+                                new() { Weapon = "Harbinger of Dawn" },
+                                new() { Weapon = "The Flute" },
+                                new() { Weapon = "Royal Longsword" },
+                                new() { Weapon = "Fillet Blade" }
+                            },
+                            ArtifactBuilds = new List<ArtifactBuild>
+                            {
+                                new()
+                                {
+                                    ArtifactPrimarySets = TypeOfArtifact.PaleFlame
+                                },
+                                new()
+                                {
+                                    ArtifactPrimarySets = TypeOfArtifact.PaleFlame,
+                                    ArtifactSecondarySets = TypeOfArtifact.BloodstainedChivalry
+                                },
+                                new()
+                                {
+                                    ArtifactPrimarySets = TypeOfArtifact.GladiatorsFinale
+                                },
+                                new()
+                                {
+                                    ArtifactPrimarySets = TypeOfArtifact.BloodstainedChivalry | TypeOfArtifact.PaleFlame,
+                                    ArtifactSecondarySets = ArtifactSet.GetATKSets(),
+                                },
+                                new()
+                                {
+                                    ArtifactPrimarySets = TypeOfArtifact.Berserker,
+                                    ArtifactSecondarySets = TypeOfArtifact.BraveHeart | TypeOfArtifact.MartialArtist |
+                                                            TypeOfArtifact.ResolutionOfSojourner,
+                                }
+                            },
+                            ArtifactMainStats = new List<TextIcon>
+                            {
+                                new TextIcon("ATK %",
+                                    2131231727),
+                                new TextIcon("Physical DMG",
+                                    2131231725),
+                                new TextIcon("CRIT Rate",
+                                    2131231723),
+                                new TextIcon("CRIT DMG",
+                                    2131231723),
+                            },
+                            ArtifactSubStats = new List<string>
+                            {
+                                "CRIT Rate",
+                                "CRIT DMG",
+                                "ATK %",
+                                "ATK",
+                                "Energy Recharge"
+                            },
+                            PriorityOfTalents = new List<string>
+                            {
+                                "Normal Attack",
+                                "Elemental Skill",
+                                "Elemental Burst"
+                            }
+                        }
+                    }
+                },
+                {
+                    Element.Geo, new List<CharacterBuild>
+                    {
+                        new CharacterBuild
+                        {
+                            Updated = new System.DateTime(2021, 12, 8),
+                            CompatibleWithVersion = "2.3",
+                            TypeOfBuild = "✩ Geo DPS",
+                            WeaponBuilds = new List<WeaponBuild>
+                            {
+                                new() { Weapon = "Mistsplitter Reforged" },
+                                new() { Weapon = "Primordial Jade Cutter" },
+                                new() { Weapon = "Summit Shaper" },
+                                new() { Weapon = "Aquila Favonia" },
+                                new() { Weapon = "Festering Desire", Refinement = 5 },
+                                new() { Weapon = "Skyward Blade" },
+                                new() { Weapon = "Harbinger of Dawn" },
+                                new() { Weapon = "Amenoma Kageuchi" },
+                                new() { Weapon = "Blackcliff Longsword" },
+                                new() { Weapon = "The Black Sword" },
+                                new() { Weapon = "The Alley Flash" },
+                                new() { Weapon = "Sword of Descension" }
+                            },
+                            ArtifactBuilds = new List<ArtifactBuild>
+                            {
+                                new()
+                                {
+                                    ArtifactPrimarySets = TypeOfArtifact.ArchaicPetra,
+                                    ArtifactSecondarySets = ArtifactSet.GetATKSets() | TypeOfArtifact.NoblesseOblige
+                                },
+                                new()
+                                {
+                                    ArtifactPrimarySets = TypeOfArtifact.EmblemOfSeveredFate,
+                                },
+                                new()
+                                {
+                                    ArtifactCombinations = TypeOfArtifact.BraveHeart |
+                                                           TypeOfArtifact.GladiatorsFinale |
+                                                           TypeOfArtifact.ResolutionOfSojourner |
+                                                           TypeOfArtifact.ShimenawasReminiscence
+                                }
+                            },
+                            ArtifactMainStats = new List<TextIcon>
+                            {
+                                new TextIcon(
+                                    "ATK %",
+                                    2131231727),
+                                new TextIcon("Geo DMG",
+                                    2131231725),
+                                new TextIcon(
+                                    "CRIT Rate",
+                                    2131231723),
+                                new TextIcon(
+                                    "CRIT DMG",
+                                    2131231723),
+                            },
+                            ArtifactSubStats = new List<string>
+                            {
+                                "CRIT Rate",
+                                "CRIT DMG",
+                                "ATK %",
+                                "Energy Recharge",
+                            },
+                            PriorityOfTalents = new List<string>
+                            {
+                                "Elemental Burst",
+                                "Elemental Skill",
+                                "Normal Attack"
+                            }
+                        },
+                        new CharacterBuild
+                        {
+                            Updated = new System.DateTime(2021, 12, 8),
+                            CompatibleWithVersion = "2.3",
+                            TypeOfBuild = "Physical DPS",
+                            WeaponBuilds = new List<WeaponBuild>
+                            {
+                                new() { Weapon = "Aquila Favonia" },
+                                new() { Weapon = "Summit Shaper" },
+                                new() { Weapon = "Primordial Jade Cutter" },
+                                new() { Weapon = "Skyward Blade" },
+                                new() { Weapon = "Blackcliff Longsword" },
+                                new() { Weapon = "The Black Sword" },
+                                new() { Weapon = "Prototype Rancour" },
+                                new() { Weapon = "Harbinger of Dawn" },
+                                new() { Weapon = "The Flute" },
+                                new() { Weapon = "Royal Longsword" },
+                                new() { Weapon = "Fillet Blade" }
+                            },
+                            ArtifactBuilds = new List<ArtifactBuild>
+                            {
+                                new()
+                                {
+                                    ArtifactPrimarySets = TypeOfArtifact.PaleFlame,
+                                    ArtifactSecondarySets = TypeOfArtifact.BloodstainedChivalry | TypeOfArtifact.GladiatorsFinale
+                                },
+                                new()
+                                {
+                                    ArtifactPrimarySets = TypeOfArtifact.BloodstainedChivalry | TypeOfArtifact.PaleFlame
+                                },
+                                new()
+                                {
+                                    ArtifactPrimarySets = TypeOfArtifact.GladiatorsFinale
+                                },
+                                new()
+                                {
+                                    ArtifactPrimarySets = TypeOfArtifact.RetracingBolide
+                                },
+                                new()
+                                {
+                                    ArtifactCombinations = TypeOfArtifact.BraveHeart |
+                                                           TypeOfArtifact.GladiatorsFinale |
+                                                           TypeOfArtifact.ResolutionOfSojourner |
+                                                           TypeOfArtifact.ShimenawasReminiscence
+                                }
+                            },
+                            ArtifactMainStats = new List<TextIcon>
+                            {
+                                new TextIcon(
+                                    "ATK %",
+                                    2131231727),
+                                new TextIcon(
+                                    "Physical DMG",
+                                    2131231725),
+                                new TextIcon(
+                                    "CRIT Rate",
+                                    2131231723),
+                                new TextIcon(
+                                    "CRIT DMG",
+                                    2131231723),
+                            },
+                            ArtifactSubStats = new List<string>
+                            {
+                                "CRIT Rate",
+                                "CRIT DMG",
+                                "ATK %",
+                                "Energy Recharge",
+                                "ATK",
+                            },
+                            PriorityOfTalents = new List<string>
+                            {
+                                "Normal Attack",
+                                "Elemental Skill",
+                                "Elemental Burst",
+                            }
+                        }
+                    }
+                },
+                {
+                    Element.Electro, new List<CharacterBuild>
+                    {
+                        new()
+                        {
+                            Updated = new System.DateTime(2021, 12, 8),
+                            CompatibleWithVersion = "2.3",
+                            TypeOfBuild = "✩ Support",
+
+                            WeaponBuilds = new List<WeaponBuild>
+                            {
+                                new() { Weapon = "Favonius Sword" },
+                                new() { Weapon = "Sacrificial Sword" },
+                                new() { Weapon = "Skyward Blade" },
+                                new() { Weapon = "Festering Desire" },
+                                new() { Weapon = "Skyrider Sword" }
+                            },
+                            ArtifactBuilds = new List<ArtifactBuild>
+                            {
+                                new()
+                                {
+                                    ArtifactPrimarySets = TypeOfArtifact.NoblesseOblige
+                                },
+                                new()
+                                {
+                                    ArtifactCombinations = TypeOfArtifact.EmblemOfSeveredFate |
+                                                           TypeOfArtifact.Scholar |
+                                                           TypeOfArtifact.TheExile
+                                }
+                            },
+                            ArtifactMainStats = new List<TextIcon>
+                            {
+                                new TextIcon(
+                                    "Energy Recharge",
+                                    2131231727),
+                                new TextIcon(
+                                    "Electro DMG",
+                                    2131231725),
+                                new TextIcon(
+                                    "CRIT Rate",
+                                    2131231723),
+                                new TextIcon(
+                                    "CRIT DMG",
+                                    2131231723),
+                            },
+                            ArtifactSubStats = new List<string>
+                            {
+                                "Energy Recharge",
+                                "ATK %",
+                                "CRIT Rate",
+                                "CRIT DMG",
+                            },
+                            PriorityOfTalents = new List<string>
+                            {
+                                "Elemental Burst",
+                                "Elemental Skill",
+                                "Normal Attack"
+                            }
+                        }
+                    }
+                }
+            };
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace GenshinAssistant.Filters.Sort
+{
+    internal enum SortOrder
+    {
+        Ascending,
+        Descending
+    }
+}

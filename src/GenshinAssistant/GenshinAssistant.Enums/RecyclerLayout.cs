@@ -1,0 +1,10 @@
+namespace GenshinAssistant.Enums
+{
+    internal enum RecyclerLayout
+    {
+        Vertical,
+        Horizontal,
+        Grid,
+        Flex
+    }
+}

@@ -1,0 +1,130 @@
+using System;
+using System.Collections.Generic;
+using Android.Views;
+using Android.Widget;
+using AndroidX.RecyclerView.Widget;
+using GenshinAssistant.Adapters.Recyclers.Abstract;
+using GenshinAssistant.AppDomain.Models.Entities;
+using GenshinAssistant.Enums;
+using GenshinAssistant.Extensions;
+using GenshinAssistant.Interfaces;
+using AViews = Android.Views;
+using AView = Android.Views.View;
+
+namespace GenshinAssistant.Adapters.Recyclers.EntityAdapters
+{
+    internal class RecyclerHorizontalIconAdapter : BaseRecyclerEntityAdapter<Character>, IMovableAdapter
+    {
+        public event Action DragStarted;
+        public event Action DragStopped;
+
+        public bool IsItemViewSwipeEnabled { get; private set; }
+        public bool IsLongPressDragEnabled { get; private set; }
+
+        public ItemManager ItemManager { get; }
+        public override int ItemCount => base.ReferenceList.Count;
+
+        public override List<Character> BindingList => base.ReferenceList;
+
+        public RecyclerHorizontalIconAdapter(List<Character> referenceList, RecyclerLayout layout) : base(referenceList, layout)
+        {
+            ItemManager = new ItemManager(this, false, true);
+        }
+
+        public override RecyclerView.ViewHolder CreateViewHolder(AViews.View view, ViewGroup parent)
+        {
+            parent.SetWeight(1);
+            return new RecyclerViewHolder(view, InvokeItemClick, InvokeItemLongClick);
+        }
+
+        public override void BindViewHolder(RecyclerView.ViewHolder holder, Character character)
+        {
+            (holder as RecyclerViewHolder).BindViewHolder(character);
+        }
+
+        public override int GetItemLayout()
+        {
+            return Resource.Layout.item_recycler_simple_icon;
+        }
+
+        protected override void InvokeItemLongClick(int adapterPosition)
+        {
+            DragStarted?.Invoke();
+            IsLongPressDragEnabled = !IsLongPressDragEnabled;
+        }
+
+
+        public int GetDragFlags()
+        {
+            return ItemTouchHelper.Left | ItemTouchHelper.Right;
+        }
+
+        public int GetSwipeFlags()
+        {
+            return 0;
+        }
+
+        public bool OnMove(RecyclerView recycler, RecyclerView.ViewHolder viewHolderMovable, RecyclerView.ViewHolder viewHolderTarget)
+        {
+            var from = viewHolderMovable.AbsoluteAdapterPosition;
+            var target = viewHolderTarget.AbsoluteAdapterPosition;
+            if (from < target)
+            {
+                for (var i = from; i < target; i++)
+                {
+                    ReferenceList.SwapItems(i, i + 1);
+                }
+            }
+            else
+            {
+                for (var i = from; i > target; i--)
+                {
+                    ReferenceList.SwapItems(i, i - 1);
+                }
+            }
+
+            NotifyItemMoved(from, target);
+
+            return true;
+        }
+
+        public void ClearView(RecyclerView recyclerView, RecyclerView.ViewHolder viewHolder)
+        {
+            DragStopped?.Invoke();
+        }
+
+        public void OnSwiped(RecyclerView.ViewHolder viewHolder, int position)
+        {
+        }
+
+        private class RecyclerViewHolder : BaseViewHolder
+        {
+            public ImageView ImageView_Background { get; }
+            public ImageView ImageView_Icon { get; }
+            public ImageView ImageView_Rarity { get; }
+            public ImageView ImageView_Element { get; }
+            public TextView TextView_Label { get; }
+            public TextView TextView_Description { get; }
+
+            public RecyclerViewHolder(AView view, Action<int> onItemClick, Action<int> onItemLongClick) : base(view, onItemClick, onItemLongClick)
+            {
+                ImageView_Background = view.FindViewById<ImageView>(Resource.Id.recycler_simple_icon_item_background);
+                ImageView_Icon = view.FindViewById<ImageView>(Resource.Id.recycler_simple_icon_item_icon);
+                ImageView_Rarity = view.FindViewById<ImageView>(Resource.Id.recycler_simple_icon_item_rarity);
+                ImageView_Element = view.FindViewById<ImageView>(Resource.Id.recycler_simple_icon_item_element);
+                TextView_Description = view.FindViewById<TextView>(Resource.Id.recycler_simple_icon_item_label_bottom).ToFont();
+                TextView_Label = view.FindViewById<TextView>(Resource.Id.recycler_simple_icon_item_label_top).ToFont();
+            }
+
+            public void BindViewHolder(Character character)
+            {
+                ImageView_Background.SetRarityCardBackgroundSRC(character);
+                ImageView_Icon.SetImageResource(character.Icon);
+                ImageView_Rarity.SetRarityStars(character);
+                ImageView_Element.SetImageResource(character.Element);
+                TextView_Label.SetText(character.DisplayName);
+                TextView_Description.SetText("DPS");
+            }
+        }
+    }
+}

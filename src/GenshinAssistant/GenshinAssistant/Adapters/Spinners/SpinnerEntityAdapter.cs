@@ -1,0 +1,114 @@
+using Android.Content;
+using Android.Graphics;
+using Android.OS;
+using Android.Views;
+using Android.Widget;
+using GenshinAssistant.AppDomain.Models.Abstract;
+using GenshinAssistant.AppDomain.Models.Entities;
+using GenshinAssistant.Extensions;
+using System;
+using System.Collections.Generic;
+
+namespace GenshinAssistant.Adapters.Spinners
+{
+    class SpinnerEntityAdapter : ArrayAdapter<GIEntity>
+    {
+        #region Constructor
+
+        public SpinnerEntityAdapter(
+            Context context,
+            List<GIEntity> items)
+            : base(
+                  context, 
+                  0, 
+                  items)
+        {
+
+        }
+
+        #endregion
+
+        #region Public Methods
+        public override View GetView(int position, View convertView, ViewGroup parent)
+        {
+            var entity = GetItem(position);
+
+            if (entity == null)
+                throw new NullReferenceException("entity");
+
+            if (convertView == null)
+                convertView = LayoutInflater.From(Context).Inflate(Resource.Layout.spinner_entity_main, parent, false);
+
+            var row = convertView.FindViewById<View>(Resource.Id.stddiv_row);
+            var icon = convertView.FindViewById<ImageView>(Resource.Id.common_image);
+            var name = convertView.FindViewById<TextView>(Resource.Id.textView1);
+
+            if (position == 0)
+            {
+                row.Visibility = ViewStates.Gone;
+            }
+
+            name.SetText(entity.Name, TextView.BufferType.Normal);
+
+            icon.SetImageResized(entity.Icon, Resource.Dimension.icon_width);
+
+            convertView.SetBackgroundColor(GetSpinnerColor(entity));
+
+            return convertView;
+        }
+
+        public override View GetDropDownView(int position, View convertView, ViewGroup parent)
+        {
+            var entity = GetItem(position);
+
+            if (entity == null)
+                throw new NullReferenceException("entity");
+
+            if (convertView == null)
+                convertView = LayoutInflater.From(Context).Inflate(Resource.Layout.spinner_entity_main, parent, false);
+
+            var row = convertView.FindViewById<View>(Resource.Id.stddiv_row);
+            var icon = convertView.FindViewById<ImageView>(Resource.Id.common_image);
+            var name = convertView.FindViewById<TextView>(Resource.Id.textView1);
+
+            if (position == 0)
+            {
+                name.Visibility = ViewStates.Gone;
+                row.Visibility = ViewStates.Gone;
+                return convertView;
+            }
+
+            name.Visibility = ViewStates.Visible;
+            row.Visibility = ViewStates.Visible;
+
+            name.SetText(entity.Name, TextView.BufferType.Normal);
+
+            icon.SetImageResized(entity.Icon, Resource.Dimension.icon_width);
+
+            convertView.SetBackgroundColor(GetSpinnerColor(entity));
+
+            return convertView;
+        }
+
+        public override bool IsEnabled(int position)
+        {
+            if (position == 0)
+                return false;
+
+            var entity = this.GetItem(position);
+
+            return !(entity is Character character) || !character.IsDisabled;
+        }
+
+        #endregion
+
+        #region Private Methods
+
+        private Android.Graphics.Color GetSpinnerColor(GIEntity entity)
+        {
+            return entity.IsDisabled ? Android.Graphics.Color.Gray : Android.Graphics.Color.Transparent;
+        }
+
+        #endregion
+    }
+}

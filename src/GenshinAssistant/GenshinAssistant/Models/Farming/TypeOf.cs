@@ -1,0 +1,10 @@
+namespace GenshinAssistant.Models.Farming
+{
+    public enum TypeOf
+    {
+        CharacterAscension,
+        WeaponAscension,
+        TalentLevelUp,
+        Artifact
+    }
+}

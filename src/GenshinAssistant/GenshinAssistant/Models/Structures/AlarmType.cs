@@ -1,0 +1,8 @@
+namespace GenshinAssistant.Models.Structures
+{
+    enum AlarmType
+    {
+        Alarm,
+        Countdown
+    }
+}

@@ -1,0 +1,29 @@
+namespace GenshinAssistant.Persistance
+{
+    public enum Filename
+    {
+        Preset_1,
+        Preset_2,
+        Preset_3,
+        Preset_4,
+        Party_1,
+        Party_2,
+        Party_3,
+        Party_4,
+        ActivityChecklist,
+        Trackers,
+        WishBanners,
+        WishBannerBackup,
+        Styles,
+        ResinTrackerState,
+        CrashReport,
+        Log,
+        Reminders,
+        DomainDropsOptions,
+        Inventory,
+        FarmingGuideConfigCollection,
+        TravelerSettings,
+        Settings,
+        Calculator
+    }
+}

@@ -1,0 +1,7 @@
+namespace GenshinAssistant.Interfaces
+{
+    internal interface IServerResetCallback
+    {
+        void OnServerResetCallback();
+    }
+}

@@ -1,0 +1,10 @@
+using GenshinAssistant.Models.Farming;
+using System.Collections.Generic;
+
+namespace GenshinAssistant.Interfaces
+{
+    internal interface IFarmingInfoHolder
+    {
+        List<FarmingInfo> FarmingInfo { get; }
+    }
+}

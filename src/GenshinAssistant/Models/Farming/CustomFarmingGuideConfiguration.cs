@@ -1,0 +1,34 @@
+using GenshinAssistant.AppDomain.Models.Entities;
+using GenshinAssistant.AppDomain.Models.Extra;
+using GenshinAssistant.AppDomain.Enums;
+using System.Collections.Generic;
+using GenshinAssistant.Interfaces;
+using GenshinAssistant.AppDomain.Models.Interfaces;
+using GenshinAssistant.AppDomain.Interfaces;
+using Android.Content.Res;
+using Android.Media.TV;
+using GenshinAssistant.AppDomain.Models.Abstract;
+using GenshinAssistant.Singletons;
+using GenshinAssistant.Others.Extensions;
+
+namespace GenshinAssistant.Models.Farming
+{
+    class CustomFarmingGuideCollection : Interfaces.IStorable
+    {
+        // List of farming guide configurations.
+        public List<CustomFarmingGuide> Configurations { get; set; }
+
+        public CustomFarmingGuideCollection()
+        {
+            Configurations = new List<CustomFarmingGuide>();
+        }
+
+        /// <summary>
+        /// Saves the serialized object to internal storage
+        /// </summary>
+        public void Store()
+        {
+            Persistance.DataStorage.StoreFile(this, Persistance.Filename.FarmingGuideConfigCollection);
+        }
+    }
+}

@@ -1,0 +1,4 @@
+namespace GenshinAssistant.Views.Activities {
+    internal class RecyclerWishAdapter {
+    }
+}

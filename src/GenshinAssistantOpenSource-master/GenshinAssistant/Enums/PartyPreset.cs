@@ -1,0 +1,10 @@
+namespace GenshinAssistant.Enums
+{
+    internal enum PartyPreset
+    {
+        One = 1,
+        Two = 2,
+        Three = 3,
+        Four = 4
+    }
+}

@@ -1,0 +1,7 @@
+namespace GenshinAssistant.Interfaces
+{
+    internal interface IDestroyableDialog
+    {
+        void InvokeOnExit();
+    }
+}

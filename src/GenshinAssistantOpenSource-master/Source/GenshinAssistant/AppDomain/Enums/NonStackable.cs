@@ -1,0 +1,12 @@
+namespace GenshinAssistant.AppDomain.Enums
+{
+    internal enum NonStackable
+    {
+        NA = 0,
+        DecreaseClimbingStamina,
+        DecreaseGlidingStamina,
+        DecreaseSprintingStamina,
+        DecreaseSwimmingStamina,
+        IncreaseMovementSPD
+    }
+}

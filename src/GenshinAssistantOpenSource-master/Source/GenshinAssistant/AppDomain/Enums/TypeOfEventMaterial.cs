@@ -1,0 +1,9 @@
+using System;
+
+namespace GenshinAssistant.AppDomain.Enums
+{
+    internal enum TypeOfEventMaterial
+    {
+        CrownOfInsight = 1
+    }
+}

@@ -1,0 +1,8 @@
+namespace GenshinAssistant.AppDomain.Interfaces
+{
+    internal interface IFarmingGuideSource
+    {
+        string GetTitle();
+        string GetSubtitle();
+    }
+}

@@ -1,0 +1,11 @@
+namespace GenshinAssistant.Enums
+{
+    enum TabSwitch
+    {
+        Overview,
+        Resin,
+        Party,
+        Banners,
+        Database
+    }
+}

@@ -1,0 +1,8 @@
+namespace GenshinAssistant.Enums
+{
+    enum PartyStyle
+    {
+        Standard,
+        Namecard
+    }
+}

@@ -1,0 +1,6 @@
+namespace GenshinAssistant.Models.API
+{
+    class RequestParameters
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace GenshinAssistant.Interfaces
+{
+    internal interface IStorable
+    {
+        void Store();
+    }
+}
