@@ -333,5 +333,348 @@ namespace GenshinAssistant.AppDatabase.Extra
             #endregion
             return data;
         }
+
+        public Dictionary<string, List<Talent>> GetData()
+        {
+            Dictionary<string, List<Talent>> data = new Dictionary<string, List<Talent>>();
+            #region [Bennett]
+            data.Add(App.GetResources().GetString(Resource.String.character_bennett), new List<Talent>()
+            {
+                new NormalAttack()
+                {
+                    Name = "Strike of Fortune", Icon = Resource.Drawable.character_bennett_talent_1, Type = "Normal Attack",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new TitleBulletText(){ Title = "Normal Attack", Text = "Performs up to 5 rapid strikes." },
+                        new TitleBulletText(){ Title = "Charged Attack", Text = "Consumes a certain amount of Stamina to unleash 2 rapid sword strikes." },
+                        new TitleBulletText(){ Title = "Plunging Attack", Text = "Plunges from mid-air to strike the ground below, damaging opponents along the path and dealing AoE DMG upon impact." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/7/7b/Talent_Strike_of_Fortune.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("1-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 44.55f),
+                        new TalentAttribute("2-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 42.74f),
+                        new TalentAttribute("3-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 54.61f),
+                        new TalentAttribute("4-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 59.68f),
+                        new TalentAttribute("5-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 71.9f),
+                        new TalentStatDivider(),
+                        new TalentAttributeAddition("Charged ATK DMG", TalentMultiplier.Physical_1, TalentMultiplier.Physical_1, TypeOfValue.Percentage, TypeOfValue.Percentage, "+", 55.9f, 60.72f),
+                        new TalentStatMeta("Charged ATK Stamina Cost", "20"),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 63.93f),
+                        new TalentAttribute("Low Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 127.84f),
+                        new TalentAttribute("High Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 159.68f)
+                    }
+                },
+                new ElementalSkill()
+                {
+                    Name = "Passion Overload", Icon = Resource.Drawable.character_bennett_talent_2, Type = "Elemental Skill",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Bennett puts all his fire and passion for adventuring into his sword. Results may vary based on how fired up he is..." },
+                        new TitleBulletText(){ Title = "Press", Text = "A single, swift flame strike that deals Pyro DMG." },
+                        new TitleBulletList()
+                        {
+                            Title = "Hold (Short)", Texts = new string[]
+                            {
+                                "Charges up, resulting in different effects when unleashed based on the Charge Level.",
+                                "Level 1: Strikes twice, dealing Pyro DMG and launching opponents.",
+                                "Level 2: Unleashes 3 consecutive attacks that deal impressive Pyro DMG, but the last attack triggers an explosion that launches both Bennett and the opponent. Bennett takes no damage from being launched."
+                            }
+                        }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/e/ee/Talent_Passion_Overload.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Press DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 137.6f),
+                        new TalentAttributeAddition("Charge Level 1 DMG", TalentMultiplier.Elemental_1, TalentMultiplier.Elemental_1, TypeOfValue.Percentage, TypeOfValue.Percentage, "+", 84.0f, 92.0f),
+                        new TalentAttributeAddition("Charge Level 2 DMG", TalentMultiplier.Elemental_1, TalentMultiplier.Elemental_1, TypeOfValue.Percentage, TypeOfValue.Percentage, "+", 88.0f, 96.0f),
+                        new TalentAttribute("Explosion DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 132.0f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Cooldown (Press)", "5 seconds"),
+                        new TalentStatMeta("Cooldown (Charge Level 1)", "7.5 seconds"),
+                        new TalentStatMeta("Cooldown (Charge Level 2)", "10 seconds")
+                    }
+                },
+                new ElementalBurst()
+                {
+                    Name = "Fantastic Voyage", Icon = Resource.Drawable.character_bennett_talent_3, Type = "Elemental Burst",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Bennett performs a jumping attack, dealing Pyro DMG, creating an Inspiration Field." },
+                        new TitleBulletList()
+                        {
+                            Title = "Inspiration Field", Texts = new string[]
+                            {
+                                "If the health of a character in the circle is equal to or falls below 70%, their health will continuously regenerate. The amount of HP restored scales off Bennett's Max HP.",
+                                "If the health of a character in the circle is higher than 70%, they gain an ATK Bonus that is based on Bennett's Base ATK.",
+                                "Imbues characters within the field with Pyro."
+                            }
+                        }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/b/b9/Talent_Fantastic_Voyage.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Skill DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 232.8f),
+                        new TalentAttributeAddition("Continuous Regeneration per sec (Max HP)", TalentMultiplier.Elemental_1, TalentMultiplier.EffectFlat, TypeOfValue.Percentage, TypeOfValue.Flat, "+", 6.0f, 577.0f),
+                        new TalentAttribute("ATK Bonus Ratio (Base ATK)", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 56.0f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Duration", "12 seconds"),
+                        new TalentStatMeta("Cooldown", "15 seconds"),
+                        new TalentStatMeta("Energy Cost", "60 Energy")
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Rekindle", Icon = Resource.Drawable.character_bennett_talent_s1, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Decreases Passion Overload's CD by 20%." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Fearnaught", Icon = Resource.Drawable.character_bennett_talent_s2, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When inside Fantastic Voyage's circle, Passion Overload takes on the following effects:" },
+                        new BulletText(){ Text = "CD is decreased by 50%." },
+                        new BulletText(){ Text = "Bennett will not be launched by the effects of Charge Level 2." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "It Should Be Safe...", Icon = Resource.Drawable.character_bennett_talent_s3, Type = "Utility",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When dispatched on an expedition in Mondstadt, time consumed is reduced by 25%." }
+                    }
+                }
+            });
+            #endregion
+            #region [Diluc]
+            data.Add(App.GetResources().GetString(Resource.String.character_diluc), new List<Talent>()
+            {
+                new NormalAttack()
+                {
+                    Name = "Tempered Sword", Icon = Resource.Drawable.character_diluc_talent_1, Type = "Normal Attack",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new TitleBulletText(){ Title = "Normal Attack", Text = "Performs up to 4 consecutive strikes." },
+                        new TitleBulletText(){ Title = "Charged Attack", Text = "Drains Stamina over time to perform continuous slashes. At the end of the sequence, performs a more powerful slash." },
+                        new TitleBulletText(){ Title = "Plunging Attack", Text = "Plunges from mid-air to strike the ground below, damaging opponents along the path and dealing AoE DMG upon impact." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/0/05/Talent_Tempered_Sword.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("1-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 89.7f),
+                        new TalentAttribute("2-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 87.6f),
+                        new TalentAttribute("3-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 98.8f),
+                        new TalentAttribute("4-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 134.0f),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Charged ATK Spinning DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 68.8f),
+                        new TalentAttribute("Charged ATK Final DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 125.0f),
+                        new TalentStatMeta("Charged ATK Stamina Cost", "40/s"),
+                        new TalentStatMeta("Max Duration", "5 seconds"),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 89.51f),
+                        new TalentAttribute("Low Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 178.97f),
+                        new TalentAttribute("High Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 223.55f)
+                    }
+                },
+                new ElementalSkill()
+                {
+                    Name = "Searing Onslaught", Icon = Resource.Drawable.character_diluc_talent_2, Type = "Elemental Skill",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Performs a forward slash that deals Pyro DMG." },
+                        new SimpleText(){ Text = "This skill can be consecutively used 3 times. Enters CD if not cast again within a short period." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/9/93/Talent_Searing_Onslaught.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("1-Hit DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 94.4f),
+                        new TalentAttribute("2-Hit DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 97.6f),
+                        new TalentAttribute("3-Hit DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 128.8f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Cooldown", "10 seconds")
+                    }
+                },
+                new ElementalBurst()
+                {
+                    Name = "Dawn", Icon = Resource.Drawable.character_diluc_talent_3, Type = "Elemental Burst",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Releases intense flames to knock back nearby opponents, dealing Pyro DMG." },
+                        new SimpleText(){ Text = "The flames then converge into the weapon, summoning a Phoenix that flies forward and deals massive Pyro DMG to all opponents in its path. The Phoenix explodes upon reaching its destination, causing a large amount of AoE Pyro DMG." },
+                        new SimpleText(){ Text = "The searing flames that run down his blade cause it to be infused with Pyro." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/d/d5/Talent_Dawn.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Slashing DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 204.0f),
+                        new TalentAttribute("DoT", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 60.0f),
+                        new TalentAttribute("Explosion DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 204.0f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Infusion Duration", "8 seconds"),
+                        new TalentStatMeta("Cooldown", "12 seconds"),
+                        new TalentStatMeta("Energy Cost", "40 Energy")
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Relentless", Icon = Resource.Drawable.character_diluc_talent_s1, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Diluc's Charged Attack Stamina Cost is decreased by 50%, and its duration is increased by 3s." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Blessing of Phoenix", Icon = Resource.Drawable.character_diluc_talent_s2, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "The Pyro Infusion provided by Dawn lasts for 4s longer. Additionally, Diluc gains 20% Pyro DMG Bonus during the duration of this effect." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Tradition of the Dawn Knight", Icon = Resource.Drawable.character_diluc_talent_s3, Type = "Utility",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Refunds 15% of the ores used when crafting Claymore-type weapons." }
+                    }
+                }
+            });
+            #endregion
+            #region [Fischl]
+            data.Add(App.GetResources().GetString(Resource.String.character_fischl), new List<Talent>()
+            {
+                new NormalAttack()
+                {
+                    Name = "Bolts of Downfall", Icon = Resource.Drawable.character_fischl_talent_1, Type = "Normal Attack",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new TitleBulletText(){ Title = "Normal Attack", Text = "Performs up to 5 consecutive shots with a bow." },
+                        new TitleBulletText(){ Title = "Charged Attack", Text = "Performs a more precise Aimed Shot with increased DMG. While aiming, the dark lightning spirits of Immernachtreich shall heed the call of their Prinzessin and indwell the enchanted arrowhead. When fully indwelt, the Rachsüchtig Blitz shall deal immense Electro DMG." },
+                        new TitleBulletText(){ Title = "Plunging Attack", Text = "Fires off a shower of arrows in mid-air before falling and striking the ground, dealing AoE DMG upon impact." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/c/cf/Talent_Bolts_of_Downfall.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("1-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 44.12f),
+                        new TalentAttribute("2-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 46.78f),
+                        new TalentAttribute("3-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 58.14f),
+                        new TalentAttribute("4-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 57.71f),
+                        new TalentAttribute("5-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 72.07f),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Aimed Shot", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 43.86f),
+                        new TalentAttribute("Fully-Charged Aimed Shot", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 124.0f),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 56.83f),
+                        new TalentAttribute("Low Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 113.63f),
+                        new TalentAttribute("High Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 141.93f)
+                    }
+                },
+                new ElementalSkill()
+                {
+                    Name = "Nightrider", Icon = Resource.Drawable.character_fischl_talent_2, Type = "Elemental Skill",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Summons Oz. The night raven forged of darkness and lightning descends upon the land, dealing Electro DMG in a small AoE." },
+                        new SimpleText(){ Text = "For the ability's duration, Oz will continuously attack nearby opponents with Freikugel." },
+                        new TitleBulletText(){ Title = "Hold", Text = "Adjusts the location Oz will be summoned to." },
+                        new SimpleText(){ Text = "Press again any time during the ability's duration to once again summon him to Fischl's side." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/2/22/Talent_Nightrider.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Oz's ATK DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 88.8f),
+                        new TalentAttribute("Summoning DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 115.44f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Oz's Duration", "10 seconds"),
+                        new TalentStatMeta("Cooldown", "25 seconds")
+                    }
+                },
+                new ElementalBurst()
+                {
+                    Name = "Midnight Phantasmagoria", Icon = Resource.Drawable.character_fischl_talent_3, Type = "Elemental Burst",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Summons Oz to spread his twin wings of twilight and defend Fischl." },
+                        new TitleBulletList()
+                        {
+                            Title = "During the ability's duration", Texts = new string[]
+                            {
+                                "Fischl takes on Oz's form, greatly increasing her Movement Speed.",
+                                "Strikes nearby opponents with lightning upon contact, dealing Electro DMG to opponents she comes into contact with. Each opponent can only be struck once.",
+                                "Once this ability's effects end, Oz will remain on the battlefield and attack his Prinzessin's foes. If Oz is already on the field, then this will reset the duration of his presence."
+                            }
+                        }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/9/9b/Talent_Midnight_Phantasmagoria.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Falling Thunder DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 208.0f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Cooldown", "15 seconds"),
+                        new TalentStatMeta("Energy Cost", "60 Energy")
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Stellar Predator", Icon = Resource.Drawable.character_fischl_talent_s1, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When Fischl hits Oz with a fully-charged Aimed Shot, Oz brings down Thundering Retribution, dealing AoE Electro DMG equal to 152.7% of the arrow's DMG." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Undone Be Thy Sinful Hex", Icon = Resource.Drawable.character_fischl_talent_s2, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "If your active character triggers an Electro-related Elemental Reaction when Oz is on the field, the opponent shall be stricken with Thundering Retribution, dealing Electro DMG equal to 80% of Fischl's ATK." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Mein Hausgarten", Icon = Resource.Drawable.character_fischl_talent_s3, Type = "Utility",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When dispatched on an expedition in Mondstadt, time consumed is reduced by 25%." }
+                    }
+                }
+            });
+            #endregion
+            return data;
+        }
     }
 }

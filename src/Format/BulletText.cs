@@ -5,7 +5,6 @@ using Android.Views;
 using Android.Widget;
 
 using GenshinAssistant.Extensions;
-using GenshinAssistant.UI.Standards;
 
 using View = Android.Views.View;
 

@@ -9,7 +9,7 @@ namespace GenshinAssistant.Logger
     [DebuggerStepThrough]
     static class EventLogger
     {
-        public static void Log(object sender, string message, ConsoleColor color = ConsoleColor.White)
+        public static void Log(this object sender, string message, ConsoleColor color = ConsoleColor.White)
         {
             string strFormatted = FormatTimeAndSender(sender) + " ➔ " + message;
 

@@ -157,8 +157,8 @@ namespace GenshinAssistant.Persistance
                 return $"{sizeInBytes:0.0} bytes";
         }
 
-        public static string GetFilePath(Filename filename) => Path.Combine(FileSystem.AppDataDirectory, $"{filename.ToString().ToLower()}{GetFileExtension(filename)}");
-        public static string GetFilePath(string filename) => Path.Combine(FileSystem.AppDataDirectory, filename);
+        public static string GetFilePath(Filename filename) => Path.Combine(Xamarin.Essentials.FileSystem.AppDataDirectory, $"{filename.ToString().ToLower()}{GetFileExtension(filename)}");
+        public static string GetFilePath(string filename) => Path.Combine(Xamarin.Essentials.FileSystem.AppDataDirectory, filename);
 
         private static string GetFileExtension(Filename filename)
         {

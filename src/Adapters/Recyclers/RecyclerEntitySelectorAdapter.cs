@@ -33,7 +33,7 @@ namespace GenshinAssistant.Adapters.Recyclers
         }
         public override int GetItemLayout() => RecyclerLayout switch
         {
-            RecyclerLayout.Default => (typeof(T) == typeof(Namecard)) ? Resource.Layout.namecard_selector_display : Resource.Layout.entity_selector_display,
+            RecyclerLayout.Grid => (typeof(T) == typeof(Namecard)) ? Resource.Layout.namecard_selector_display : Resource.Layout.entity_selector_display,
             _ => Resource.Layout.row_entity_selector_display,
         };
         public List<int> GetSelectedPositions()
@@ -72,7 +72,7 @@ namespace GenshinAssistant.Adapters.Recyclers
                 CheckMarkSelected = view.FindViewById(Resource.Id.selected);
                 if (typeof(T) != typeof(Namecard))
                 {
-                    Background.SetScaleType(RecyclerLayout == RecyclerLayout.Default ? ImageView.ScaleType.FitXy : ImageView.ScaleType.CenterCrop);
+                    Background.SetScaleType(RecyclerLayout == RecyclerLayout.Grid ? ImageView.ScaleType.FitXy : ImageView.ScaleType.CenterCrop);
                     TextView_Label.SetVisible(false);
                 }
             }

@@ -5,7 +5,6 @@ using Android.Views;
 using Android.Widget;
 using Google.Android.Material.Card;
 using GenshinAssistant.AppDomain.Enums;
-using GenshinAssistant.AppDomain.Extensions;
 using GenshinAssistant.AppDomain.Interfaces;
 using GenshinAssistant.AppDomain.Models.Abstract;
 using GenshinAssistant.AppDomain.Models.Materials;

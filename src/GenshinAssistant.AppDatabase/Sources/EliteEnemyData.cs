@@ -1,4 +1,3 @@
-using GenshinAssistant.AppDomain.ModelBuilders.Sources.Enemies;
 using GenshinAssistant.AppDomain.Models.Sources.Enemies;
 using System;
 using System.Collections.Generic;

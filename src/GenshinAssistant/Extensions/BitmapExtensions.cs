@@ -13,7 +13,7 @@ namespace GenshinAssistant.Extensions
 {
     internal static class BitmapExtensions
     {
-        public static ImageView SetImageResized(this ImageView imageview, int src, int dimension)
+        public static ImageView SetImageResized(this ImageView imageview, int src, int dimension = 2131165356)
         {
             return imageview.SetBitmapResized(src, App.GetDimension(dimension), App.GetDimension(dimension));
         }
@@ -369,7 +369,7 @@ namespace GenshinAssistant.Extensions
             return Task.FromResult(inSampleSize);
         }
 
-        public static async Task<Bitmap> GetBitmap(Bitmap? bitmap, int src, string identifier)
+        public static async Task<Bitmap> GetBitmap(this Bitmap? bitmap, int src, string identifier)
         {
             if (bitmap is null || bitmap.IsRecycled)
             {
@@ -407,7 +407,7 @@ namespace GenshinAssistant.Extensions
             }
         }
 
-        public static bool TryRecycle(this Bitmap? bitmap, string identifier)
+        public static bool TryRecycle(this Bitmap? bitmap, string identifier = "Unknown")
         {
             if (bitmap is null)
             {

@@ -57,5 +57,13 @@ namespace GenshinAssistant.Extensions
 
             return dictionary;
         }
+
+        public static void ForEach<TKey, TValue>(this Dictionary<TKey, TValue> dictionary, Action<KeyValuePair<TKey, TValue>> action)
+        {
+            foreach (var item in dictionary)
+            {
+                action(item);
+            }
+        }
     }
 }

@@ -367,5 +367,203 @@ namespace GenshinAssistant.AppDatabase.Extra
                 }
             };
         }
+
+        public Dictionary<string, List<CharacterBuild>> GetData()
+        {
+            return new Dictionary<string, List<CharacterBuild>>
+            {
+                {
+                    App.GetResources().GetString(Resource.String.character_bennett), new List<CharacterBuild>
+                    {
+                        new()
+                        {
+                            Updated = new System.DateTime(2021, 12, 8),
+                            CompatibleWithVersion = "2.3",
+                            TypeOfBuild = "✩ Support",
+                            WeaponBuilds = new List<WeaponBuild>
+                            {
+                                new() { Weapon = "Aquila Favonia" },
+                                new() { Weapon = "Mistsplitter Reforged" },
+                                new() { Weapon = "Skyward Blade" },
+                                new() { Weapon = "Summit Shaper" },
+                                new() { Weapon = "Prototype Rancour" },
+                                new() { Weapon = "The Alley Flash" },
+                                new() { Weapon = "Festering Desire" },
+                                new() { Weapon = "Favonius Sword" },
+                                new() { Weapon = "Sacrificial Sword" }
+                            },
+                            ArtifactBuilds = new List<ArtifactBuild>
+                            {
+                                new()
+                                {
+                                    ArtifactPrimarySets = TypeOfArtifact.NoblesseOblige
+                                },
+                                new()
+                                {
+                                    ArtifactCombinations = TypeOfArtifact.NoblesseOblige |
+                                                           TypeOfArtifact.TenacityOfTheMillelith |
+                                                           TypeOfArtifact.MaidenBeloved
+                                }
+                            },
+                            ArtifactMainStats = new List<TextIcon>
+                            {
+                                new("Energy Recharge",
+                                    2131231727),
+                                new("HP %",
+                                    2131231727),
+                                new("HP %",
+                                    2131231725),
+                                new("Healing Bonus",
+                                    2131231723),
+                            },
+                            ArtifactSubStats = new List<string>
+                            {
+                                "Energy Recharge",
+                                "HP %",
+                                "HP",
+                                "CRIT Rate"
+                            },
+                            PriorityOfTalents = new List<string>
+                            {
+                                "Elemental Burst",
+                                "Elemental Skill",
+                                "Normal Attack"
+                            }
+                        }
+                    }
+                },
+                {
+                    App.GetResources().GetString(Resource.String.character_diluc), new List<CharacterBuild>
+                    {
+                        new()
+                        {
+                            Updated = new System.DateTime(2021, 12, 8),
+                            CompatibleWithVersion = "2.3",
+                            TypeOfBuild = "✩ Pyro DPS",
+                            WeaponBuilds = new List<WeaponBuild>
+                            {
+                                new() { Weapon = "Wolf's Gravestone" },
+                                new() { Weapon = "Redhorn Stonethresher" },
+                                new() { Weapon = "Serpent Spine" },
+                                new() { Weapon = "Skyward Pride" },
+                                new() { Weapon = "The Unforged" },
+                                new() { Weapon = "Blackcliff Slasher" },
+                                new() { Weapon = "Prototype Archaic" },
+                                new() { Weapon = "Rainslasher" }
+                            },
+                            ArtifactBuilds = new List<ArtifactBuild>
+                            {
+                                new()
+                                {
+                                    ArtifactPrimarySets = TypeOfArtifact.CrimsonWitchOfFlames
+                                },
+                                new()
+                                {
+                                    ArtifactPrimarySets = TypeOfArtifact.CrimsonWitchOfFlames,
+                                    ArtifactSecondarySets = TypeOfArtifact.ShimenawasReminiscence | ArtifactSet.GetATKSets()
+                                },
+                                new()
+                                {
+                                    ArtifactPrimarySets = TypeOfArtifact.GladiatorsFinale | TypeOfArtifact.ShimenawasReminiscence
+                                }
+                            },
+                            ArtifactMainStats = new List<TextIcon>
+                            {
+                                new("ATK %",
+                                    2131231727),
+                                new("Elemental Mastery",
+                                    2131231727),
+                                new("Pyro DMG",
+                                    2131231725),
+                                new("CRIT Rate",
+                                    2131231723),
+                                new("CRIT DMG",
+                                    2131231723),
+                            },
+                            ArtifactSubStats = new List<string>
+                            {
+                                "CRIT Rate",
+                                "CRIT DMG",
+                                "ATK %",
+                                "Elemental Mastery",
+                                "ATK"
+                            },
+                            PriorityOfTalents = new List<string>
+                            {
+                                "Elemental Skill",
+                                "Elemental Burst",
+                                "Normal Attack"
+                            }
+                        }
+                    }
+                },
+                {
+                    App.GetResources().GetString(Resource.String.character_fischl), new List<CharacterBuild>
+                    {
+                        new()
+                        {
+                            Updated = new System.DateTime(2021, 12, 8),
+                            CompatibleWithVersion = "2.3",
+                            TypeOfBuild = "✩ Sub-DPS",
+                            WeaponBuilds = new List<WeaponBuild>
+                            {
+                                new() { Weapon = "Skyward Harp" },
+                                new() { Weapon = "Thundering Pulse" },
+                                new() { Weapon = "Amos' Bow" },
+                                new() { Weapon = "Elegy for the End" },
+                                new() { Weapon = "The Stringless" },
+                                new() { Weapon = "Alley Hunter" },
+                                new() { Weapon = "Rust" },
+                                new() { Weapon = "Blackcliff Warbow" },
+                                new() { Weapon = "Prototype Crescent" }
+                            },
+                            ArtifactBuilds = new List<ArtifactBuild>
+                            {
+                                new()
+                                {
+                                    ArtifactPrimarySets = TypeOfArtifact.ThunderingFury,
+                                    ArtifactSecondarySets = ArtifactSet.GetATKSets()
+                                },
+                                new()
+                                {
+                                    ArtifactPrimarySets = TypeOfArtifact.GladiatorsFinale
+                                },
+                                new()
+                                {
+                                    ArtifactCombinations = TypeOfArtifact.GladiatorsFinale |
+                                                           TypeOfArtifact.ShimenawasReminiscence |
+                                                           TypeOfArtifact.ThunderingFury
+                                }
+                            },
+                            ArtifactMainStats = new List<TextIcon>
+                            {
+                                new("ATK %",
+                                    2131231727),
+                                new("Electro DMG",
+                                    2131231725),
+                                new("CRIT Rate",
+                                    2131231723),
+                                new("CRIT DMG",
+                                    2131231723),
+                            },
+                            ArtifactSubStats = new List<string>
+                            {
+                                "CRIT Rate",
+                                "CRIT DMG",
+                                "ATK %",
+                                "ATK",
+                                "Energy Recharge"
+                            },
+                            PriorityOfTalents = new List<string>
+                            {
+                                "Elemental Skill",
+                                "Elemental Burst",
+                                "Normal Attack"
+                            }
+                        }
+                    }
+                }
+            };
+        }
     }
 }

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using GenshinAssistant.AppDomain.Enums;
-using GenshinAssistant.AppDomain.Extra;
 using GenshinAssistant.Extra;
 
 namespace GenshinAssistant.AppDatabase.Extra

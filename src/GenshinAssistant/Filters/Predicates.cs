@@ -2,7 +2,6 @@ using GenshinAssistant.Extensions;
 using GenshinAssistant.AppDomain.Models.Abstract;
 using GenshinAssistant.AppDomain.Models.Entities;
 using GenshinAssistant.AppDomain.Models.Extra;
-using GenshinAssistant.AppDomain.Models.Hoyolab;
 using System;
 using System.Collections.Generic;
 

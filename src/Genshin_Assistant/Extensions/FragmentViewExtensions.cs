@@ -6,7 +6,7 @@ namespace GenshinAssistant.Extensions
 {
     static class FragmentViewExtensions
     {
-        public static void SetProgressFragmentTitle(this View view, string title, int from, int to)
+        public static void SetProgressFragmentTitle(this View view, string title, int from = 0, int to = 0)
         {
             view.FindViewById<TextView>(Resource.Id.progress_item_title).SetText(title).ToFont();
 

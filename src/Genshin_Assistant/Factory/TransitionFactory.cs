@@ -4,7 +4,7 @@ namespace GenshinAssistant.Factory
 {
     static class TransitionFactory
     {
-        public static AutoTransition AutoTransition(int duration, long delay = 0)
+        public static AutoTransition AutoTransition(int duration = 200, long delay = 0)
         {
             AutoTransition transition = new AutoTransition();
             transition.SetDuration(duration);

@@ -42,7 +42,7 @@ namespace GenshinAssistant.Models.Structures
             return string.Format("{0:N0}", Total);
         }
 
-        public AscensionCosts(int ascension, int enhancement)
+        public AscensionCosts(int ascension, int enhancement = 0)
         {
             Ascension = ascension;
             Enhancement = enhancement;

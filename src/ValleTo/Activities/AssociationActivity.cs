@@ -9,16 +9,13 @@ using Android.Widget;
 using GenshinAssistant.AppDomain.Interfaces;
 using GenshinAssistant.AppDomain.Models.Entities;
 using GenshinAssistant.AppDomain.Models.Extra;
-using GenshinAssistant.Contracts.Data;
-using GenshinAssistant.Contracts.UI.Activities;
+using GenshinAssistant.Constants;
 using GenshinAssistant.Extensions;
 using GenshinAssistant.Factory;
 using GenshinAssistant.Format;
 using GenshinAssistant.Interfaces;
 using GenshinAssistant.Models.Collections;
 using GenshinAssistant.Models.Structures;
-using GenshinAssistant.Resources.Static;
-using GenshinAssistant.Tracking.Entities;
 using GenshinAssistant.Views.Activities.Abstract;
 using GenshinAssistant.Views.Dialogs.Input;
 using Google.Android.Material.Snackbar;
@@ -79,13 +76,13 @@ namespace GenshinAssistant.Views.Activities
             _character = Intent.GetCharacter();
             if (_character is null) return false;
 
-            switch (Intent.GetStringExtra(Strings.IntentKeys.Feature))
+            switch (Intent.GetStringExtra(IntentKey.FEATURE))
             {
-                case Strings.Features.Names.Party:
+                case IntentKey.PARTY:
                     _associationManager = PartyManager;
                     _association = PartyManager.GetAssociation(_character);
                     break;
-                case Strings.Features.Names.FarmingGuide:
+                case IntentKey.CUSTOM_FARMING_GUIDE:
                     _associationManager = FarmingGuide;
                     _association = FarmingGuide.GetAssociation(_character);
                     break;
@@ -474,15 +471,15 @@ namespace GenshinAssistant.Views.Activities
                 var intent = IntentFactory.EntitySelectorIntent(
                     context: this,
                     title: $"Choose Weapon",
-                    requestedEntity: "Weapon",
-                    limit: 1,
-                    fixedItems: items,
-                    preSelect: new[] { association.Weapon ?? string.Empty },
-                    feature: Strings.Features.Names.Party,
+                    typeOfEntity: "Weapon",
+                    amount: 1,
+                    items: items,
+                    selected: new[] { association.Weapon ?? string.Empty },
+                    feature: IntentKey.PARTY,
                     menuItems: new EntityListMenuItems(true, true, true)
                     );
 
-                StartActivityForResult(intent, RequestCodes.Gear_Weapon);
+                StartActivityForResult(intent, RequestCodes.WEAPON_SELECTOR);
             }
             else if (type == typeof(ArtifactSet))
             {
@@ -491,15 +488,15 @@ namespace GenshinAssistant.Views.Activities
                 var intent = IntentFactory.EntitySelectorIntent(
                     context: this,
                     title: $"Choose Artifacts",
-                    requestedEntity: "Artifact",
-                    limit: 3,
-                    fixedItems: null,
-                    preSelect: associated.Select(x => x.Name).ToArray(),
+                    typeOfEntity: "Artifact",
+                    amount: 3,
+                    items: null,
+                    selected: associated.Select(x => x.Name).ToArray(),
                     feature: null,
                     menuItems: new EntityListMenuItems(true, true, true)
                     );
 
-                StartActivityForResult(intent, RequestCodes.Gear_Artifacts);
+                StartActivityForResult(intent, RequestCodes.ARTIFACT_SELECTOR);
             }
         }
 
@@ -509,15 +506,15 @@ namespace GenshinAssistant.Views.Activities
 
             if (resultCode != Android.App.Result.Ok) return;
 
-            string[] selected = data.GetStringArrayExtra(Strings.IntentKeys.Selected);
+            string[] selected = data.GetStringArrayExtra(IntentKey.SELECTED);
             if (selected is null) return;
 
             switch (requestCode)
             {
-                case RequestCodes.Gear_Weapon:
+                case RequestCodes.WEAPON_SELECTOR:
                     SetWeaponFromSelector(selected);
                     break;
-                case RequestCodes.Gear_Artifacts:
+                case RequestCodes.ARTIFACT_SELECTOR:
                     SetArtifactsFromSelector(selected);
                     break;
                 default:

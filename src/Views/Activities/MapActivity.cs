@@ -121,7 +121,7 @@ namespace GenshinAssistant.Views.Activities
             _webview.Settings.UseWideViewPort = true;
 
             _webview.SetWebViewClient(_webviewClient = new WebClient(
-                condition: (request) =>
+                (request) =>
                 {
                     return !request.Url.Host.Contains("webstatic");
                 }));

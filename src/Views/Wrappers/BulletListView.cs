@@ -2,7 +2,7 @@ namespace GenshinAssistant.Views.Wrappers;
 
 internal static class BulletListView
 {
-    public static void SetBulletText(ViewGroup container, string text)
+    public static void SetBulletText(this ViewGroup container, string text)
     {
         var view = LayoutInflater.From(container.Context).Inflate(Resource.Layout.bulletlist_item_layout, container, false);
 
@@ -11,7 +11,7 @@ internal static class BulletListView
         container.AddView(view);
     }
 
-    public static void SetBulletText(ViewGroup container, string text, int textSize)
+    public static void SetBulletText(this ViewGroup container, string text, int textSize)
     {
         var view = LayoutInflater.From(container.Context).Inflate(Resource.Layout.bulletlist_item_layout, container, false);
 
@@ -20,7 +20,7 @@ internal static class BulletListView
         container.AddView(view);
     }
 
-    public static void SetBulletText(ViewGroup container, string text, bool textIsSelectable)
+    public static void SetBulletText(this ViewGroup container, string text, bool textIsSelectable)
     {
         var view = LayoutInflater.From(container.Context).Inflate(Resource.Layout.bulletlist_item_layout, container, false);
 
@@ -29,7 +29,7 @@ internal static class BulletListView
         container.AddView(view);
     }
 
-    public static void SetBulletText(ViewGroup container, string text, int textSize, bool textIsSelectable)
+    public static void SetBulletText(this ViewGroup container, string text, int textSize, bool textIsSelectable)
     {
         var view = LayoutInflater.From(container.Context).Inflate(Resource.Layout.bulletlist_item_layout, container, false);
 

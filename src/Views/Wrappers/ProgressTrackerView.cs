@@ -2,8 +2,8 @@ namespace GenshinAssistant.Views.Wrappers;
 
 using AndroidX.Fragment.App;
 using AndroidX.Transitions;
+using Extensions;
 using Factory;
-using Factory.Interfaces;
 
 internal class ProgressTrackerView
 {
@@ -26,12 +26,12 @@ internal class ProgressTrackerView
     public bool IsAffectableByConstellation { get; }
     public bool IsComplete => Progressbar.Progress == Max;
     public Action DetailsCallback { get; private set; }
-    public ProgressTrackerView(View view, int icon, string title, string subtitle, int min, int max, bool isAffectableByConstellation)
+    public ProgressTrackerView(View view, int icon, string title, string subtitle = null, int min = 1, int target = 0, bool constellationAffect = false)
     {
         View = view;
 
         Min = min;
-        Max = max;
+        Max = target;
 
         ImageView_Icon = view.FindViewById<ImageView>(Resource.Id.icon).SetImageResized(icon, Resource.Dimension.icon_width_medium);
         view.FindViewById<TextView>(Resource.Id.title_txt).SetText(title).ToFont();
@@ -55,7 +55,7 @@ internal class ProgressTrackerView
         Button_Details = view.FindViewById<View>(Resource.Id.details_button);
         Button_Details.Id = View.GenerateViewId();
 
-        IsAffectableByConstellation = isAffectableByConstellation;
+        IsAffectableByConstellation = constellationAffect;
     }
     public void SetProgress(int progress)
     {

@@ -73,7 +73,7 @@ namespace GenshinAssistant
         private void RegisterExceptionHandlers()
         {
             TaskScheduler.UnobservedTaskException   += TaskScheduler_OnUnobservedTaskException;
-            AppDomain.CurrentDomain.UnhandledException   += CurrentDomain_OnUnhandledException;
+            System.AppDomain.CurrentDomain.UnhandledException   += CurrentDomain_OnUnhandledException;
             AndroidEnvironment.UnhandledExceptionRaiser += AndroidEnvironment_OnUnhandledExceptionRaised;
             Thread.DefaultUncaughtExceptionHandler   = this;
         }
@@ -81,7 +81,7 @@ namespace GenshinAssistant
         private void UnregisterExceptionHandlers()
         {
             TaskScheduler.UnobservedTaskException       -= TaskScheduler_OnUnobservedTaskException;
-            AppDomain.CurrentDomain.UnhandledException  -= CurrentDomain_OnUnhandledException;
+            System.AppDomain.CurrentDomain.UnhandledException  -= CurrentDomain_OnUnhandledException;
 
             AndroidEnvironment.UnhandledExceptionRaiser -= AndroidEnvironment_OnUnhandledExceptionRaised;
             Thread.DefaultUncaughtExceptionHandler       = null;

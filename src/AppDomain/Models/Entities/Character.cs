@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Android.OS;
 using GenshinAssistant.AppDomain.Enums;
-using GenshinAssistant.AppDomain.Events;
 using GenshinAssistant.AppDomain.Interfaces;
 using GenshinAssistant.AppDomain.Models.Abstract;
 using GenshinAssistant.AppDomain.Models.Builds;
@@ -65,8 +64,7 @@ namespace GenshinAssistant.AppDomain.Models.Entities
             var vision = Database.GetVision(Element);
             if (vision == null)
             {
-                vision = new Vision();
-                vision.Element = Element.Unknown;
+                vision = new Vision { Element = Element.Unknown };
             }
             
             return vision;

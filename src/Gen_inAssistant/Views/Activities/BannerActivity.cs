@@ -10,11 +10,9 @@ using GenshinAssistant.AppDomain.Enums;
 using GenshinAssistant.AppDomain.Models.Abstract;
 using GenshinAssistant.AppDomain.Models.Banners;
 using GenshinAssistant.AppDomain.Models.Entities;
-using GenshinAssistant.AppDomain.Models.Offline;
 using GenshinAssistant.Enums;
 using GenshinAssistant.Extensions;
 using GenshinAssistant.Models.Banners;
-using GenshinAssistant.Utils;
 using GenshinAssistant.Views.Activities.Abstract;
 using GenshinAssistant.Views.Dialogs.Alerts;
 using GenshinAssistant.Views.Dialogs.Input;
@@ -63,8 +61,8 @@ namespace GenshinAssistant.Views.Activities
             SetContentView(Resource.Layout.Activity_Banner, Resource.Id.toolbar);
             SetBackArrowToBlack();
 
-            HideContentContainer(animate: false);
-            ShowProgressSpinner(animate: false);
+            HideContentContainer(false);
+            ShowProgressSpinner(false);
 
             if (CheckIntent())
             {
@@ -77,8 +75,8 @@ namespace GenshinAssistant.Views.Activities
 
                 UpdateView();
 
-                ShowContentContainer(animate: true);
-                HideProgressSpinner(animate: false);
+                ShowContentContainer(true);
+                HideProgressSpinner(false);
 
                 RegisterEvents();
             }

@@ -22,7 +22,7 @@ namespace GenshinAssistant.Adapters.Recyclers
         public override List<T> BindingList => GetBindingList();
 
         // Initialization
-        public RecyclerInventoryAdapter(List<T> items, RecyclerLayout layout, bool filterable) : base(items, layout)
+        public RecyclerInventoryAdapter(List<T> items, RecyclerLayout layout, bool filterable = false) : base(items, layout)
         {
             _filterable = filterable;
         }

@@ -1,6 +1,5 @@
 using GenshinAssistant.AppDomain.Enums;
 using GenshinAssistant.AppDomain.Models.Activities;
-using GenshinAssistant.Resources;
 using System.Collections.Generic;
 
 namespace GenshinAssistant.AppDatabase.Activities

@@ -380,7 +380,7 @@ namespace GenshinAssistant.AppDatabase.Sources
                 "Hilichurl archers who wield simple crossbows. Hilichurls do not, in truth, possess the craftsmanship needed to build crossbows." +
                 "As such, it is commonly believed that there is an organization that controls the hilichurls from behind the scenes and furnishes them with equipment and material supplies. The Abyss Mages that often accompany these hilichurls are especially suspicious.",
                 Nation = Location.Teyvat,
-                CommonAscensionMaterialRewarded=TypeOfCommonEnemyMaterial.AntiqueHandguard
+                CommonAscensionMaterialRewarded=TypeOfCommonEnemyMaterial.Arrowhead
             },
             new CommonEnemy
             {
@@ -392,7 +392,7 @@ namespace GenshinAssistant.AppDatabase.Sources
                 "These archers wield simple crossbows, and unmelting ice shrouds their arrowheads." +
                 "It is said that wounds caused by these arrowheads heal very slowly, as the cold will slow the circulation of blood.",
                 Nation = Location.Teyvat,
-                CommonAscensionMaterialRewarded=TypeOfCommonEnemyMaterial.AntiqueHandguard
+                CommonAscensionMaterialRewarded=TypeOfCommonEnemyMaterial.Arrowhead
             },
             new CommonEnemy
             {
@@ -403,7 +403,7 @@ namespace GenshinAssistant.AppDatabase.Sources
                 Description = "The primitive wandering inhabitants of Teyvat's wildernesses.\n\n" +
                 "These archers wield simple crossbows, and their arrowheads are crafted from carved Electro Crystals that will deliver an electric shock upon impact.They say that hilichurl archers of exceptional skill can fire five crossbow bolts at once–a most impressive feat indeed.",
                 Nation = Location.Teyvat,
-                CommonAscensionMaterialRewarded=TypeOfCommonEnemyMaterial.AntiqueHandguard
+                CommonAscensionMaterialRewarded=TypeOfCommonEnemyMaterial.Arrowhead
             },
             new CommonEnemy
             {
@@ -414,7 +414,7 @@ namespace GenshinAssistant.AppDatabase.Sources
                 Description = "The primitive wandering inhabitants of Teyvat's wildernesses.\n\n" +
                 "These archers wield simple crossbows, and their arrowheads are coated with a thin layer of flammable material that can set their targets on fire.El Musk of the previous generation believed that this is an innovation by brighter hilichurls who wished to cook their game after hunting it.",
                 Nation = Location.Teyvat,
-                CommonAscensionMaterialRewarded=TypeOfCommonEnemyMaterial.AntiqueHandguard
+                CommonAscensionMaterialRewarded=TypeOfCommonEnemyMaterial.Arrowhead
             },
             new CommonEnemy
             {
@@ -425,7 +425,7 @@ namespace GenshinAssistant.AppDatabase.Sources
                 Description = "A wizened, mumbling hilichurl, one that spreads the message of Anemo.\n\n" +
                 "Hilichurls especially gifted in commanding the elements who often reach the zenith of their skill in their twilight years. Their ability to command the flowing winds stems from dark, forgotten memories.",
                 Nation = Location.Teyvat,
-                CommonAscensionMaterialRewarded=TypeOfCommonEnemyMaterial.SamachurlShamenEnvelope
+                CommonAscensionMaterialRewarded=TypeOfCommonEnemyMaterial.Scroll
             },
             new CommonEnemy
             {
@@ -436,7 +436,7 @@ namespace GenshinAssistant.AppDatabase.Sources
                 Description = "A wizened, mumbling hilichurl, one that calls upon the bite of Cryo.\n\n" +
                 "Hilichurls especially gifted in commanding the elements who often reach the zenith of their skill in their twilight years. These shamans remember the frosty chants and are even more skilled in the art of using them to entrap their foes.",
                 Nation = Location.Dragonspine,
-                CommonAscensionMaterialRewarded=TypeOfCommonEnemyMaterial.SamachurlShamenEnvelope
+                CommonAscensionMaterialRewarded=TypeOfCommonEnemyMaterial.Scroll
             },
             new CommonEnemy
             {
@@ -447,7 +447,7 @@ namespace GenshinAssistant.AppDatabase.Sources
                 Description = "A wizened, mumbling hilichurl, one that awakens the might of Dendro.\n\n" +
                 "Hilichurls especially gifted in commanding the elements who often reach the zenith of their skill in their twilight years.A grudge stirs beneath that mask, and poison ivy sprouts as hateful whispers issue forth from it.",
                 Nation = Location.Teyvat,
-                CommonAscensionMaterialRewarded=TypeOfCommonEnemyMaterial.SamachurlShamenEnvelope
+                CommonAscensionMaterialRewarded=TypeOfCommonEnemyMaterial.Scroll
             },
             new CommonEnemy
             {
@@ -457,7 +457,7 @@ namespace GenshinAssistant.AppDatabase.Sources
                 Group = "Samachurl",
                 Description = "A wizened, mumbling Hilichurl, one that prays to Electro. Hilichurls especially gifted in commanding elements who often reach the zenith of their skill in their twilight years. Since they possess such advanced skill in creating electricity and summoning thunder, you may as well use the crackling sound to compose an elegy.",
                 Nation = Location.Inazuma,
-                CommonAscensionMaterialRewarded=TypeOfCommonEnemyMaterial.SamachurlShamenEnvelope
+                CommonAscensionMaterialRewarded=TypeOfCommonEnemyMaterial.Scroll
             },
             new CommonEnemy
             {
@@ -468,7 +468,7 @@ namespace GenshinAssistant.AppDatabase.Sources
                 Description = "A wizened, mumbling hilichurl, one that listens to the strength of Geo.\n\n" +
                 "Hilichurls especially gifted in commanding the elements who often reach the zenith of their skill in their twilight years. To the persevering mountains, these old hilichurls are but children, but their memories and experiences have guided them towards gaining power over rock and stone.",
                 Nation = Location.Teyvat,
-                CommonAscensionMaterialRewarded=TypeOfCommonEnemyMaterial.SamachurlShamenEnvelope
+                CommonAscensionMaterialRewarded=TypeOfCommonEnemyMaterial.Scroll
             },
             new CommonEnemy
             {
@@ -479,7 +479,7 @@ namespace GenshinAssistant.AppDatabase.Sources
                 Description = "A wizened, mumbling hilichurl, one that chants of the power of Hydro.\n\n" +
                 "Hilichurls especially gifted in commanding the elements who often reach the zenith of their skill in their twilight years. What sort of life would lead to such simple creatures being able to summon water and rains?",
                 Nation = Location.Teyvat,
-                CommonAscensionMaterialRewarded=TypeOfCommonEnemyMaterial.SamachurlShamenEnvelope
+                CommonAscensionMaterialRewarded=TypeOfCommonEnemyMaterial.Scroll
             },
             new CommonEnemy
             {

@@ -55,7 +55,7 @@ namespace GenshinAssistant.AppDatabase.Sources
                     Icon = Resource.Drawable.cecilia_garden,
                     Description = "The Cecilia flowers that only grow on high cliffs once bloomed in the greenhouses here. The ancient civilization that once enjoyed the scent of the Cecilia was lost, and so too was the sea of white flowers.",
                     Location = Location.Mondstadt,
-                    WeaponAscensionSetsRewarded = TypeOfWeaponAscensionMaterial.EcholotMaterial,
+                    WeaponAscensionSetsRewarded = TypeOfWeaponAscensionMaterial.Decarabians | TypeOfWeaponAscensionMaterial.Boreal | TypeOfWeaponAscensionMaterial.Dandelion,
                     RecommendedElements = new()
                     {
                         Element.Cryo,
@@ -69,7 +69,7 @@ namespace GenshinAssistant.AppDatabase.Sources
                     Icon = Resource.Drawable.hidden_palace_of_lianshan_formula,
                     Description = "The operation of the Lianshan Formula created endless thunderstorms within the bowels of the mountain. It is said that the rumbling sounds of thunder that one hears outside the domain's gates call out to the curious souls.",
                     Location = Location.Liyue,
-                    WeaponAscensionSetsRewarded = TypeOfWeaponAscensionMaterial.LawOfDecarabianChaiosMaterial,
+                    WeaponAscensionSetsRewarded = TypeOfWeaponAscensionMaterial.Guyun | TypeOfWeaponAscensionMaterial.Elixir | TypeOfWeaponAscensionMaterial.Aerosiderite,
                     RecommendedElements = new()
                     {
                         Element.Pyro,
@@ -82,7 +82,7 @@ namespace GenshinAssistant.AppDatabase.Sources
                     Icon = Resource.Drawable.court_of_flowing_sand,
                     Description = "They say that in antediluvian times now lost to history, there was once a foolish ruler who dreamed of building a high garden in honor of the white sacred tree over the primordial sands. Now, dead silence fills the kingdom built on sand, but the obsessions of the past remain.",
                     Location = Location.Inazuma,
-                    WeaponAscensionSetsRewarded = TypeOfWeaponAscensionMaterial.EternitysRefrainMaterial,
+                    WeaponAscensionSetsRewarded = TypeOfWeaponAscensionMaterial.DistantSea | TypeOfWeaponAscensionMaterial.Narukami | TypeOfWeaponAscensionMaterial.Mask,
                     RecommendedElements = new()
                     {
                         Element.Geo,
@@ -96,10 +96,8 @@ namespace GenshinAssistant.AppDatabase.Sources
                     Description = "Delusions and disappointments of an ancient ambition to lead humanity are gathered here. Its refuses to give up on its lofty ambitions, though it is for now consigned to fester in the cavernous depths of Guyun.",
                     Location = Location.Liyue,
                     ArtifactsRewarded =
-                        TypeOfArtifact.GildedDreamsClock |
-                        TypeOfArtifact.GladiatorsGoblet |
-                        TypeOfArtifact.GladiatorsVisionGem |
-                        TypeOfArtifact.GladiatorsFinaleWristguards,
+                        TypeOfArtifact.ArchaicPetra |
+                        TypeOfArtifact.RetracingBolide,
                     RecommendedElements = new()
                     {
                         Element.Electro,
@@ -112,10 +110,8 @@ namespace GenshinAssistant.AppDatabase.Sources
                     Description = "With the fall of the ancient lost civilization, the once prosperous and magnificent Sommernachtgarten was also buried underground, leaving only its ancient trees and stones to remember its past glory.",
                     Location = Location.Mondstadt,
                     ArtifactsRewarded =
-                        TypeOfArtifact.ChampionsBlossomingFlower |
-                        TypeOfArtifact.HansKxuesFeatherPen |
-                        TypeOfArtifact.HansKxuesMementoMedallion |
-                        TypeOfArtifact.HansKxuesEmblemOfSeverance,
+                        TypeOfArtifact.ThunderingFury |
+                        TypeOfArtifact.Thundersoother,
                     RecommendedElements = new()
                     {
                         Element.Pyro,
@@ -128,10 +124,8 @@ namespace GenshinAssistant.AppDatabase.Sources
                     Description = "After a period of time, the people of the continent lost track of the past. They attempt to explore downwards, searching for the things that they had forgotten. On the other side of the ancient tree's hollow, the secrets of yesterday have become today's treasures.",
                     Location = Location.Mondstadt,
                     ArtifactsRewarded =
-                        TypeOfArtifact.HeritaticsGoblet |
-                        TypeOfArtifact.HeritaticsWindbloomAmulet |
-                        TypeOfArtifact.HeritaticsJadeRing |
-                        TypeOfArtifact.HeritaticsFlowerwreathHeadband,
+                        TypeOfArtifact.ViridescentVenerer |
+                        TypeOfArtifact.MaidenBeloved,
                 },
                 (Domain)new DomainOfBlessing()
                 {
@@ -140,10 +134,8 @@ namespace GenshinAssistant.AppDatabase.Sources
                     Description = "There is a secret ritual that can conceal one gate out of eight, cutting off the route for evil to escape. This ritual was performed here long ago, sealing demons within this labyrinth. Rumor has it that the Method to fit Pillars with Zhou Formula presently seals an evil Chi.",
                     Location = Location.Liyue,
                     ArtifactsRewarded =
-                        TypeOfArtifact.MaidenBelovedFlowerOnHerHairpin |
-                        TypeOfArtifact.MaidenBelovedKissedByHoarFrost |
-                        TypeOfArtifact.MaidenBelovedRevivingHeart |
-                        TypeOfArtifact.MaidenBelovedKnottedHair,
+                        TypeOfArtifact.CrimsonWitchOfFlames |
+                        TypeOfArtifact.Lavawalker,
                     RecommendedElements = new()
                     {
                         Element.Cryo,
@@ -156,10 +148,8 @@ namespace GenshinAssistant.AppDatabase.Sources
                     Description = "Mt. Aocang is a place of secret wonders. What at first merely seems like beautiful scenery in fact conceals a stone cave that connects to the heavens and breathes out clouds. Nonetheless, this is not how the saying \"where the clouds emerge\" was derived.",
                     Location = Location.Liyue,
                     ArtifactsRewarded =
-                        TypeOfArtifact.NoblesseObligeFlowerOfParadiseLostMask |
-                        TypeOfArtifact.NoblesseObligeThunderingFuryMillCasing |
-                        TypeOfArtifact.NoblesseObligeCircletOfKnightlyErrantry |
-                        TypeOfArtifact.NoblesseObligeEmblemOfTheEleventhDawn,
+                        TypeOfArtifact.BloodstainedChivalry |
+                        TypeOfArtifact.NoblesseOblige,
                     RecommendedElements = new()
                     {
                         Element.Geo,
@@ -172,10 +162,8 @@ namespace GenshinAssistant.AppDatabase.Sources
                     Description = "This city entombed in snow once had a proud, romantic name to call its own, just as the mountain itself was once lush and verdant in the ancient past. But after the nail that froze the skies over descended upon this mountain, the festive site where priests ascended to face the heavens can no longer hear its voice, nor will those priests ever return again.",
                     Location = Location.Dragonspine,
                     ArtifactsRewarded =
-                        TypeOfArtifact.BlizzardStrayerWindmillBugleHorn |
-                        TypeOfArtifact.BlizzardStrayerFrostflake |
-                        TypeOfArtifact.BlizzardStrayerRimeCap |
-                        TypeOfArtifact.BlizzardStrayerHoarfrostedRing,
+                        TypeOfArtifact.BlizzardStrayer |
+                        TypeOfArtifact.HeartOfDepth,
                     RecommendedElements = new()
                     {
                         Element.Pyro,
@@ -191,11 +179,8 @@ namespace GenshinAssistant.AppDatabase.Sources
                     Description = "Standing proudly over the start of the ridge, these ancient city ruins overlook both north and south, both mountain and river, like a boundary marker. Legend has it that its gates and blessings are only open to those whose hearts are lit with an eternal blaze.",
                     Location = Location.Liyue,
                     ArtifactsRewarded =
-                        TypeOfArtifact.InstructorsCap |
-                        TypeOfArtifact.LaviasTickingMelodyBox |
-                        TypeOfArtifact.LaviasThreadAndSerenade |
-                        TypeOfArtifact.LaviasAmenityHeart |
-                        TypeOfArtifact.LaviasEtherealHairpin,
+                        TypeOfArtifact.TenacityOfTheMillelith |
+                        TypeOfArtifact.PaleFlame,
                     RecommendedElements = new()
                     {
                         Element.Hydro,
@@ -210,11 +195,8 @@ namespace GenshinAssistant.AppDatabase.Sources
                     Description = "This court is ever a silent scene of falling red leaves. Perhaps lost causes and unforgettable loves may follow the veins of the earth and coalesce into the fruits of the court's white tree.",
                     Location = Location.Inazuma,
                     ArtifactsRewarded =
-                        TypeOfArtifact.DefendersWillOnceAValiantKnight |
-                        TypeOfArtifact.DefendersWillBugleOfEasternStorm |
-                        TypeOfArtifact.DefendersWillLionsWristguards |
-                        TypeOfArtifact.DefendersWillLongingHeart |
-                        TypeOfArtifact.DefendersWillCrownOfCourage,
+                        TypeOfArtifact.EmblemOfSeveredFate |
+                        TypeOfArtifact.ShimenawasReminiscence,
                     RecommendedElements = new()
                     {
                         Element.Pyro,
@@ -228,11 +210,8 @@ namespace GenshinAssistant.AppDatabase.Sources
                     Description = "This great hall stood when Seirai Island neither had the name it has now, nor had it yet been stained with the color of thunder. The scenery within will probably never change, either.",
                     Location = Location.Inazuma,
                     ArtifactsRewarded =
-                        TypeOfArtifact.MarechausseeRingOfbrilliance |
-                        TypeOfArtifact.MarechausseeButterflySword |
-                        TypeOfArtifact.MarechausseeRingOfZirconGray |
-                        TypeOfArtifact.MarechausseeRingOfBlackCorundum |
-                        TypeOfArtifact.MarechausseeCharmOfHeroism,
+                        TypeOfArtifact.HuskOfOpulentDreams |
+                        TypeOfArtifact.OceanHuedClam,
                     RecommendedElements = new()
                     {
                         Element.Electro,
@@ -246,13 +225,8 @@ namespace GenshinAssistant.AppDatabase.Sources
                     Description = "The ancient ritual grounds were buried beneath the earth amidst a cataclysm that tore heaven and earth asunder before being uplifted by the descent of an alien object, and finally unveiled by a destructive battle that resulted from a betrayal. Nonetheless, those who once frequented this place are no more.",
                     Location = Location.Chasm,
                     ArtifactsRewarded =
-                        TypeOfArtifact.ArchaicPetra |
-                        TypeOfArtifact.LapisDeTonnerre |
-                        TypeOfArtifact.MousseLAntiquePubescentePetra |
-                        TypeOfArtifact.OldMercsPal |
-                        TypeOfArtifact.OldMercsTassel |
-                        TypeOfArtifact.OldMercsRingOfGelidSapphire |
-                        TypeOfArtifact.OldMercsRingOfOldFerrousSurface,
+                        TypeOfArtifact.VermillionHereafter |
+                        TypeOfArtifact.EchoesOfAnOffering,
                     RecommendedElements = new()
                     {
                         Element.Pyro,

@@ -11,5 +11,6 @@ namespace GenshinAssistant.AppDomain.Enums
         Six,
         Seven,
         Eight,
+        NotApplicable = -1,
     }
 }

@@ -42,8 +42,8 @@ namespace GenshinAssistant.AppDomain.Models.Entities
         }
         public static TypeOfArtifact GetATKSets()
         {
-            return TypeOfArtifact.Gladiator | TypeOfArtifact.BlizzardStrayer | TypeOfArtifact.ArchaicPetra |
-                TypeOfArtifact.Thundersoother | TypeOfArtifact.LavaWalker | TypeOfArtifact.EmblemOfSeveredFate;
+            return TypeOfArtifact.GladiatorsFinale | TypeOfArtifact.BlizzardStrayer | TypeOfArtifact.ArchaicPetra |
+                TypeOfArtifact.Thundersoother | TypeOfArtifact.Lavawalker | TypeOfArtifact.EmblemOfSeveredFate;
         }
         private int GetIcon()
         {

@@ -302,6 +302,7 @@ namespace GenshinAssistant.Extensions
             view.SetPadding(padding.PaddingLeft, padding.PaddingTop, padding.PaddingTop, padding.PaddingBottom);
             return (T)view;
         }
+        public static View SetMargin(this View view, int left, int right, int bottom) => view.SetMargin(left, 0, right, bottom);
         public static View SetMargin(this View view, int left, int top, int right, int bottom)
         {
             if (view.LayoutParameters is not ViewGroup.MarginLayoutParams layout) return view;
@@ -321,7 +322,7 @@ namespace GenshinAssistant.Extensions
             picker.MaxValue = max;
             return picker;
         }
-        public static View SetVisible(this View view, bool predicate, ViewStates visibility)
+        public static View SetVisible(this View view, bool predicate = true, ViewStates visibility = ViewStates.Gone)
         {
             if (view is null)
             {
@@ -338,7 +339,7 @@ namespace GenshinAssistant.Extensions
             }
             return view;
         }
-        public static T SetVisible<T>(this T view, bool predicate, ViewStates visibility) where T : View
+        public static T SetVisible<T>(this T view, bool predicate = true, ViewStates visibility = ViewStates.Gone) where T : View
         {
             if (view is null)
             {
@@ -375,12 +376,12 @@ namespace GenshinAssistant.Extensions
             }
             return textview;
         }
-        public static void ShowOrHideSystemUI(BaseActivity activity, bool predicate)
+        public static void ShowOrHideSystemUI(this BaseActivity activity, bool predicate)
         {
             if (predicate)  ShowSystemUI(activity);
             else            HideSystemUI(activity);
         }
-        public static void ShowSystemUI(BaseActivity activity)
+        public static void ShowSystemUI(this BaseActivity activity)
         {
             try
             {
@@ -409,7 +410,7 @@ namespace GenshinAssistant.Extensions
                 );
             }
         }
-        public static void HideSystemUI(BaseActivity activity)
+        public static void HideSystemUI(this BaseActivity activity)
         {
             try
             {

@@ -68,7 +68,7 @@ namespace GenshinAssistant.Extensions
         {
             return "";
         }
-        public static string GetAbbreviatedDate(int month)
+        public static string GetAbbreviatedDate(this int month)
         {
             return month switch
             {

@@ -124,7 +124,7 @@ namespace GenshinAssistant.Extensions
             animation.Duration = duration;
             view.StartAnimation(animation);
         }
-        public static void ExpandView(this List<View> views, int position, float value)
+        public static void ExpandView(this List<View> views, int position, float value = 0.5f)
         {
             views.ForEach(x =>
             {

@@ -1,5 +1,4 @@
 using Android.Content;
-using GenshinAssistant.Utilities;
 using AndroidX.Preference;
 using Android.App;
 

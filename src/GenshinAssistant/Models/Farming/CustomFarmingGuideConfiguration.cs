@@ -3,13 +3,11 @@ using GenshinAssistant.AppDomain.Models.Extra;
 using GenshinAssistant.AppDomain.Enums;
 using System.Collections.Generic;
 using GenshinAssistant.Interfaces;
-using GenshinAssistant.AppDomain.Models.Interfaces;
 using GenshinAssistant.AppDomain.Interfaces;
 using Android.Content.Res;
 using Android.Media.TV;
 using GenshinAssistant.AppDomain.Models.Abstract;
 using GenshinAssistant.Singletons;
-using GenshinAssistant.Others.Extensions;
 
 namespace GenshinAssistant.Models.Farming
 {

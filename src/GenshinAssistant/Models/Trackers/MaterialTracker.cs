@@ -5,7 +5,6 @@ using GenshinAssistant.AppDomain.Models.Talents;
 using GenshinAssistant.AppDomain.Models.Entities;
 using GenshinAssistant.Enums;
 using GenshinAssistant.AppDomain.Models.Abstract;
-using GenshinAssistant.AppDomain.Models.ArtifactStructures;
 using GenshinAssistant.AppDomain.Interfaces;
 using System.Linq;
 

@@ -17,6 +17,12 @@ namespace GenshinAssistant.Extensions
         public static void InvokeOnMainThread<T>(this Action<T> action, T arg)
             => Xamarin.Essentials.MainThread.BeginInvokeOnMainThread(() => action(arg));
 
+        public static T Apply<T>(this T item, Action<T> action)
+        {
+            action(item);
+            return item;
+        }
+
         public static void TryCancel(this CancellationTokenSource source)
         {
             lock (_locker)

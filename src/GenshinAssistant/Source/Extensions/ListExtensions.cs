@@ -90,7 +90,7 @@ namespace GenshinAssistant.Extensions
             list[desiredIndex] = thisIndex;
         }
 
-        public static void CleanUp(this List<RarityCardView> items, Action<RarityCardView> handler, bool recycle)
+        public static void CleanUp(this List<RarityCardView> items, Action<RarityCardView> handler, bool recycle = false)
         {
             if (items == null || items.Count == 0)
                 return;
@@ -119,6 +119,8 @@ namespace GenshinAssistant.Extensions
 
             return item != null;
         }
+
+        public static bool TryGetValue<T>(this List<T> items, int index, out T item) => items.TryGetValue<T, T>(index, out item);
 
         public static bool TryGetValue<T>(this T[] items, int index, out T item)
         {

@@ -8,6 +8,7 @@ namespace GenshinAssistant.Extensions
     {
         public static bool IsEmpty(this string text) => string.IsNullOrWhiteSpace(text);
         public static bool IsNotEmpty(this string text) => !text.IsEmpty();
+        public static string ColorElementalWords(this string text) => Format.FormattedText.ColorElementalWords(text);
 
         public static string ToNumberString(this int amount) => $"{amount:N0}";
 

@@ -258,12 +258,12 @@ namespace GenshinAssistant.Views.Activities
                 var intent = IntentFactory.EntitySelectorIntent(
                     context: this,
                     title: "Choose Weapon",
-                    type: "Weapon",
-                    max: 1,
-                    array: array,
+                    typeOfEntity: "Weapon",
+                    amount: 1,
+                    items: array,
                     selected: new string[] { association.Weapon ?? string.Empty },
-                    entityContext: "Party",
-                    menu: new Models.Structures.EntityListMenuItems(true, true, true));
+                    feature: "Party",
+                    menuItems: new Models.Structures.EntityListMenuItems(true, true, true));
 
                 StartActivityForResult(intent, 1002);
 
@@ -274,12 +274,12 @@ namespace GenshinAssistant.Views.Activities
                 var intent = IntentFactory.EntitySelectorIntent(
                     context: this,
                     title: "Choose Artifacts",
-                    type: "Artifact",
-                    max: 3,
-                    array: null,
+                    typeOfEntity: "Artifact",
+                    amount: 3,
+                    items: null,
                     selected: artifacts.Select(x => x.Name).ToArray(),
-                    entityContext: null,
-                    menu: new Models.Structures.EntityListMenuItems(true, true, true));
+                    feature: null,
+                    menuItems: new Models.Structures.EntityListMenuItems(true, true, true));
 
                 StartActivityForResult(intent, 1003);
             }
@@ -290,12 +290,12 @@ namespace GenshinAssistant.Views.Activities
             var intent = IntentFactory.EntitySelectorIntent(
                 context: this,
                 title: "Party Setup",
-                type: "Character",
-                max: 4,
-                array: null,
+                typeOfEntity: "Character",
+                amount: 4,
+                items: null,
                 selected: PartyManager.Items.Select(x => x.Name).ToArray(),
-                entityContext: "Party",
-                menu: new Models.Structures.EntityListMenuItems(true, true, true));
+                feature: "Party",
+                menuItems: new Models.Structures.EntityListMenuItems(true, true, true));
 
             StartActivityForResult(intent, 1001);
         }

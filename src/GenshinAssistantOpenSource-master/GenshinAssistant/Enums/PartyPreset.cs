@@ -2,6 +2,7 @@ namespace GenshinAssistant.Enums
 {
     internal enum PartyPreset
     {
+        NULL = 0,
         One = 1,
         Two = 2,
         Three = 3,

@@ -10,7 +10,7 @@ using GenshinAssistant.Extensions;
 using GenshinAssistant.Filters.Sort;
 using GenshinAssistant.Interfaces;
 using GenshinAssistant.Models;
-using GenshinAssistant.Singletons.TrackerSystem;
+using static GenshinAssistant.Singletons.TrackerSystem;
 using GenshinAssistant.Views.Dialogs.Input;
 using GenshinAssistant.Views.Dialogs.Options;
 using GenshinAssistant.Views.Fragments.Abstract;

@@ -126,22 +126,22 @@ namespace GenshinAssistant.Views.Activities.Abstract
         protected abstract void RegisterEvents();
         protected abstract void UnregisterEvents();
 
-        protected void ShowProgressSpinner(bool fade)
+        protected void ShowProgressSpinner(bool fade = true)
         {
             if(fade) FadeIn(this.ProgressSpinner);
             else ShowView(this.ProgressSpinner);
         }
-        protected void HideProgressSpinner(bool fade)
+        protected void HideProgressSpinner(bool fade = true)
         {
             if (fade) FadeOut(this.ProgressSpinner, 500, () => this.ProgressSpinner.SetVisible(false));
             else HideView(ProgressSpinner);
         }
-        protected void ShowContentContainer(bool fade)
+        protected void ShowContentContainer(bool fade = true)
         {
             if (fade) FadeIn(this.ContentContainer);
             else ShowView(this.ContentContainer);
         }
-        protected void HideContentContainer(bool fade)
+        protected void HideContentContainer(bool fade = true)
         {
             if (fade) FadeOut(this.ContentContainer);
             else HideView(this.ContentContainer);

@@ -85,9 +85,10 @@ namespace GenshinAssistant.Views.Activities
                 "Choose Characters",
                 "Character",
                 0,
+                null,
                 selected: FarmingGuide.CustomFarmingGuideCharacters.Select(x => x.Name).ToArray(),
-                header: "Farming Guide",
-                menuItems: new EntityListMenuItems(filterEnabled: true, deselectEnabled: true, selectAllEnabled: true));
+                feature: "Farming Guide",
+                menuItems: new EntityListMenuItems(true, true, true));
 
             StartActivityForResult(intent, 1001);
         }
@@ -139,7 +140,7 @@ namespace GenshinAssistant.Views.Activities
                     weaponsString,
                     new[] { association.Weapon ?? string.Empty },
                     "Party",
-                    new EntityListMenuItems(filterEnabled: true, deselectEnabled: true, selectAllEnabled: true));
+                    new EntityListMenuItems(true, true, true));
 
                 StartActivityForResult(intent2, 1002);
             }
@@ -155,7 +156,7 @@ namespace GenshinAssistant.Views.Activities
                     null,
                     artifactSets!.Select(x => x.Name).ToArray(),
                     null,
-                    new EntityListMenuItems(filterEnabled: true, deselectEnabled: true, selectAllEnabled: true));
+                    new EntityListMenuItems(true, true, true));
 
                 StartActivityForResult(intent2, 1003);
             }

@@ -167,7 +167,7 @@ namespace GenshinAssistant.Views.Dialogs.Abstract
                 ShowView(ProgressSpinner);
         }
 
-        protected void HideProgressSpinner(bool fade)
+        protected void HideProgressSpinner(bool fade = true)
         {
             if (fade)
                 FadeOut(ProgressSpinner, 500, () => ProgressSpinner.SetVisible(false));
@@ -175,7 +175,7 @@ namespace GenshinAssistant.Views.Dialogs.Abstract
                 HideView(ProgressSpinner);
         }
 
-        protected void ShowContentContainer(bool fade)
+        protected void ShowContentContainer(bool fade = true)
         {
             if (fade)
                 FadeIn(ContentContainer);
@@ -183,7 +183,7 @@ namespace GenshinAssistant.Views.Dialogs.Abstract
                 ShowView(ContentContainer);
         }
 
-        protected void HideContentContainer(bool fade)
+        protected void HideContentContainer(bool fade = true)
         {
             if (fade)
                 FadeOut(ContentContainer);

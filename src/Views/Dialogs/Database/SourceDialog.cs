@@ -121,9 +121,9 @@ namespace GenshinAssistant.Views.Dialogs.Database
         public override void Show(BaseActivity activity)
         {
             var tag = GetType().Name;
-            if (activity.IsActive(tag))
+            if (DialogManager.IsActive(activity, tag))
             {
-                if (activity.GetDialogFragment(tag) is IDestroyableDialog dialog)
+                if (DialogManager.GetDialogFragment(activity, tag) is IDestroyableDialog dialog)
                     dialog.InvokeOnExit();
             }
 

@@ -10,7 +10,7 @@ using GenshinAssistant.Exceptions;
 using GenshinAssistant.Extensions;
 using GenshinAssistant.Factory;
 using GenshinAssistant.Singletons;
-using GenshinAssistant.Singletons.Prefs;
+using static GenshinAssistant.Singletons.Prefs;
 using GenshinAssistant.Views.Dialogs.Abstract;
 using System;
 

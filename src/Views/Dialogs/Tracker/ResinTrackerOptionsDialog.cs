@@ -8,7 +8,6 @@ using AndroidX.Fragment.App;
 using AndroidX.Preference;
 using AndroidX.Transitions;
 using GenshinAssistant.AppDomain.Enums;
-using GenshinAssistant.AppDomain.Stores;
 using GenshinAssistant.Extensions;
 using GenshinAssistant.Factory;
 using GenshinAssistant.Models;

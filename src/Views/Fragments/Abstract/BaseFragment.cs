@@ -151,7 +151,7 @@ namespace GenshinAssistant.Views.Fragments.Abstract
             }
         }
 
-        protected void ShowProgressSpinner (bool fade)
+        protected void ShowProgressSpinner (bool fade = true)
         {
             if (fade)
             {
@@ -162,7 +162,7 @@ namespace GenshinAssistant.Views.Fragments.Abstract
                 this.ShowView (this.ProgressSpinner);
             }
         }
-        protected void HideProgressSpinner (bool fade)
+        protected void HideProgressSpinner (bool fade = true)
         {
             if (fade)
             {
@@ -174,18 +174,18 @@ namespace GenshinAssistant.Views.Fragments.Abstract
             }
         }
 
-        protected void ShowContentContainer (bool fade, long duration = 500)
+        protected void ShowContentContainer (bool fade = true, long transitionDuration = 500)
         {
             if (fade)
             {
-                this.FadeIn (this.ContentContainer, duration);
+                this.FadeIn (this.ContentContainer, transitionDuration);
             }
             else
             {
                 this.ShowView (this.ContentContainer);
             }
         }
-        protected void HideContentContainer (bool fade)
+        protected void HideContentContainer (bool fade = true)
         {
             if (fade)
             {

@@ -8,7 +8,6 @@ using GenshinAssistant.AppDomain.Enums;
 using GenshinAssistant.AppDomain.Models.Elemental;
 using GenshinAssistant.Extensions;
 using GenshinAssistant.Format;
-using GenshinAssistant.Services.WikiServices;
 using GenshinAssistant.Views.Fragments.Abstract;
 
 namespace GenshinAssistant.Views.Fragments.Content {
@@ -49,7 +48,7 @@ namespace GenshinAssistant.Views.Fragments.Content {
         public override async void OnViewCreated(View view, Bundle savedInstanceState)
         {
             base.OnViewCreated(view, savedInstanceState);
-            if (_vision.Element == Element.None) 
+            if (_vision.Element == Element.Unknown) 
             {
                 Activity.SupportFragmentManager.BeginTransaction().Replace(Resource.Id.frameInfo, null).Commit();
 

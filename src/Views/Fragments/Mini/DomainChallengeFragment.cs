@@ -13,8 +13,6 @@ using GenshinAssistant.AppDomain.Models.Challenges;
 using GenshinAssistant.AppDomain.Models.Collections;
 using GenshinAssistant.AppDomain.Models.Other;
 using GenshinAssistant.AppDomain.Models.Sources.Domains;
-using GenshinAssistant.AppDomain.Models.Templates.Materials;
-using GenshinAssistant.AppDomain.Models.Templates.Materials.Abstract;
 using GenshinAssistant.Extensions;
 using GenshinAssistant.Format;
 using GenshinAssistant.Views.Fragments.Abstract;

@@ -12,7 +12,6 @@ using GenshinAssistant.AppDomain.Enums;
 using GenshinAssistant.AppDomain.Models.Elemental;
 using GenshinAssistant.Extensions;
 using GenshinAssistant.Format;
-using GenshinAssistant.Managers.Preferences;
 using GenshinAssistant.Views.Dialogs.Other;
 using GenshinAssistant.Views.Fragments.Abstract;
 using GenshinAssistant.Views.Wrappers;

@@ -5,7 +5,6 @@ using Android.Widget;
 using AndroidX.AppCompat.Widget;
 using AndroidX.ViewPager2.Widget;
 using GenshinAssistant.AppDomain.Enums;
-using GenshinAssistant.AppDomain.Extensions;
 using GenshinAssistant.AppDomain.Models.Entities;
 using GenshinAssistant.AppDomain.Models.Talents;
 using GenshinAssistant.Extensions;

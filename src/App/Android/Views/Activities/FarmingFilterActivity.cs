@@ -6,9 +6,7 @@ using Android.Widget;
 using GenshinAssistant.Extensions;
 using GenshinAssistant.Factory;
 using GenshinAssistant.Filters.Farming;
-using GenshinAssistant.Handlers;
 using GenshinAssistant.Singletons;
-using GenshinAssistant.Utilities;
 using GenshinAssistant.Views.Activities.Abstract;
 using Google.Android.Material.SwitchMaterial;
 using System;
@@ -70,26 +68,26 @@ namespace GenshinAssistant.Views.Activities
 			_switches = new List<SwitchMaterial>()
 			{
 				// Weekly Domain(s)
-				_switchWeeklyDomains = FindViewById<SwitchMaterial>(Resource.Id.switch_weekly_domains).ToFont().SetChecked(_filter.WeeklyDomains),
+				(_switchWeeklyDomains = FindViewById<SwitchMaterial>(Resource.Id.switch_weekly_domains).ToFont().SetChecked(_filter.WeeklyDomains)),
 				FindViewById<SwitchMaterial>(Resource.Id.switch_only_current_weekday).ToFont().SetChecked(_filter.WeeklyDomains_OnlyToday),
 				FindViewById<SwitchMaterial>(Resource.Id.switch_talent_domains).ToFont().SetChecked(_filter.WeeklyDomains_TalentDomains),
 				FindViewById<SwitchMaterial>(Resource.Id.switch_weapon_domains).ToFont().SetChecked(_filter.WeeklyDomains_WeaponDomains),
 				FindViewById<SwitchMaterial>(Resource.Id.switch_artifact_domains).ToFont().SetChecked(_filter.ArtifactDomains),
 
 				// Weekly Boss(es)
-				_switchWeeklyBosses = FindViewById<SwitchMaterial>(Resource.Id.switch_weekly_bosses).ToFont().SetChecked(_filter.WeeklyBosses),
+				(_switchWeeklyBosses = FindViewById<SwitchMaterial>(Resource.Id.switch_weekly_bosses).ToFont().SetChecked(_filter.WeeklyBosses)),
 				FindViewById<SwitchMaterial>(Resource.Id.switch_ascension_materials_2).ToFont().SetChecked(_filter.WeeklyBosses_AscensionGems),
 				FindViewById<SwitchMaterial>(Resource.Id.switch_talent_levelup_2).ToFont().SetChecked(_filter.WeeklyBosses_Talent),
 				FindViewById<SwitchMaterial>(Resource.Id.switch_artifacts_2).ToFont().SetChecked(_filter.WeeklyBosses_Artifacts),
 
 				// Normal Boss(es)
-				_switchNormalBosses = FindViewById<SwitchMaterial>(Resource.Id.switch_normal_bosses).ToFont().SetChecked(_filter.NormalBosses),
+				(_switchNormalBosses = FindViewById<SwitchMaterial>(Resource.Id.switch_normal_bosses).ToFont().SetChecked(_filter.NormalBosses)),
 				FindViewById<SwitchMaterial>(Resource.Id.switch_ascension_materials_1).ToFont().SetChecked(_filter.NormalBosses_AscensionGems),
 				FindViewById<SwitchMaterial>(Resource.Id.switch_elemental_stones).ToFont().SetChecked(_filter.NormalBosses_AscensionElemental),
 				FindViewById<SwitchMaterial>(Resource.Id.switch_artifacts_1).ToFont().SetChecked(_filter.NormalBosses_Artifacts),
 
 				// Elite Enemie(s)
-				_switchEliteEnemies = FindViewById<SwitchMaterial>(Resource.Id.switch_elite_enemies).ToFont().SetChecked(_filter.EliteEnemies),
+				(_switchEliteEnemies = FindViewById<SwitchMaterial>(Resource.Id.switch_elite_enemies).ToFont().SetChecked(_filter.EliteEnemies)),
 				FindViewById<SwitchMaterial>(Resource.Id.switch_weapon_ascension).ToFont().SetChecked(_filter.EliteEnemies_WeaponAscension),
 				FindViewById<SwitchMaterial>(Resource.Id.switch_artifacts_weapon).ToFont().SetChecked(_filter.EliteEnemies_Artifacts),
 				FindViewById<SwitchMaterial>(Resource.Id.switch_silver_enemies).ToFont().SetChecked(_filter.CommonEnemies),

@@ -6,7 +6,6 @@ using Android.Widget;
 using GenshinAssistant.Extensions;
 using GenshinAssistant.Interfaces;
 using GenshinAssistant.Models.Other;
-using GenshinAssistant.Utilities;
 using GenshinAssistant.Views.Activities.Abstract;
 using GenshinAssistant.Views.Wrappers;
 using System;

@@ -5,16 +5,13 @@ using Android.OS;
 using Android.Views;
 using Android.Widget;
 using GenshinAssistant.Extensions;
-using GenshinAssistant.Handlers;
 using GenshinAssistant.Singletons;
-using GenshinAssistant.Utilities;
 using GenshinAssistant.Views.Activities.Abstract;
 using Google.Android.Material.Button;
 using Google.Android.Material.SwitchMaterial;
 using System;
 using System.IO;
 using System.Text;
-using AppSettings = GenshinAssistant.Handlers.AppSettings;
 
 namespace GenshinAssistant.Views.Activities
 {

@@ -215,4 +215,215 @@ partial class ConstellationData
             }
         }
     };
+
+    public Dictionary<string, List<Constellation>> GetData() => new()
+    {
+        {
+            App.GetResources().GetString(Resource.String.character_bennett), new List<Constellation>
+            {
+                new()
+                {
+                    Name = "Grand Expectation",
+                    Icon = Resource.Mipmap.cons_bennett_c1,
+                    Type = "C1",
+                    Descriptions = new List<IFormattedText>
+                    {
+                        new SimpleText {Text = "Fantastic Voyage's ATK increase no longer has an HP restriction, and gains an additional 20% of Bennett's Base ATK."},
+                    }
+                },
+                new()
+                {
+                    Name = "Impasse Conqueror",
+                    Icon = Resource.Mipmap.cons_bennett_c2,
+                    Type = "C2",
+                    Descriptions = new List<IFormattedText>
+                    {
+                        new SimpleText {Text = "When Bennett's HP falls below 70%, his Energy Recharge is increased by 30%."},
+                    }
+                },
+                new()
+                {
+                    Name = "Unstoppable Fervor",
+                    Icon = Resource.Mipmap.cons_bennett_c3,
+                    Type = "C3",
+                    Descriptions = new List<IFormattedText>
+                    {
+                        new SimpleText {Text = "Increases the Level of Passion Overload by 3."},
+                        new SimpleText {Text = "Maximum upgrade level is 15."},
+                    }
+                },
+                new()
+                {
+                    Name = "Unexpected Odyssey",
+                    Icon = Resource.Mipmap.cons_bennett_c4,
+                    Type = "C4",
+                    Descriptions = new List<IFormattedText>
+                    {
+                        new SimpleText {Text = "Using a Normal Attack when executing the second attack of Passion Overload's Charge Level 1 allows an additional attack to be performed."},
+                        new SimpleText {Text = "This additional attack does 135% of the second attack's DMG."},
+                    }
+                },
+                new()
+                {
+                    Name = "True Explorer",
+                    Icon = Resource.Mipmap.cons_bennett_c5,
+                    Type = "C5",
+                    Descriptions = new List<IFormattedText>
+                    {
+                        new SimpleText {Text = "Increases the Level of Fantastic Voyage by 3."},
+                        new SimpleText {Text = "Maximum upgrade level is 15."},
+                    }
+                },
+                new()
+                {
+                    Name = "Fire Ventures With Me",
+                    Icon = Resource.Mipmap.cons_bennett_c6,
+                    Type = "C6",
+                    Descriptions = new List<IFormattedText>
+                    {
+                        new SimpleText {Text = "Sword, Claymore, or Polearm-wielding characters inside Fantastic Voyage's radius gain a 15% Pyro DMG Bonus and their weapons are infused with Pyro."},
+                    }
+                },
+            }
+        },
+        {
+            App.GetResources().GetString(Resource.String.character_diluc), new List<Constellation>
+            {
+                new()
+                {
+                    Name = "Conviction",
+                    Icon = Resource.Mipmap.cons_diluc_c1,
+                    Type = "C1",
+                    Descriptions = new List<IFormattedText>
+                    {
+                        new SimpleText {Text = "Diluc deals 15% more DMG to opponents whose HP is above 50%."},
+                    }
+                },
+                new()
+                {
+                    Name = "Searing Ember",
+                    Icon = Resource.Mipmap.cons_diluc_c2,
+                    Type = "C2",
+                    Descriptions = new List<IFormattedText>
+                    {
+                        new SimpleText {Text = "When Diluc takes DMG, his ATK increases by 10% and his ATK SPD increases by 5%. Lasts for 10s."},
+                        new SimpleText {Text = "This effect can stack up to 3 times and can only occur once every 1.5s."},
+                    }
+                },
+                new()
+                {
+                    Name = "Fire and Steel",
+                    Icon = Resource.Mipmap.cons_diluc_c3,
+                    Type = "C3",
+                    Descriptions = new List<IFormattedText>
+                    {
+                        new SimpleText {Text = "Increases the Level of Searing Onslaught by 3."},
+                        new SimpleText {Text = "Maximum upgrade level is 15."},
+                    }
+                },
+                new()
+                {
+                    Name = "Flowing Flame",
+                    Icon = Resource.Mipmap.cons_diluc_c4,
+                    Type = "C4",
+                    Descriptions = new List<IFormattedText>
+                    {
+                        new SimpleText {Text = "Casting Searing Onslaught in rhythm greatly increases damage dealt."},
+                        new SimpleText {Text = "2s after casting Searing Onslaught, casting the next Searing Onslaught in the combo deals 40% additional DMG. This effect lasts for 2s."},
+                    }
+                },
+                new()
+                {
+                    Name = "Phoenix, Harbinger of Dawn",
+                    Icon = Resource.Mipmap.cons_diluc_c5,
+                    Type = "C5",
+                    Descriptions = new List<IFormattedText>
+                    {
+                        new SimpleText {Text = "Increases the Level of Dawn by 3."},
+                        new SimpleText {Text = "Maximum upgrade level is 15."},
+                    }
+                },
+                new()
+                {
+                    Name = "Flaming Sword, Nemesis of the Dark",
+                    Icon = Resource.Mipmap.cons_diluc_c6,
+                    Type = "C6",
+                    Descriptions = new List<IFormattedText>
+                    {
+                        new SimpleText {Text = "After casting Searing Onslaught, the next 2 Normal Attacks within the next 6s will have their DMG and ATK SPD increased by 30%."},
+                        new SimpleText {Text = "Additionally, Searing Onslaught will not interrupt the Normal Attack combo."},
+                    }
+                },
+            }
+        },
+        {
+            App.GetResources().GetString(Resource.String.character_fischl), new List<Constellation>
+            {
+                new()
+                {
+                    Name = "Gaze of the Deep",
+                    Icon = Resource.Mipmap.cons_fischl_c1,
+                    Type = "C1",
+                    Descriptions = new List<IFormattedText>
+                    {
+                        new SimpleText {Text = "Even when Oz is not present in combat, he can still watch over Fischl through his ravens. When Fischl performs a Normal Attack against an opponent, Oz's ravens will attack the opponent as well, dealing 22% of ATK as Physical DMG."},
+                    }
+                },
+                new()
+                {
+                    Name = "Devourer of All Sins",
+                    Icon = Resource.Mipmap.cons_fischl_c2,
+                    Type = "C2",
+                    Descriptions = new List<IFormattedText>
+                    {
+                        new SimpleText {Text = "When Nightrider is used, it deals an additional 200% ATK as DMG, and its AoE is increased by 50%."},
+                    }
+                },
+                new()
+                {
+                    Name = "Wings of Nightmare",
+                    Icon = Resource.Mipmap.cons_fischl_c3,
+                    Type = "C3",
+                    Descriptions = new List<IFormattedText>
+                    {
+                        new SimpleText {Text = "Increases the Level of Nightrider by 3."},
+                        new SimpleText {Text = "Maximum upgrade level is 15."},
+                    }
+                },
+                new()
+                {
+                    Name = "Her Pilgrimage of Bleak",
+                    Icon = Resource.Mipmap.cons_fischl_c4,
+                    Type = "C4",
+                    Descriptions = new List<IFormattedText>
+                    {
+                        new SimpleText {Text = "Midnight Phantasmagoria deals 222% of ATK as Electro DMG to surrounding opponents."},
+                        new SimpleText {Text = "When the skill duration ends, Fischl regenerates 20% of her HP."},
+                    }
+                },
+                new()
+                {
+                    Name = "Against the Fleeing Light",
+                    Icon = Resource.Mipmap.cons_fischl_c5,
+                    Type = "C5",
+                    Descriptions = new List<IFormattedText>
+                    {
+                        new SimpleText {Text = "Increases the Level of Midnight Phantasmagoria by 3."},
+                        new SimpleText {Text = "Maximum upgrade level is 15."},
+                    }
+                },
+                new()
+                {
+                    Name = "Evernight Raven",
+                    Icon = Resource.Mipmap.cons_fischl_c6,
+                    Type = "C6",
+                    Descriptions = new List<IFormattedText>
+                    {
+                        new SimpleText {Text = "Extends the duration of Oz's presence on the field by 2s."},
+                        new SimpleText {Text = "Additionally, Oz performs joint attacks with your active character when present, dealing 30% of Fischl's ATK as Electro DMG."},
+                    }
+                },
+            }
+        },
+    };
 }

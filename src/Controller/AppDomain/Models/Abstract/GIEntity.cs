@@ -13,13 +13,13 @@ namespace GenshinAssistant.AppDomain.Models.Abstract;
 internal abstract class GIEntity : IEquatable<GIEntity>
 {
     /// <summary>The entity's name.</summary>
-    public virtual required string Name { get; init; }
+    public virtual string Name { get; init; }
     /// <summary>The entity's icon.</summary>
-    public virtual required int Icon { get; init; }
+    public virtual int Icon { get; init; }
     /// <summary>Is this <see cref="GIEntity"/> disabled?</summary>
-    public required bool IsDisabled { get; init; }
+    public bool IsDisabled { get; init; }
     /// <summary>Is this <see cref="GIEntity"/> new?</summary>
-    public required bool New { get; init; }
+    public bool New { get; init; }
 
     /// <summary>An <see langword="object"/> holding all of the application's resources.</summary>
     public Resources Resources => App.GetResources();

@@ -11,6 +11,7 @@ using GenshinAssistant.Views.Dialogs.Database;
 using GenshinAssistant.Views.Dialogs.Input;
 using GenshinAssistant.Views.Dialogs.Options;
 using KeyValuePair = System.Collections.Generic.KeyValuePair;
+using R = GenshinAssistant.Resource;
 
 namespace GenshinAssistant.AppDomain.Models.Abstract;
 
@@ -45,14 +46,14 @@ internal abstract class Material : GIEntity, IRarity, IMaterial
     public static string REWARD_CLAIMING_CURRENCY { get; } = App.GetResources().GetString(R.String.material_type_reward_claiming_currency);
 
     public virtual int Rarity { get; init; }
-    public required string Description { get; init; }
+    public string Description { get; init; }
 
     public int TotalAmountRequired(IRarity entity)
     {
         switch (entity)
         {
             case Character:
-                return TotalAmountRequired(entity, TypeOfCommon.Common_Includes_All);
+                return TotalAmountRequired(entity, TypeOfCommon.All);
             case Weapon:
                 return TotalAmountRequired(entity, TypeOfCommon.Weapon);
             default:
@@ -67,7 +68,7 @@ internal abstract class Material : GIEntity, IRarity, IMaterial
                 {
                     int amount = type switch
                     {
-                        TypeOfCommon.Common_Includes_All => common_enemy_mat.TotalAmountRequiredForCharacterAscension(entity) + common_enemy_mat.TotalAmountRequiredForTalentLevelUp(entity),
+                        TypeOfCommon.All => common_enemy_mat.TotalAmountRequiredForCharacterAscension(entity) + common_enemy_mat.TotalAmountRequiredForTalentLevelUp(entity),
                         TypeOfCommon.Character => common_enemy_mat.TotalAmountRequiredForCharacterAscension(entity),
                         TypeOfCommon.Weapon => common_enemy_mat.TotalAmountRequiredForWeaponAscension(entity),
                         TypeOfCommon.Talent => common_enemy_mat.TotalAmountRequiredForTalentLevelUp(entity),

@@ -1,7 +1,6 @@
 using GenshinAssistant.AppDomain.Enums;
 using GenshinAssistant.AppDomain.Interfaces;
 using GenshinAssistant.AppDomain.Models.Abstract;
-using GenshinAssistant.AppDomain.Models.Weapons;
 using GenshinAssistant.Singletons;
 using GenshinAssistant.Views.Activities.Abstract;
 using GenshinAssistant.Views.Dialogs.Database;

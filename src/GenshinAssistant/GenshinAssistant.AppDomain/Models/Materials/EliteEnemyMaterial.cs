@@ -19,7 +19,7 @@ namespace GenshinAssistant.AppDomain.Models.Materials
         public EliteEnemyMaterial()
         {
             TypeOfMaterial = ELITE_ENEMY_MATERIAL;
-            PurposeOfMaterial = AbstractApplication.ApplicationContext.Resources.GetString(Resource.String.ascension_weapons);
+            PurposeOfMaterial = Resources.GetString(Resource.String.ascension_weapons);
         }
 
         public override string GetItemType() => TypeOfMaterial;

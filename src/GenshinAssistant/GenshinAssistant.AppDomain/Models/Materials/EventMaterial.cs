@@ -18,7 +18,7 @@ namespace GenshinAssistant.AppDomain.Models.Materials
         public EventMaterial()
         {
             TypeOfMaterial = EVENT_MATERIAL;
-            PurposeOfMaterial = AbstractApplication.ApplicationContext.Resources.GetString(Resource.String.talent_level_up_talent_books);
+            PurposeOfMaterial = Resources.GetString(Resource.String.talent_level_up_talent_books);
         }
 
         public override string GetItemType() => TypeOfMaterial;

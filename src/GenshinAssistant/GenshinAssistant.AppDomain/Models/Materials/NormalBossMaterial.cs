@@ -17,7 +17,7 @@ namespace GenshinAssistant.AppDomain.Models.Materials
         public NormalBossMaterial() 
         { 
             TypeOfMaterial = NORMAL_BOSS_MATERIAL;
-            PurposeOfMaterial = AbstractApplication.ApplicationContext.Resources.GetString(Resource.String.ascension_characters);
+            PurposeOfMaterial = Resources.GetString(Resource.String.ascension_characters);
         }
 
         public override string GetItemType() => TypeOfMaterial;

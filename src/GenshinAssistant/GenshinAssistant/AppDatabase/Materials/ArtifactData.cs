@@ -10,7 +10,7 @@ namespace GenshinAssistant.AppDatabase.Materials
         public Dictionary<TypeOfArtifact, List<Artifact>> GetData()
         {
             Dictionary<TypeOfArtifact, List<Artifact>> data = new Dictionary<TypeOfArtifact, List<Artifact>>();
-            data.Add(TypeOfArtifact.ADVENTURER, new List<Artifact>()
+            data.Add(TypeOfArtifact.Adventurer, new List<Artifact>()
 {
             new Artifact()
             {
@@ -56,7 +56,7 @@ namespace GenshinAssistant.AppDatabase.Materials
 
             });
 
-            data.Add(TypeOfArtifact.ARCHAIC_PETRA, new List<Artifact>()
+            data.Add(TypeOfArtifact.ArchaicPetra, new List<Artifact>()
 {
             new Artifact()
             {
@@ -102,7 +102,7 @@ namespace GenshinAssistant.AppDatabase.Materials
 
             });
 
-            data.Add(TypeOfArtifact.BERSERKER, new List<Artifact>()
+            data.Add(TypeOfArtifact.Berserker, new List<Artifact>()
 {
             new Artifact()
             {
@@ -148,7 +148,7 @@ namespace GenshinAssistant.AppDatabase.Materials
 
             });
 
-            data.Add(TypeOfArtifact.BLIZZARD_STRAYER, new List<Artifact>()
+            data.Add(TypeOfArtifact.BlizzardStrayer, new List<Artifact>()
 {
             new Artifact()
             {
@@ -194,7 +194,7 @@ namespace GenshinAssistant.AppDatabase.Materials
 
             });
 
-            data.Add(TypeOfArtifact.BLOODSTAINED_CHIVALRY, new List<Artifact>()
+            data.Add(TypeOfArtifact.BloodstainedChivalry, new List<Artifact>()
 {
             new Artifact()
             {
@@ -240,7 +240,7 @@ namespace GenshinAssistant.AppDatabase.Materials
 
             });
 
-            data.Add(TypeOfArtifact.BRAVE_HEART, new List<Artifact>()
+            data.Add(TypeOfArtifact.BraveHeart, new List<Artifact>()
 {
             new Artifact()
             {
@@ -286,7 +286,7 @@ namespace GenshinAssistant.AppDatabase.Materials
 
             });
 
-            data.Add(TypeOfArtifact.CRIMSON_WITCH_OF_FLAMES, new List<Artifact>()
+            data.Add(TypeOfArtifact.CrimsonWitchOfFlames, new List<Artifact>()
 {
             new Artifact()
             {
@@ -332,7 +332,7 @@ namespace GenshinAssistant.AppDatabase.Materials
 
             });
 
-            data.Add(TypeOfArtifact.DEFENDERS_WILL, new List<Artifact>()
+            data.Add(TypeOfArtifact.DefendersWill, new List<Artifact>()
 {
             new Artifact()
             {
@@ -378,7 +378,7 @@ namespace GenshinAssistant.AppDatabase.Materials
 
             });
 
-            data.Add(TypeOfArtifact.ECHOES_OF_AN_OFFERING, new List<Artifact>()
+            data.Add(TypeOfArtifact.EchoesOfAnOffering, new List<Artifact>()
 {
             new Artifact()
             {
@@ -424,7 +424,7 @@ namespace GenshinAssistant.AppDatabase.Materials
 
             });
 
-            data.Add(TypeOfArtifact.EMBLEM_OF_SEVERED_FATE, new List<Artifact>()
+            data.Add(TypeOfArtifact.EmblemOfSeveredFate, new List<Artifact>()
 {
             new Artifact()
             {
@@ -470,7 +470,7 @@ namespace GenshinAssistant.AppDatabase.Materials
 
             });
 
-            data.Add(TypeOfArtifact.GAMBLER, new List<Artifact>()
+            data.Add(TypeOfArtifact.Gambler, new List<Artifact>()
 {
             new Artifact()
             {
@@ -516,7 +516,7 @@ namespace GenshinAssistant.AppDatabase.Materials
 
             });
 
-            data.Add(TypeOfArtifact.GLADIATORS_FINALE, new List<Artifact>()
+            data.Add(TypeOfArtifact.GladiatorsFinale, new List<Artifact>()
 {
             new Artifact()
             {
@@ -562,7 +562,7 @@ namespace GenshinAssistant.AppDatabase.Materials
 
             });
 
-            data.Add(TypeOfArtifact.HEART_OF_DEPTH, new List<Artifact>()
+            data.Add(TypeOfArtifact.HeartOfDepth, new List<Artifact>()
 {
             new Artifact()
             {
@@ -608,7 +608,7 @@ namespace GenshinAssistant.AppDatabase.Materials
 
             });
 
-            data.Add(TypeOfArtifact.HUSK_OF_OPULENT_DREAMS, new List<Artifact>()
+            data.Add(TypeOfArtifact.HuskOfOpulentDreams, new List<Artifact>()
 {
             new Artifact()
             {
@@ -654,7 +654,7 @@ namespace GenshinAssistant.AppDatabase.Materials
 
             });
 
-            data.Add(TypeOfArtifact.INSTRUCTOR, new List<Artifact>()
+            data.Add(TypeOfArtifact.Instructor, new List<Artifact>()
 {
             new Artifact()
             {
@@ -700,7 +700,7 @@ namespace GenshinAssistant.AppDatabase.Materials
 
             });
 
-            data.Add(TypeOfArtifact.THE_LAVAWALKER, new List<Artifact>()
+            data.Add(TypeOfArtifact.Lavawalker, new List<Artifact>()
 {
             new Artifact()
             {
@@ -746,7 +746,7 @@ namespace GenshinAssistant.AppDatabase.Materials
 
             });
 
-            data.Add(TypeOfArtifact.LUCKY_DOG, new List<Artifact>()
+            data.Add(TypeOfArtifact.LuckyDog, new List<Artifact>()
 {
             new Artifact()
             {
@@ -792,7 +792,7 @@ namespace GenshinAssistant.AppDatabase.Materials
 
             });
 
-            data.Add(TypeOfArtifact.MAIDEN_BELOVED, new List<Artifact>()
+            data.Add(TypeOfArtifact.MaidenBeloved, new List<Artifact>()
 {
             new Artifact()
             {
@@ -838,7 +838,7 @@ namespace GenshinAssistant.AppDatabase.Materials
 
             });
 
-            data.Add(TypeOfArtifact.MARTIAL_ARTIST, new List<Artifact>()
+            data.Add(TypeOfArtifact.MartialArtist, new List<Artifact>()
 {
             new Artifact()
             {
@@ -883,7 +883,7 @@ namespace GenshinAssistant.AppDatabase.Materials
             },
             });
 
-            data.Add(TypeOfArtifact.NOBLESSE_OBLIGE, new List<Artifact>()
+            data.Add(TypeOfArtifact.NoblesseOblige, new List<Artifact>()
 {
             new Artifact()
             {
@@ -929,7 +929,7 @@ namespace GenshinAssistant.AppDatabase.Materials
 
             });
 
-            data.Add(TypeOfArtifact.OCEAN_HUED_CLAM, new List<Artifact>()
+            data.Add(TypeOfArtifact.OceanHuedClam, new List<Artifact>()
 {
             new Artifact()
             {
@@ -975,7 +975,7 @@ namespace GenshinAssistant.AppDatabase.Materials
 
             });
 
-            data.Add(TypeOfArtifact.PALE_FLAME, new List<Artifact>()
+            data.Add(TypeOfArtifact.PaleFlame, new List<Artifact>()
 {
             new Artifact()
             {
@@ -1021,7 +1021,7 @@ namespace GenshinAssistant.AppDatabase.Materials
 
             });
 
-            data.Add(TypeOfArtifact.PRAYERS_FOR_DESTINY, new List<Artifact>()
+            data.Add(TypeOfArtifact.PrayersForDestiny, new List<Artifact>()
 {
             new Artifact()
             {
@@ -1034,7 +1034,7 @@ namespace GenshinAssistant.AppDatabase.Materials
 
             });
 
-            data.Add(TypeOfArtifact.PRAYERS_FOR_ILLUMINATION, new List<Artifact>()
+            data.Add(TypeOfArtifact.PrayersForIllumination, new List<Artifact>()
 {
             new Artifact()
             {
@@ -1047,7 +1047,7 @@ namespace GenshinAssistant.AppDatabase.Materials
 
             });
 
-            data.Add(TypeOfArtifact.PRAYERS_FOR_WISDOM, new List<Artifact>()
+            data.Add(TypeOfArtifact.PrayersForWisdom, new List<Artifact>()
 {
             new Artifact()
             {
@@ -1060,7 +1060,7 @@ namespace GenshinAssistant.AppDatabase.Materials
 
             });
 
-            data.Add(TypeOfArtifact.PRAYERS_TO_SPRINGTIME, new List<Artifact>()
+            data.Add(TypeOfArtifact.PrayersToSpringtime, new List<Artifact>()
 {
             new Artifact()
             {
@@ -1073,7 +1073,7 @@ namespace GenshinAssistant.AppDatabase.Materials
 
             });
 
-            data.Add(TypeOfArtifact.RESOLUTION_OF_SOJOURNER, new List<Artifact>()
+            data.Add(TypeOfArtifact.ResolutionOfSojourner, new List<Artifact>()
 {
             new Artifact()
             {
@@ -1119,7 +1119,7 @@ namespace GenshinAssistant.AppDatabase.Materials
 
             });
 
-            data.Add(TypeOfArtifact.RETRACING_BOLIDE, new List<Artifact>()
+            data.Add(TypeOfArtifact.RetracingBolide, new List<Artifact>()
 {
             new Artifact()
             {
@@ -1165,7 +1165,7 @@ namespace GenshinAssistant.AppDatabase.Materials
 
             });
 
-            data.Add(TypeOfArtifact.SCHOLAR, new List<Artifact>()
+            data.Add(TypeOfArtifact.Scholar, new List<Artifact>()
 {
             new Artifact()
             {
@@ -1211,7 +1211,7 @@ namespace GenshinAssistant.AppDatabase.Materials
 
             });
 
-            data.Add(TypeOfArtifact.SHIMENAWAS_REMINISCENCE, new List<Artifact>()
+            data.Add(TypeOfArtifact.ShimenawasReminiscence, new List<Artifact>()
 {
             new Artifact()
             {
@@ -1257,7 +1257,7 @@ namespace GenshinAssistant.AppDatabase.Materials
 
             });
 
-            data.Add(TypeOfArtifact.TENACITY_OF_THE_MILLELITH, new List<Artifact>()
+            data.Add(TypeOfArtifact.TenacityOfTheMillelith, new List<Artifact>()
 {
             new Artifact()
             {
@@ -1303,7 +1303,7 @@ namespace GenshinAssistant.AppDatabase.Materials
 
             });
 
-            data.Add(TypeOfArtifact.THE_EXILE, new List<Artifact>()
+            data.Add(TypeOfArtifact.TheExile, new List<Artifact>()
 {
             new Artifact()
             {
@@ -1349,7 +1349,7 @@ namespace GenshinAssistant.AppDatabase.Materials
 
             });
 
-            data.Add(TypeOfArtifact.THUNDERING_FURY, new List<Artifact>()
+            data.Add(TypeOfArtifact.ThunderingFury, new List<Artifact>()
 {
             new Artifact()
             {
@@ -1395,7 +1395,7 @@ namespace GenshinAssistant.AppDatabase.Materials
 
             });
 
-            data.Add(TypeOfArtifact.THUNDERSOOTHER, new List<Artifact>()
+            data.Add(TypeOfArtifact.Thundersoother, new List<Artifact>()
 {
             new Artifact()
             {
@@ -1441,7 +1441,7 @@ namespace GenshinAssistant.AppDatabase.Materials
 
             });
 
-            data.Add(TypeOfArtifact.TINY_MIRACLE, new List<Artifact>()
+            data.Add(TypeOfArtifact.TinyMiracle, new List<Artifact>()
 {
             new Artifact()
             {
@@ -1487,7 +1487,7 @@ namespace GenshinAssistant.AppDatabase.Materials
 
             });
 
-            data.Add(TypeOfArtifact.TRAVELING_DOCTOR, new List<Artifact>()
+            data.Add(TypeOfArtifact.TravelingDoctor, new List<Artifact>()
 {
             new Artifact()
             {
@@ -1533,7 +1533,7 @@ namespace GenshinAssistant.AppDatabase.Materials
 
             });
 
-            data.Add(TypeOfArtifact.NOBLESSE_SENATE, new List<Artifact>()
+            data.Add(TypeOfArtifact.VermillionHereafter, new List<Artifact>()
 {
             new Artifact()
             {
@@ -1579,7 +1579,7 @@ namespace GenshinAssistant.AppDatabase.Materials
 
             });
 
-            data.Add(TypeOfArtifact.VIRIDESCENT_VENERER, new List<Artifact>()
+            data.Add(TypeOfArtifact.ViridescentVenerer, new List<Artifact>()
 {
             new Artifact()
             {
@@ -1625,7 +1625,7 @@ namespace GenshinAssistant.AppDatabase.Materials
 
             });
 
-            data.Add(TypeOfArtifact.GOLD_TROUPE, new List<Artifact>()
+            data.Add(TypeOfArtifact.WanderersTroupe, new List<Artifact>()
 {
             new Artifact()
             {

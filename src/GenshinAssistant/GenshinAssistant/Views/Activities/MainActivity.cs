@@ -15,13 +15,10 @@ using AndroidX.RecyclerView.Widget;
 using Google.Android.Material.Navigation;
 using GenshinAssistant.AppDomain.Enums;
 using GenshinAssistant.AppDomain.Models.Abstract;
-using GenshinAssistant.Dependency;
 using GenshinAssistant.Extensions;
 using GenshinAssistant.Factory;
-using GenshinAssistant.Managers;
 using GenshinAssistant.Models.Structures;
 using GenshinAssistant.Views.Activities.Abstract;
-using GenshinAssistant.Views.Adapters.FragmentAdapters;
 using GenshinAssistant.Views.Dialogs.Input;
 using GenshinAssistant.Views.Dialogs.Tracker;
 using GenshinAssistant.Views.Fragments;
@@ -47,14 +44,14 @@ namespace GenshinAssistant.Views.Activities
 
             // Hide fragments container while set main fragment
             // Loading is shown by default true while layout loading
-            HideContentContainer(visibility: false);
-            ShowProgressSpinner(visibility: false);
+            HideContentContainer(false);
+            ShowProgressSpinner(false);
 
             await RunTaskAsync("Create Main Activity", Initialize());
 
             RegisterEvents();
 
-            ShowContentContainer(visibility: true);
+            ShowContentContainer(true);
             HideProgressSpinner();
         }
 
@@ -132,6 +129,10 @@ namespace GenshinAssistant.Views.Activities
                     break;
                 case Resource.Id.nav_main_activity:
                     SetNavigationFragment(Resource.Id.nav_main_activity);
+                    break;
+                case Resource.Id.nav_notifications:
+                case Resource.Id.nav_customization:
+                    SetNavigationFragment(menuItem.ItemId);
                     break;
                 case Resource.Id.nav_main_calculator:
                     Launch.Activity<CalculatorActivity>(this);

@@ -48,7 +48,7 @@ namespace GenshinAssistant.Views.Activities
         {
             base.OnCreate(savedInstanceState);
             SetContentView(Resource.Layout.activity_viewpager_weapon, Resource.Id.toolbar);
-            HideContentContainer(animate: false);
+            HideContentContainer(false);
             if (CheckIntent())
             {
                 InitializeViews();
@@ -175,7 +175,7 @@ namespace GenshinAssistant.Views.Activities
 
         private void SetWeaponSeries()
         {
-            if (_weapon.Series != WeaponSeriesName.None)
+            if (_weapon.Series != AppDomain.Enums.WeaponSeries.Independent)
             {
                 FindViewById<View>(Resource.Id.titleSection5).SetTitleDivider("Series");
 

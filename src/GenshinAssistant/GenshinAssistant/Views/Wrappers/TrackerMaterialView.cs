@@ -54,7 +54,7 @@ namespace GenshinAssistant.Views.Wrappers
         {
             View.Click -= ItemView_OnClick;
             _rarityCardView.ItemClick -= Material_OnClick;
-            _rarityCardView.OnDestroy(saveBitmap: false);
+            _rarityCardView.OnDestroy(recycle: true);
         }
 
         public TrackerMaterialView SetMax(int max)

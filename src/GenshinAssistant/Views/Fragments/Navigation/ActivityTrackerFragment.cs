@@ -6,7 +6,7 @@ using GenshinAssistant.AppDomain.Models.Activities;
 using GenshinAssistant.Enums;
 using GenshinAssistant.Extensions;
 using GenshinAssistant.Models.Structures;
-using GenshinAssistant.Singletons.ServerManager;
+using static GenshinAssistant.Singletons.ServerManager;
 using GenshinAssistant.Views.Fragments.Navigation.Abstract;
 using GenshinAssistant.Views.Activities.Abstract;
 using Google.Android.Material.Card;

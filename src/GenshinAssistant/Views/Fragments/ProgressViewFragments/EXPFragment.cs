@@ -3,7 +3,6 @@ using Android.Views;
 using Android.Widget;
 using GenshinAssistant.Extensions;
 using GenshinAssistant.Views.Fragments.Abstract;
-using GenshinAssistant.AppDomain.Extensions;
 using GenshinAssistant.AppDomain.Interfaces;
 
 namespace GenshinAssistant.Views.Fragments.ProgressViewFragments

@@ -2,7 +2,6 @@ using Android.Content;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
-using GenshinAssistant.AppDomain.Extensions;
 using GenshinAssistant.AppDomain.Models.Collections;
 using GenshinAssistant.AppDomain.Models.Currency;
 using GenshinAssistant.AppDomain.Models.Abstract;

@@ -20,7 +20,7 @@ using GenshinAssistant.Models.Trackers;
 using GenshinAssistant.Extensions;
 using GenshinAssistant.Enums;
 using GenshinAssistant.AppDomain.Models.Extra;
-using static GenshinAssistant.Views.App;
+using static GenshinAssistant.App;
 
 using View = Android.Views.View;
 using Math = Java.Lang.Math;
@@ -148,7 +148,7 @@ namespace GenshinAssistant.Views.Activities
                         var targetAscension = GetTargetLevel(ProgressTracker.Ascension);
                         if (currentAscension != targetAscension)
                         {
-                            return RequiredMaterialsFragment.CreateInstance(_weapon, currentAscension, targetAscension, "Ascension Materials", eval: false);
+                            return RequiredMaterialsFragment.CreateInstance(_weapon, currentAscension, targetAscension, "Ascension Materials", constellationAffect: false);
                         }
                         return MessageFragment.CreateInstance(targetAscension == 6 ? "You have reached the maximum phase." : "You have reached your target phase.");
                     }

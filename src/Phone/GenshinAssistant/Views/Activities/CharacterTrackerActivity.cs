@@ -296,9 +296,9 @@ class CharacterTrackerActivity : BaseActivity, View.IOnClickListener, IMenuItemO
     {
         _levelProgressTrackerView = new(FindViewById<View>(Resource.Id.constraint_layout_level), Resource.Drawable.ic_game_mora, "Level", target: TrackerSystem.GetTargetLevel(_character, ProgressTracker.Level));
         _friendshipProgressTrackerView = new(FindViewById<View>(Resource.Id.constraint_layout_friendship), Resource.Drawable.ic_ui_item_vision_cards, "Friendship", target: TrackerSystem.GetTargetLevel(_character, ProgressTracker.Friendship));
-        _ascensionProgressTrackerView = new ProgressTrackerView(FindViewById<View>(Resource.Id.constraint_layout_ascension), Resource.Drawable.ic_side_tab_bag, "Ascension Phase", max: 0, target: TrackerSystem.GetTargetLevel(_character, ProgressTracker.Ascension))
+        _ascensionProgressTrackerView = new ProgressTrackerView(FindViewById<View>(Resource.Id.constraint_layout_ascension), Resource.Drawable.ic_side_tab_bag, "Ascension Phase", min: 0, target: TrackerSystem.GetTargetLevel(_character, ProgressTracker.Ascension))
             .SetIconTint(App.GetColorCompat(Resource.Color.universalRed));
-        _constellationProgressTrackerView = new ProgressTrackerView(FindViewById<View>(Resource.Id.constraint_layout_constellation), Resource.Drawable.ic_ui_star_6, "Constellation", max: 0, target: TrackerSystem.GetTargetLevel(_character, ProgressTracker.Constellation))
+        _constellationProgressTrackerView = new ProgressTrackerView(FindViewById<View>(Resource.Id.constraint_layout_constellation), Resource.Drawable.ic_ui_star_6, "Constellation", min: 0, target: TrackerSystem.GetTargetLevel(_character, ProgressTracker.Constellation))
             .SetIconTint(FormattedText.GetColorCode(_character.Element));
 
         //live updates for the levels

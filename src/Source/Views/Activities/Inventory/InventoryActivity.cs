@@ -203,7 +203,7 @@ namespace GenshinAssistant.Views.Activities
                             null,
                             InventorySystem!.Characters!.Select(x => x.Name).ToArray(),
                             null,
-                            new Models.Structures.EntityListMenuItems(filterEnabled: false, deselectEnabled: true, selectAllEnabled: true));
+                            new Models.Structures.EntityListMenuItems(false, true, true));
 
                     StartActivityForResult(intent, 1001);
                     break;
@@ -217,7 +217,7 @@ namespace GenshinAssistant.Views.Activities
                             null,
                             InventorySystem!.Weapons!.Select(x => x.Name).ToArray(),
                             null,
-                            new Models.Structures.EntityListMenuItems(filterEnabled: false, deselectEnabled: true, selectAllEnabled: true));
+                            new Models.Structures.EntityListMenuItems(false, true, true));
 
                     StartActivityForResult(intent, 1002);
                     break;

@@ -4,8 +4,6 @@ using GenshinAssistant.AppDomain.Enums;
 using GenshinAssistant.AppDomain.Interfaces;
 using GenshinAssistant.AppDomain.Models.Collections;
 using GenshinAssistant.Singletons;
-using static GenshinAssistant.AppDomain.Enums.Common;
-using static GenshinAssistant.MyApp;
 
 namespace GenshinAssistant.AppDomain.Models.Sources.Domains
 {

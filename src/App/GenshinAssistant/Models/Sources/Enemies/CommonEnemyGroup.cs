@@ -5,7 +5,6 @@ using GenshinAssistant.AppDomain.Interfaces;
 using GenshinAssistant.AppDomain.Models.Abstract;
 using GenshinAssistant.Views.Activities.Abstract;
 using GenshinAssistant.Views.Dialogs.Database;
-using static GenshinAssistant.MyApp;
 
 namespace GenshinAssistant.AppDomain.Models.Sources.Enemies
 {

@@ -20,7 +20,7 @@ namespace GenshinAssistant.AppDomain.Models.Sources.Enemies
 
         public TypeOfEliteEnemyMaterial WeaponAscensionMaterialsRewarded { get; init; }
         public TypeOfCommonEnemyMaterial CommonAscensionMaterialsRewarded { get; init; }
-        public TypeOfArtifact ArtifactsRewarded => TypeOfArtifact.R1L1 | TypeOfArtifact.R1L2 | TypeOfArtifact.R1L3 | TypeOfArtifact.R1L4 | TypeOfArtifact.R1L5;
+        public TypeOfArtifact ArtifactsRewarded => TypeOfArtifact.Adventurer | TypeOfArtifact.LuckyDog | TypeOfArtifact.TravelingDoctor | TypeOfArtifact.Berserker | TypeOfArtifact.Instructor | TypeOfArtifact.TheExile;
         public string Description { get; init; }
 
         public string GetTitle() => Family;

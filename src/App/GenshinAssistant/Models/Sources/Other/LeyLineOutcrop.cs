@@ -8,7 +8,6 @@ using GenshinAssistant.AppDomain.Models.Collections;
 using GenshinAssistant.AppDomain.Models.Currency;
 using GenshinAssistant.Views.Activities.Abstract;
 using GenshinAssistant.Views.Dialogs.Database;
-using static GenshinAssistant.MyApp;
 
 namespace GenshinAssistant.AppDomain.Models.Sources.Other
 {
@@ -28,7 +27,7 @@ namespace GenshinAssistant.AppDomain.Models.Sources.Other
         {
             Location = Location.Teyvat;
             TypeOfCurrencyRewarded = TypeOfCurrency.Mora;
-            CharacterEnhancementMaterialsRewarded = TypeOfCharacterEnhancementMaterial.AllCharExps;
+            CharacterEnhancementMaterialsRewarded = TypeOfCharacterEnhancementMaterial.Heros | TypeOfCharacterEnhancementMaterial.Adventurers | TypeOfCharacterEnhancementMaterial.Wanderers;
         }
 
         public List<MaterialSet> GetMaterialSets()

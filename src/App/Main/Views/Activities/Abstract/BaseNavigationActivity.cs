@@ -16,16 +16,12 @@ using GenshinAssistant.AppDomain.Enums;
 using GenshinAssistant.AppDomain.Models.Elemental;
 using GenshinAssistant.AppDomain.Models.Entities;
 using GenshinAssistant.AppDomain.Models.Extra;
-using GenshinAssistant.Data.Contexts;
-using GenshinAssistant.Device.Helpers;
 using GenshinAssistant.Extensions;
 using GenshinAssistant.Factory;
-using GenshinAssistant.Helpers;
 using GenshinAssistant.Interfaces;
 using GenshinAssistant.Models.Structures;
-using GenshinAssistant.Services.Core;
 using GenshinAssistant.Singletons;
-using GenshinAssistant.Singletons.TravelerManager;
+using static GenshinAssistant.Singletons.TravelerManager;
 using GenshinAssistant.Views.Fragments.Navigation;
 using Fragment = AndroidX.Fragment.App.Fragment;
 using Uri = Android.Net.Uri;
@@ -285,17 +281,17 @@ internal abstract class BaseNavigationActivity : BaseActivity, View.IOnClickList
                 SetToolbarScrollable(false);
                 CloseDrawer();
                 break;
-            case Resource.Id.nav_drops:
+            case Resource.Id.nav_main_daily:
                 SetNavigationFragment(DropsFragment.CreateInstance());
                 SetToolbarScrollable(true);
                 CloseDrawer();
                 break;
-            case Resource.Id.nav_resin:
+            case Resource.Id.nav_main_resin:
                 SetNavigationFragment(ResinFragment.CreateInstance());
                 SetToolbarScrollable(false);
                 CloseDrawer();
                 break;
-            case Resource.Id.nav_banners:
+            case Resource.Id.nav_main_banners:
                 SetNavigationFragment(BannerFragment.CreateInstance());
                 SetToolbarScrollable(false);
                 CloseDrawer();
@@ -305,12 +301,12 @@ internal abstract class BaseNavigationActivity : BaseActivity, View.IOnClickList
                 SetToolbarScrollable(false);
                 CloseDrawer();
                 break;
-            case Resource.Id.nav_domains:
+            case Resource.Id.nav_main_farming:
                 SetNavigationFragment(FarmingGuideFragment.CreateInstance());
                 SetToolbarScrollable(false);
                 CloseDrawer();
                 break;
-            case Resource.Id.nav_activity_tracker:
+            case Resource.Id.nav_main_activity:
                 SetNavigationFragment(ActivityTrackerFragment.CreateInstance());
                 SetToolbarScrollable(false);
                 CloseDrawer();

@@ -11,7 +11,7 @@ using System.Collections.Generic;
 
 namespace GenshinAssistant.AppDomain.Models.Sources.Enemies
 {
-    internal class NormalBoss : Enemy, IDailyRewardSource, ICostResin
+    internal class NormalBoss : Enemy, IDailyRewardSource, ICostResin, IRewardArtifact, IRewardCharacterAscensionMaterial
     {
         public int Portrait { get; init; }
         public string Title { get; init; }

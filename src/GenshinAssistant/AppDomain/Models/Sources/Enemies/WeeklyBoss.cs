@@ -12,7 +12,7 @@ using System.Collections.Generic;
 
 namespace GenshinAssistant.AppDomain.Models.Sources.Enemies
 {
-    internal class WeeklyBoss : Enemy, IDailyRewardSource, ICostResin
+    internal class WeeklyBoss : Enemy, IDailyRewardSource, ICostResin, IRewardArtifact, IRewardCharacterAscensionMaterial
     {
         public int Portrait { get; init; }
         public string Title { get; init; }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using GenshinAssistant.AppDomain.Enums;
 using GenshinAssistant.AppDomain.Interfaces;
 using GenshinAssistant.AppDomain.Models.Abstract;
-using Version = GenshinAssistant.AppDomain.Enums.Version;
 
 namespace GenshinAssistant.AppDomain.Models.Materials;
 
@@ -20,7 +19,7 @@ internal class WeaponAscensionMaterial : Material, IWeaponAscensionMaterial, IMa
     public WeaponAscensionMaterial()
     {
         TypeOfMaterial = WEAPON_DOMAIN_MATERIAL;
-        PurposeOfMaterial = Resources.GetString(R.String.material_of_awakening_purpose);
+        PurposeOfMaterial = Resources.GetString(Resource.String.material_of_awakening_purpose);
     }
 
     public override string GetItemType() => WEEKLY_DOMAIN_MATERIAL;

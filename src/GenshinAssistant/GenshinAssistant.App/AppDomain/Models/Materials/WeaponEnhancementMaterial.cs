@@ -25,7 +25,7 @@ internal class WeaponEnhancementMaterial : Material, IWeaponAscensionMaterial, I
 
     public WeaponEnhancementMaterial()
     {
-        PurposeOfMaterial = Resources.GetString(R.String.material_purpose_weapon_exp);
+        PurposeOfMaterial = Resources.GetString(Resource.String.material_purpose_weapon_exp);
     }
 
     public int EXPGranted() =>
@@ -193,16 +193,25 @@ internal class WeaponEnhancementMaterial : Material, IWeaponAscensionMaterial, I
 
     public int AmountRequiredForLevel(int level, IRarity entity)
     {
-        Experience experience = WeaponEXP.AmountRequired(level, entity.Rarity);
+        Experience experience = WeaponEXP.AmountRequired(entity.Rarity, level);
         var total3Stars     = Math.DivRem(experience.Required, WeaponEXP.EXPBasedOnRarity(3), out int remainder);
         var total2Stars     = remainder == 0 ? 0 : Math.DivRem(remainder, WeaponEXP.EXPBasedOnRarity(2), out remainder);
         var total1Stars     = remainder == 0 ? 0 : Math.DivRem(remainder, WeaponEXP.EXPBasedOnRarity(1), out remainder);
         return Rarity switch
         {
-            4 => total3Stars,
-            3 => total2Stars,
-            2 => total1Stars,
+            3 => total3Stars,
+            2 => total2Stars,
+            1 => total1Stars,
             _ => 0
         };
+    }
+
+    public RequiredEXPMaterials AmountRequiredForLevelWithWaste(int level, IRarity entity)
+    {
+        Experience experience = WeaponEXP.AmountRequired(entity.Rarity, level);
+        var total3Stars     = Math.DivRem(experience.Required, WeaponEXP.EXPBasedOnRarity(3), out int remainder);
+        var total2Stars     = remainder == 0 ? 0 : Math.DivRem(remainder, WeaponEXP.EXPBasedOnRarity(2), out remainder);
+        var total1Stars     = remainder == 0 ? 0 : Math.DivRem(remainder, WeaponEXP.EXPBasedOnRarity(1), out remainder);
+        return new RequiredEXPMaterials(total3Stars, total2Stars, total1Stars, remainder);
     }
 }

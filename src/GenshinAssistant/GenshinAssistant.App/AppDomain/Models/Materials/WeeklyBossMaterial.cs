@@ -4,7 +4,6 @@ using GenshinAssistant.AppDomain.Interfaces;
 using GenshinAssistant.AppDomain.Models.Abstract;
 using GenshinAssistant.AppDomain.Models.Entities;
 using GenshinAssistant.AppDomain.Models.Talents;
-using Version = GenshinAssistant.AppDomain.Enums.Version;
 
 namespace GenshinAssistant.AppDomain.Models.Materials;
 
@@ -19,7 +18,7 @@ internal class WeeklyBossMaterial : Material, ITalentLevelUpMaterial, IMaterial,
     public WeeklyBossMaterial()
     {
         TypeOfMaterial = WEEKLY_BOSS_MATERIAL;
-        PurposeOfMaterial = Resources.GetString(R.String.weekly_boss_purpose);
+        PurposeOfMaterial = Resources.GetString(Resource.String.weekly_boss_purpose);
     }
     
     public override string GetItemType() => TypeOfMaterial;

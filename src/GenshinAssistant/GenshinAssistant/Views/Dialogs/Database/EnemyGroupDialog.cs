@@ -6,7 +6,6 @@ using GenshinAssistant.AppDomain.Interfaces;
 using GenshinAssistant.AppDomain.Models.Abstract;
 using GenshinAssistant.Exceptions;
 using GenshinAssistant.Extensions;
-using GenshinAssistant.Resx;
 using GenshinAssistant.Views.Dialogs.Abstract;
 using GenshinAssistant.Views.Wrappers;
 

@@ -7,9 +7,6 @@ using Android.Views;
 using Android.Widget;
 using GenshinAssistant.Extensions;
 using GenshinAssistant.Filters.Farming;
-using GenshinAssistant.Persistance.ModelAccessor;
-using GenshinAssistant.Resx;
-using GenshinAssistant.Server;
 using GenshinAssistant.Views.Dialogs.Abstract;
 using Google.Android.Material.BottomSheet;
 using Google.Android.Material.SwitchMaterial;
@@ -171,7 +168,7 @@ namespace GenshinAssistant.Views.Dialogs.Options
                     Resource.Id.button_friday => DayOfWeek.Friday,
                     Resource.Id.button_saturday => DayOfWeek.Saturday,
                     Resource.Id.button_sunday => DayOfWeek.Sunday,
-                    _ => ServerTime.DayOfWeek
+                    _ => Server.ServerTime.DayOfWeek
                 };
 
                 await Task.Delay(200);

@@ -4,7 +4,6 @@ using Android.OS;
 using Android.Views;
 using Android.Widget;
 using GenshinAssistant.Extensions;
-using GenshinAssistant.Resx;
 using GenshinAssistant.Views.Dialogs.Abstract;
 using Google.Android.Material.Button;
 

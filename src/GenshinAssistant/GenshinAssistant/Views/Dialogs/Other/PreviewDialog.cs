@@ -5,7 +5,6 @@ using GenshinAssistant.AppDomain.Models.Abstract;
 using GenshinAssistant.Extensions;
 using GenshinAssistant.Network;
 using GenshinAssistant.Persistance;
-using GenshinAssistant.Resx;
 using GenshinAssistant.Views.Dialogs.Abstract;
 using Google.Android.Material.BottomSheet;
 using Google.Android.Material.Button;

@@ -2,20 +2,14 @@ using GenshinAssistant.AppDomain.Enums;
 using GenshinAssistant.AppDomain.Interfaces;
 using GenshinAssistant.AppDomain.Models.Challenges;
 using GenshinAssistant.AppDomain.Models.Collections;
-using GenshinAssistant.Data;
 using GenshinAssistant.Models.Collections;
 using GenshinAssistant.Singletons;
-using GenshinAssistant.ViewModels.Adapters;
-using GenshinAssistant.ViewModels.Adapters.Builders;
-using GenshinAssistant.ViewModels.Adapters.Observers;
 using GenshinAssistant.Views.Activities;
 using GenshinAssistant.Views.Activities.Abstract;
-using GenshinAssistant.Views.Controls;
 using GenshinAssistant.Views.Fragments;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using static GenshinAssistant.ViewModels.Adapters.Builders.SelectableBuilderModel;
 
 namespace GenshinAssistant.AppDomain.Models.Abstract
 {
@@ -38,7 +32,7 @@ namespace GenshinAssistant.AppDomain.Models.Abstract
         {
             return @enum switch
             {
-                TypeOfTalentBookMaterial.Teachings => "Realm of Slumber",
+                TypeOfTalentBookMaterial.Diligence => "Realm of Slumber",
                 TypeOfTalentBookMaterial.Gold => "Circle of Embers",
                 TypeOfTalentBookMaterial.Prosperity => "Altar of Flames",
                 TypeOfTalentBookMaterial.Freedom => "Heart of the Flames",
@@ -49,7 +43,7 @@ namespace GenshinAssistant.AppDomain.Models.Abstract
                 TypeOfTalentBookMaterial.Light => "Vine-infested Ruins",
                 TypeOfWeaponAscensionMaterial.Narukami => "Altar of Sands",
                 TypeOfWeaponAscensionMaterial.Decarabians => "City of Reflections",
-                TypeOfWeaponAscensionMaterial.Gladiator => "Submerged Valley",
+                TypeOfWeaponAscensionMaterial.Dandelion => "Submerged Valley",
                 TypeOfWeaponAscensionMaterial.Mask => "Sand Burial",
                 TypeOfWeaponAscensionMaterial.Guyun => "Thundercloud",
                 TypeOfWeaponAscensionMaterial.Elixir => "Thundering Ruins",

@@ -1,20 +1,14 @@
 using AndroidX.Fragment.App;
 using GenshinAssistant.AppDomain.Enums;
 using GenshinAssistant.AppDomain.Models.Entities;
-using GenshinAssistant.Data;
 using GenshinAssistant.Extensions;
 using GenshinAssistant.Models.Collections;
 using GenshinAssistant.Models.Trackers;
 using GenshinAssistant.Singletons;
-using GenshinAssistant.ViewModels.Adapters;
-using GenshinAssistant.ViewModels.Adapters.Builders;
-using GenshinAssistant.ViewModels.Adapters.Observers;
 using GenshinAssistant.Views.Activities;
 using GenshinAssistant.Views.Activities.Abstract;
-using GenshinAssistant.Views.Controls;
 using GenshinAssistant.Views.Fragments;
 using System;
-using static GenshinAssistant.ViewModels.Adapters.Builders.SelectableBuilderModel;
 
 namespace GenshinAssistant.AppDomain.Models.Abstract
 {
@@ -39,6 +33,6 @@ namespace GenshinAssistant.AppDomain.Models.Abstract
         public virtual string GetSubtitle() => TypeOfEnemy();
         public abstract string GetNameForMapLocation();
 
-        public abstract void LaunchView(BaseActivity activity, Action callback);
+        public abstract void LaunchView(BaseActivity activity, Action callback = null);
     }
 }

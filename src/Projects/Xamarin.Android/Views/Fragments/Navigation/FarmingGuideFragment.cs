@@ -8,7 +8,6 @@ using Android.Views;
 using Android.Widget;
 using AndroidX.RecyclerView.Widget;
 using GenshinAssistant.AppDomain.Models.Entities;
-using GenshinAssistant.Content;
 using GenshinAssistant.Extensions;
 using GenshinAssistant.Interfaces;
 using GenshinAssistant.Models.Farming;

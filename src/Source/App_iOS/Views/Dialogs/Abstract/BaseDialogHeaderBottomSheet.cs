@@ -13,10 +13,8 @@ using GenshinAssistant.Interfaces;
 using GenshinAssistant.Singletons;
 using GenshinAssistant.Adapters;
 using GenshinAssistant.Models;
-using GenshinAssistant.Utility;
 using GenshinAssistant.Logger;
 using GenshinAssistant.Extensions;
-using GenshinAssistant.Widget.Notification;
 using GenshinAssistant.Views.Fragments.Abstract;
 using System.Diagnostics;
 using System;
@@ -187,7 +185,7 @@ namespace GenshinAssistant.Views.Dialogs.Abstract
                 ShowView(ProgressSpinner);
         }
 
-        protected void HideProgressSpinner(bool fade)
+        protected void HideProgressSpinner(bool fade = true)
         {
             if(fade)
                 FadeOut(ProgressSpinner, 500, () => ProgressSpinner.SetVisible(false, ViewStates.Gone));
@@ -195,7 +193,7 @@ namespace GenshinAssistant.Views.Dialogs.Abstract
                 HideView(ProgressSpinner);
         }
 
-        protected void ShowContentContainer(bool fade)
+        protected void ShowContentContainer(bool fade = true)
         {
             if(fade)
                 FadeIn(ContentContainer);
@@ -203,7 +201,7 @@ namespace GenshinAssistant.Views.Dialogs.Abstract
                 ShowView(ContentContainer);
         }
 
-        protected void HideContentContainer(bool fade)
+        protected void HideContentContainer(bool fade = true)
         {
             if(fade)
                 FadeOut(ContentContainer);

@@ -11,7 +11,6 @@ using GenshinAssistant.Views.Dialogs.Abstract;
 using GenshinAssistant.Extensions;
 using GenshinAssistant.Models;
 using GenshinAssistant.Singletons;
-using GenshinAssistant.Utility;
 
 using System;
 using System.Linq;

@@ -163,7 +163,7 @@ namespace GenshinAssistant.Views.Dialogs.Filters
             Sort?.Invoke(_sorting = new Sorting
             {
                 SortByValue = _adapter.GetItem(_spinner.SelectedItemPosition),
-                SortOrder = _switch.Checked ? SortOrder.DESC : SortOrder.ASC
+                SortOrder = _switch.Checked ? SortOrder.Descending : SortOrder.Ascending
             });
             _isSorted = true;
         }

@@ -15,14 +15,10 @@ using GenshinAssistant.Enums;
 using GenshinAssistant.Extensions;
 using GenshinAssistant.Filters.Farming;
 using GenshinAssistant.Models.Farming;
-using GenshinAssistant.Models.Farming.Abstract;
-using GenshinAssistant.Models.Tracker;
 using GenshinAssistant.Services;
 using GenshinAssistant.Singletons;
-using GenshinAssistant.Utilities;
 using GenshinAssistant.Views.Activities.Abstract;
 using GenshinAssistant.Views.Dialogs.Options;
-using GenshinAssistant.Views.Fragments.Domain;
 using GenshinAssistant.Views.Fragments.Navigation.Abstract;
 using GenshinAssistant.Views.Wrappers;
 
@@ -61,8 +57,8 @@ namespace GenshinAssistant.Views.Fragments.Navigation
             SetContentView(view, Resource.Id.container_base);
 
             _paginator = new PaginatorView(view.FindViewById(Resource.Id.paginator_container));
-            _paginator.SetPhaseVisibility(visibility: false);
-            _paginator.SetSubtitleVisibility(visibility: true);
+            _paginator.SetPhaseVisibility(false);
+            _paginator.SetSubtitleVisibility(true);
             _paginator.SetSubtitle(GetString(Resource.String.text_regions));
 
             _containerEmpty = view.FindViewById(Resource.Id.container_empty);

@@ -1,5 +1,4 @@
 using GenshinAssistant.AppDomain.Enums;
-using GenshinAssistant.AppDomain.Extensions;
 using GenshinAssistant.AppDomain.Models.Entities;
 using GenshinAssistant.Extensions;
 using GenshinAssistant.Models.Trackers;
@@ -67,7 +66,7 @@ namespace GenshinAssistant.Singletons
             return Trackers.GetCharacterTracker(character);
         }
 
-        public WeaponTracker GetWeaponTracker(Weapon weapon, int index)
+        public WeaponTracker GetWeaponTracker(Weapon weapon, int index = 0)
         {
             return Trackers.GetWeaponTracker(weapon, index);
         }

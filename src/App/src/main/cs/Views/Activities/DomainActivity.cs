@@ -37,7 +37,7 @@ namespace GenshinAssistant.Views.Activities {
             base.OnCreate(savedInstanceState);
             SetContentView(Resource.Layout.activity_domain);
             FindViewById<View>(Resource.Id.collapsingToolbar).Post(() => FadeInToolbarTitle(tag: nameof(DomainActivity)));
-            HideContentContainer(animated: false);
+            HideContentContainer(false);
 
             if (!CheckIntent()) {
                 Finish();
@@ -48,7 +48,7 @@ namespace GenshinAssistant.Views.Activities {
             await RunTaskAsync("Set Recommended Elements", SetRecommendedElementsAsync());
             SetChallengeButtons();
             RegisterEvents();
-            ShowContentContainer(animated: true);
+            ShowContentContainer(true);
         }
 
         private bool CheckIntent() {

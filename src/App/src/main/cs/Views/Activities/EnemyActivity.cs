@@ -28,8 +28,8 @@ namespace GenshinAssistant.Views.Activities {
             base.OnCreate(savedInstanceState);
             SetContentView(Resource.Layout.activity_enemy);
             FindViewById<Android.Views.View>(Resource.Id.collapsingToolbar).Post(() => FadeInToolbarTitle(tag: nameof(EnemyActivity)));
-            HideContentContainer(animated: false);
-            ShowProgressSpinner(animated: false);
+            HideContentContainer(false);
+            ShowProgressSpinner(false);
 
             if (!CheckIntent()) {
                 Finish();
@@ -39,8 +39,8 @@ namespace GenshinAssistant.Views.Activities {
             await RunTaskAsync("Initialize Enemy Activity", InitializeViews());
             await RunTaskAsync("Set Enemy Drops", SetDropsAsync());
             RegisterEvents();
-            ShowContentContainer(animated: true);
-            HideProgressSpinner(animated: false);
+            ShowContentContainer(true);
+            HideProgressSpinner(false);
         }
 
         private bool CheckIntent() {

@@ -27,7 +27,7 @@ namespace GenshinAssistant.AppDatabase.Sources
                     Location = AppDomain.Enums.Location.Mondstadt,
                     NormalBossMaterialRewarded = AppDomain.Enums.TypeOfNormalBossMaterial.HurricaneSeed,
                     CharacterAscensionMaterialsRewarded = AppDomain.Enums.TypeOfCharacterAscensionMaterial.Vayuda,
-                    ArtifactsRewarded = AppDomain.Enums.TypeOfArtifact.Gladiator | AppDomain.Enums.TypeOfArtifact.Wanderer |
+                    ArtifactsRewarded = AppDomain.Enums.TypeOfArtifact.GladiatorsFinale | AppDomain.Enums.TypeOfArtifact.WanderersTroupe |
                             AppDomain.Enums.TypeOfArtifact.Berserker | AppDomain.Enums.TypeOfArtifact.Instructor | AppDomain.Enums.TypeOfArtifact.LuckyDog
                 },
                 new NormalBoss{
@@ -43,7 +43,7 @@ namespace GenshinAssistant.AppDatabase.Sources
                     Location = AppDomain.Enums.Location.Dragonspine,
                     NormalBossMaterialRewarded = AppDomain.Enums.TypeOfNormalBossMaterial.CrystallineBloom,
                     CharacterAscensionMaterialsRewarded = AppDomain.Enums.TypeOfCharacterAscensionMaterial.Shivada,
-                    ArtifactsRewarded = AppDomain.Enums.TypeOfArtifact.Gladiator | AppDomain.Enums.TypeOfArtifact.Wanderer | AppDomain.Enums.TypeOfArtifact.Berserker | AppDomain.Enums.TypeOfArtifact.LuckyDog | AppDomain.Enums.TypeOfArtifact.PrayersToSpringtime | AppDomain.Enums.TypeOfArtifact.TheExile
+                    ArtifactsRewarded = AppDomain.Enums.TypeOfArtifact.GladiatorsFinale | AppDomain.Enums.TypeOfArtifact.WanderersTroupe | AppDomain.Enums.TypeOfArtifact.Berserker | AppDomain.Enums.TypeOfArtifact.LuckyDog | AppDomain.Enums.TypeOfArtifact.PrayersToSpringtime | AppDomain.Enums.TypeOfArtifact.TheExile
                 },
                 new NormalBoss{
 
@@ -57,7 +57,7 @@ namespace GenshinAssistant.AppDatabase.Sources
                     Location = AppDomain.Enums.Location.Mondstadt,
                     NormalBossMaterialRewarded = AppDomain.Enums.TypeOfNormalBossMaterial.LightningPrism,
                     CharacterAscensionMaterialsRewarded = AppDomain.Enums.TypeOfCharacterAscensionMaterial.Vajrada,
-                    ArtifactsRewarded = AppDomain.Enums.TypeOfArtifact.Gladiator | AppDomain.Enums.TypeOfArtifact.Wanderer | AppDomain.Enums.TypeOfArtifact.Instructor | AppDomain.Enums.TypeOfArtifact.PrayersForWisdom | AppDomain.Enums.TypeOfArtifact.TheExile | AppDomain.Enums.TypeOfArtifact.TravelingDoctor
+                    ArtifactsRewarded = AppDomain.Enums.TypeOfArtifact.GladiatorsFinale | AppDomain.Enums.TypeOfArtifact.WanderersTroupe | AppDomain.Enums.TypeOfArtifact.Instructor | AppDomain.Enums.TypeOfArtifact.PrayersForWisdom | AppDomain.Enums.TypeOfArtifact.TheExile | AppDomain.Enums.TypeOfArtifact.TravelingDoctor
                 },
                 new NormalBoss{
 
@@ -70,7 +70,7 @@ namespace GenshinAssistant.AppDatabase.Sources
                     Location = AppDomain.Enums.Location.Liyue,
                     NormalBossMaterialRewarded = AppDomain.Enums.TypeOfNormalBossMaterial.BasaltPillar,
                     CharacterAscensionMaterialsRewarded = AppDomain.Enums.TypeOfCharacterAscensionMaterial.Prithiva,
-                    ArtifactsRewarded = AppDomain.Enums.TypeOfArtifact.Gladiator | AppDomain.Enums.TypeOfArtifact.Wanderer | AppDomain.Enums.TypeOfArtifact.Instructor | AppDomain.Enums.TypeOfArtifact.TheExile | AppDomain.Enums.TypeOfArtifact.TravelingDoctor
+                    ArtifactsRewarded = AppDomain.Enums.TypeOfArtifact.GladiatorsFinale | AppDomain.Enums.TypeOfArtifact.WanderersTroupe | AppDomain.Enums.TypeOfArtifact.Instructor | AppDomain.Enums.TypeOfArtifact.TheExile | AppDomain.Enums.TypeOfArtifact.TravelingDoctor
                 },
                 new NormalBoss{
 
@@ -83,7 +83,7 @@ namespace GenshinAssistant.AppDatabase.Sources
                     Location = AppDomain.Enums.Location.Inazuma,
                     NormalBossMaterialRewarded = AppDomain.Enums.TypeOfNormalBossMaterial.DewOfRepudiation,
                     CharacterAscensionMaterialsRewarded = AppDomain.Enums.TypeOfCharacterAscensionMaterial.Varunada,
-                    ArtifactsRewarded = AppDomain.Enums.TypeOfArtifact.Gladiator | AppDomain.Enums.TypeOfArtifact.Wanderer | AppDomain.Enums.TypeOfArtifact.Adventurer | AppDomain.Enums.TypeOfArtifact.Berserker | AppDomain.Enums.TypeOfArtifact.PrayersForDestiny | AppDomain.Enums.TypeOfArtifact.TheExile
+                    ArtifactsRewarded = AppDomain.Enums.TypeOfArtifact.GladiatorsFinale | AppDomain.Enums.TypeOfArtifact.WanderersTroupe | AppDomain.Enums.TypeOfArtifact.Adventurer | AppDomain.Enums.TypeOfArtifact.Berserker | AppDomain.Enums.TypeOfArtifact.PrayersForDestiny | AppDomain.Enums.TypeOfArtifact.TheExile
                 },
                 new NormalBoss{
 
@@ -96,7 +96,7 @@ namespace GenshinAssistant.AppDatabase.Sources
                     Location = AppDomain.Enums.Location.Inazuma,
                     NormalBossMaterialRewarded = AppDomain.Enums.TypeOfNormalBossMaterial.SmolderingPearl,
                     CharacterAscensionMaterialsRewarded = AppDomain.Enums.TypeOfCharacterAscensionMaterial.Agnidus,
-                    ArtifactsRewarded = AppDomain.Enums.TypeOfArtifact.Gladiator | AppDomain.Enums.TypeOfArtifact.Wanderer | AppDomain.Enums.TypeOfArtifact.Adventurer | AppDomain.Enums.TypeOfArtifact.Berserker | AppDomain.Enums.TypeOfArtifact.Instructor | AppDomain.Enums.TypeOfArtifact.PrayersForIllumination
+                    ArtifactsRewarded = AppDomain.Enums.TypeOfArtifact.GladiatorsFinale | AppDomain.Enums.TypeOfArtifact.WanderersTroupe | AppDomain.Enums.TypeOfArtifact.Adventurer | AppDomain.Enums.TypeOfArtifact.Berserker | AppDomain.Enums.TypeOfArtifact.Instructor | AppDomain.Enums.TypeOfArtifact.PrayersForIllumination
 
                 },
                 new NormalBoss{
@@ -109,7 +109,7 @@ namespace GenshinAssistant.AppDatabase.Sources
                     Location = AppDomain.Enums.Location.Mondstadt,
                     NormalBossMaterialRewarded = AppDomain.Enums.TypeOfNormalBossMaterial.HoarfrostCore,
                     CharacterAscensionMaterialsRewarded = AppDomain.Enums.TypeOfCharacterAscensionMaterial.Shivada,
-                    ArtifactsRewarded = AppDomain.Enums.TypeOfArtifact.Gladiator | AppDomain.Enums.TypeOfArtifact.Wanderer | AppDomain.Enums.TypeOfArtifact.Berserker | AppDomain.Enums.TypeOfArtifact.LuckyDog | AppDomain.Enums.TypeOfArtifact.PrayersToSpringtime | AppDomain.Enums.TypeOfArtifact.TheExile
+                    ArtifactsRewarded = AppDomain.Enums.TypeOfArtifact.GladiatorsFinale | AppDomain.Enums.TypeOfArtifact.WanderersTroupe | AppDomain.Enums.TypeOfArtifact.Berserker | AppDomain.Enums.TypeOfArtifact.LuckyDog | AppDomain.Enums.TypeOfArtifact.PrayersToSpringtime | AppDomain.Enums.TypeOfArtifact.TheExile
                 },
                 new NormalBoss{
                     Name = "Pyro Regisvine",
@@ -121,7 +121,7 @@ namespace GenshinAssistant.AppDatabase.Sources
                     Location = AppDomain.Enums.Location.Liyue,
                     NormalBossMaterialRewarded = AppDomain.Enums.TypeOfNormalBossMaterial.EverflameSeed,
                     CharacterAscensionMaterialsRewarded = AppDomain.Enums.TypeOfCharacterAscensionMaterial.Agnidus,
-                    ArtifactsRewarded = AppDomain.Enums.TypeOfArtifact.Gladiator | AppDomain.Enums.TypeOfArtifact.Wanderer | AppDomain.Enums.TypeOfArtifact.Adventurer | AppDomain.Enums.TypeOfArtifact.Berserker | AppDomain.Enums.TypeOfArtifact.Instructor | AppDomain.Enums.TypeOfArtifact.PrayersForIllumination
+                    ArtifactsRewarded = AppDomain.Enums.TypeOfArtifact.GladiatorsFinale | AppDomain.Enums.TypeOfArtifact.WanderersTroupe | AppDomain.Enums.TypeOfArtifact.Adventurer | AppDomain.Enums.TypeOfArtifact.Berserker | AppDomain.Enums.TypeOfArtifact.Instructor | AppDomain.Enums.TypeOfArtifact.PrayersForIllumination
                 },
                 new NormalBoss{
                     Name = "Oceanid",
@@ -133,7 +133,7 @@ namespace GenshinAssistant.AppDatabase.Sources
                     Location = AppDomain.Enums.Location.Liyue,
                     NormalBossMaterialRewarded = AppDomain.Enums.TypeOfNormalBossMaterial.CleansingHeart,
                     CharacterAscensionMaterialsRewarded = AppDomain.Enums.TypeOfCharacterAscensionMaterial.Varunada,
-                    ArtifactsRewarded = AppDomain.Enums.TypeOfArtifact.Gladiator | AppDomain.Enums.TypeOfArtifact.Wanderer | AppDomain.Enums.TypeOfArtifact.Adventurer | AppDomain.Enums.TypeOfArtifact.Berserker | AppDomain.Enums.TypeOfArtifact.PrayersForDestiny | AppDomain.Enums.TypeOfArtifact.TheExile
+                    ArtifactsRewarded = AppDomain.Enums.TypeOfArtifact.GladiatorsFinale | AppDomain.Enums.TypeOfArtifact.WanderersTroupe | AppDomain.Enums.TypeOfArtifact.Adventurer | AppDomain.Enums.TypeOfArtifact.Berserker | AppDomain.Enums.TypeOfArtifact.PrayersForDestiny | AppDomain.Enums.TypeOfArtifact.TheExile
                 },
                 new NormalBoss{
                     Name = "Primo Geovishap",
@@ -145,7 +145,7 @@ namespace GenshinAssistant.AppDatabase.Sources
                     Location = AppDomain.Enums.Location.Liyue,
                     NormalBossMaterialRewarded = AppDomain.Enums.TypeOfNormalBossMaterial.JuvenileJade,
                     CharacterAscensionMaterialsRewarded = AppDomain.Enums.TypeOfCharacterAscensionMaterial.Agnidus | AppDomain.Enums.TypeOfCharacterAscensionMaterial.Prithiva | AppDomain.Enums.TypeOfCharacterAscensionMaterial.Shivada | AppDomain.Enums.TypeOfCharacterAscensionMaterial.Vajrada | AppDomain.Enums.TypeOfCharacterAscensionMaterial.Varunada,
-                    ArtifactsRewarded = AppDomain.Enums.TypeOfArtifact.Gladiator | AppDomain.Enums.TypeOfArtifact.Wanderer | AppDomain.Enums.TypeOfArtifact.Berserker | AppDomain.Enums.TypeOfArtifact.Instructor | AppDomain.Enums.TypeOfArtifact.PrayersForDestiny | AppDomain.Enums.TypeOfArtifact.PrayersForIllumination | AppDomain.Enums.TypeOfArtifact.PrayersForWisdom | AppDomain.Enums.TypeOfArtifact.PrayersToSpringtime | AppDomain.Enums.TypeOfArtifact.TheExile
+                    ArtifactsRewarded = AppDomain.Enums.TypeOfArtifact.GladiatorsFinale | AppDomain.Enums.TypeOfArtifact.WanderersTroupe | AppDomain.Enums.TypeOfArtifact.Berserker | AppDomain.Enums.TypeOfArtifact.Instructor | AppDomain.Enums.TypeOfArtifact.PrayersForDestiny | AppDomain.Enums.TypeOfArtifact.PrayersForIllumination | AppDomain.Enums.TypeOfArtifact.PrayersForWisdom | AppDomain.Enums.TypeOfArtifact.PrayersToSpringtime | AppDomain.Enums.TypeOfArtifact.TheExile
                 },
                 new NormalBoss{
                     Name = "Maguu Kenki",
@@ -157,7 +157,7 @@ namespace GenshinAssistant.AppDatabase.Sources
                     Location = AppDomain.Enums.Location.Inazuma,
                     NormalBossMaterialRewarded = AppDomain.Enums.TypeOfNormalBossMaterial.MarionetteCore,
                     CharacterAscensionMaterialsRewarded = AppDomain.Enums.TypeOfCharacterAscensionMaterial.Shivada | AppDomain.Enums.TypeOfCharacterAscensionMaterial.Vayuda,
-                    ArtifactsRewarded = AppDomain.Enums.TypeOfArtifact.Gladiator | AppDomain.Enums.TypeOfArtifact.Wanderer | AppDomain.Enums.TypeOfArtifact.Berserker | AppDomain.Enums.TypeOfArtifact.Instructor | AppDomain.Enums.TypeOfArtifact.LuckyDog
+                    ArtifactsRewarded = AppDomain.Enums.TypeOfArtifact.GladiatorsFinale | AppDomain.Enums.TypeOfArtifact.WanderersTroupe | AppDomain.Enums.TypeOfArtifact.Berserker | AppDomain.Enums.TypeOfArtifact.Instructor | AppDomain.Enums.TypeOfArtifact.LuckyDog
                 },
                 new NormalBoss{
                     Name = "Perpetual Mechanical Array",
@@ -169,7 +169,7 @@ namespace GenshinAssistant.AppDatabase.Sources
                     Location = AppDomain.Enums.Location.Inazuma,
                     NormalBossMaterialRewarded = AppDomain.Enums.TypeOfNormalBossMaterial.PerpetualHeart,
                     CharacterAscensionMaterialsRewarded = AppDomain.Enums.TypeOfCharacterAscensionMaterial.Prithiva | AppDomain.Enums.TypeOfCharacterAscensionMaterial.Shivada,
-                    ArtifactsRewarded = AppDomain.Enums.TypeOfArtifact.Gladiator | AppDomain.Enums.TypeOfArtifact.Wanderer | AppDomain.Enums.TypeOfArtifact.Berserker | AppDomain.Enums.TypeOfArtifact.LuckyDog | AppDomain.Enums.TypeOfArtifact.PrayersToSpringtime | AppDomain.Enums.TypeOfArtifact.TheExile
+                    ArtifactsRewarded = AppDomain.Enums.TypeOfArtifact.GladiatorsFinale | AppDomain.Enums.TypeOfArtifact.WanderersTroupe | AppDomain.Enums.TypeOfArtifact.Berserker | AppDomain.Enums.TypeOfArtifact.LuckyDog | AppDomain.Enums.TypeOfArtifact.PrayersToSpringtime | AppDomain.Enums.TypeOfArtifact.TheExile
                 },
                 new NormalBoss{
                     Name = "Thunder Manifestation",
@@ -181,7 +181,7 @@ namespace GenshinAssistant.AppDatabase.Sources
                     Location = AppDomain.Enums.Location.Inazuma,
                     NormalBossMaterialRewarded = AppDomain.Enums.TypeOfNormalBossMaterial.StormBeads,
                     CharacterAscensionMaterialsRewarded = AppDomain.Enums.TypeOfCharacterAscensionMaterial.Vajrada,
-                    ArtifactsRewarded = AppDomain.Enums.TypeOfArtifact.Gladiator | AppDomain.Enums.TypeOfArtifact.Wanderer | AppDomain.Enums.TypeOfArtifact.Instructor | AppDomain.Enums.TypeOfArtifact.PrayersForWisdom | AppDomain.Enums.TypeOfArtifact.TheExile | AppDomain.Enums.TypeOfArtifact.TravelingDoctor
+                    ArtifactsRewarded = AppDomain.Enums.TypeOfArtifact.GladiatorsFinale | AppDomain.Enums.TypeOfArtifact.WanderersTroupe | AppDomain.Enums.TypeOfArtifact.Instructor | AppDomain.Enums.TypeOfArtifact.PrayersForWisdom | AppDomain.Enums.TypeOfArtifact.TheExile | AppDomain.Enums.TypeOfArtifact.TravelingDoctor
                 },
                 new NormalBoss{
                     Name = "Golden Wolflord",
@@ -193,7 +193,7 @@ namespace GenshinAssistant.AppDatabase.Sources
                     Location = AppDomain.Enums.Location.Inazuma,
                     NormalBossMaterialRewarded = AppDomain.Enums.TypeOfNormalBossMaterial.RiftbornRegalia,
                     CharacterAscensionMaterialsRewarded = AppDomain.Enums.TypeOfCharacterAscensionMaterial.Prithiva,
-                    ArtifactsRewarded = AppDomain.Enums.TypeOfArtifact.Gladiator | AppDomain.Enums.TypeOfArtifact.Wanderer | AppDomain.Enums.TypeOfArtifact.Instructor | AppDomain.Enums.TypeOfArtifact.TheExile | AppDomain.Enums.TypeOfArtifact.TravelingDoctor
+                    ArtifactsRewarded = AppDomain.Enums.TypeOfArtifact.GladiatorsFinale | AppDomain.Enums.TypeOfArtifact.WanderersTroupe | AppDomain.Enums.TypeOfArtifact.Instructor | AppDomain.Enums.TypeOfArtifact.TheExile | AppDomain.Enums.TypeOfArtifact.TravelingDoctor
                 },
                 new NormalBoss{
                     Name = "Bathysmal Vishap Herd",
@@ -205,7 +205,7 @@ namespace GenshinAssistant.AppDatabase.Sources
                     Location = AppDomain.Enums.Location.Inazuma,
                     NormalBossMaterialRewarded = AppDomain.Enums.TypeOfNormalBossMaterial.DragonheirsFalseFin,
                     CharacterAscensionMaterialsRewarded = AppDomain.Enums.TypeOfCharacterAscensionMaterial.Shivada | AppDomain.Enums.TypeOfCharacterAscensionMaterial.Vajrada,
-                    ArtifactsRewarded = AppDomain.Enums.TypeOfArtifact.Gladiator | AppDomain.Enums.TypeOfArtifact.Wanderer | AppDomain.Enums.TypeOfArtifact.Berserker | AppDomain.Enums.TypeOfArtifact.LuckyDog | AppDomain.Enums.TypeOfArtifact.PrayersToSpringtime | AppDomain.Enums.TypeOfArtifact.TheExile
+                    ArtifactsRewarded = AppDomain.Enums.TypeOfArtifact.GladiatorsFinale | AppDomain.Enums.TypeOfArtifact.WanderersTroupe | AppDomain.Enums.TypeOfArtifact.Berserker | AppDomain.Enums.TypeOfArtifact.LuckyDog | AppDomain.Enums.TypeOfArtifact.PrayersToSpringtime | AppDomain.Enums.TypeOfArtifact.TheExile
                 }
             };
         }

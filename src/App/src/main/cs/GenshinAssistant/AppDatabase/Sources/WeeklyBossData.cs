@@ -22,7 +22,7 @@ namespace GenshinAssistant.AppDatabase.Sources
                     Location = AppDomain.Enums.Location.Liyue,
                     WeeklyBossMaterialsRewarded = AppDomain.Enums.TypeOfWeeklyBossMaterial.DragonLordsCrown | AppDomain.Enums.TypeOfWeeklyBossMaterial.BloodjadeBranch | AppDomain.Enums.TypeOfWeeklyBossMaterial.GildedScale,
                     CharacterAscensionMaterialsRewarded = AppDomain.Enums.TypeOfCharacterAscensionMaterial.Agnidus | AppDomain.Enums.TypeOfCharacterAscensionMaterial.Prithiva | AppDomain.Enums.TypeOfCharacterAscensionMaterial.Vajrada,
-                    ArtifactsRewarded = AppDomain.Enums.TypeOfArtifact.Gladiator | AppDomain.Enums.TypeOfArtifact.Wanderer | AppDomain.Enums.TypeOfArtifact.Berserker | AppDomain.Enums.TypeOfArtifact.Instructor | AppDomain.Enums.TypeOfArtifact.TheExile
+                    ArtifactsRewarded = AppDomain.Enums.TypeOfArtifact.GladiatorsFinale | AppDomain.Enums.TypeOfArtifact.WanderersTroupe | AppDomain.Enums.TypeOfArtifact.Berserker | AppDomain.Enums.TypeOfArtifact.Instructor | AppDomain.Enums.TypeOfArtifact.TheExile
                 },
                 new WeeklyBoss{
 
@@ -34,7 +34,7 @@ namespace GenshinAssistant.AppDatabase.Sources
                     Location = AppDomain.Enums.Location.Mondstadt,
                     WeeklyBossMaterialsRewarded = AppDomain.Enums.TypeOfWeeklyBossMaterial.DvalinsPlume | AppDomain.Enums.TypeOfWeeklyBossMaterial.DvalinsClaw | AppDomain.Enums.TypeOfWeeklyBossMaterial.DvalinsSigh,
                     CharacterAscensionMaterialsRewarded = AppDomain.Enums.TypeOfCharacterAscensionMaterial.Vajrada | AppDomain.Enums.TypeOfCharacterAscensionMaterial.Varunada | AppDomain.Enums.TypeOfCharacterAscensionMaterial.Vayuda,
-                    ArtifactsRewarded = AppDomain.Enums.TypeOfArtifact.Gladiator | AppDomain.Enums.TypeOfArtifact.Wanderer | AppDomain.Enums.TypeOfArtifact.Berserker | AppDomain.Enums.TypeOfArtifact.Instructor | AppDomain.Enums.TypeOfArtifact.TheExile
+                    ArtifactsRewarded = AppDomain.Enums.TypeOfArtifact.GladiatorsFinale | AppDomain.Enums.TypeOfArtifact.WanderersTroupe | AppDomain.Enums.TypeOfArtifact.Berserker | AppDomain.Enums.TypeOfArtifact.Instructor | AppDomain.Enums.TypeOfArtifact.TheExile
                 },
                 new WeeklyBoss{
 
@@ -46,7 +46,7 @@ namespace GenshinAssistant.AppDatabase.Sources
                     Location = AppDomain.Enums.Location.Mondstadt,
                     WeeklyBossMaterialsRewarded = AppDomain.Enums.TypeOfWeeklyBossMaterial.TailOfBoreas | AppDomain.Enums.TypeOfWeeklyBossMaterial.RingOfBoreas | AppDomain.Enums.TypeOfWeeklyBossMaterial.SpiritLocketOfBoreas,
                     CharacterAscensionMaterialsRewarded = AppDomain.Enums.TypeOfCharacterAscensionMaterial.Agnidus | AppDomain.Enums.TypeOfCharacterAscensionMaterial.Prithiva | AppDomain.Enums.TypeOfCharacterAscensionMaterial.Shivada,
-                    ArtifactsRewarded = AppDomain.Enums.TypeOfArtifact.Gladiator | AppDomain.Enums.TypeOfArtifact.Wanderer | AppDomain.Enums.TypeOfArtifact.Berserker | AppDomain.Enums.TypeOfArtifact.Instructor | AppDomain.Enums.TypeOfArtifact.TheExile
+                    ArtifactsRewarded = AppDomain.Enums.TypeOfArtifact.GladiatorsFinale | AppDomain.Enums.TypeOfArtifact.WanderersTroupe | AppDomain.Enums.TypeOfArtifact.Berserker | AppDomain.Enums.TypeOfArtifact.Instructor | AppDomain.Enums.TypeOfArtifact.TheExile
                 },
                 new WeeklyBoss{
 
@@ -58,7 +58,7 @@ namespace GenshinAssistant.AppDatabase.Sources
                     Location = AppDomain.Enums.Location.Liyue,
                     WeeklyBossMaterialsRewarded = AppDomain.Enums.TypeOfWeeklyBossMaterial.TuskOfMonocerosCaeli | AppDomain.Enums.TypeOfWeeklyBossMaterial.ShardOfAFoulLegacy | AppDomain.Enums.TypeOfWeeklyBossMaterial.ShadowOfTheWarrior,
                     CharacterAscensionMaterialsRewarded = AppDomain.Enums.TypeOfCharacterAscensionMaterial.Shivada | AppDomain.Enums.TypeOfCharacterAscensionMaterial.Vajrada | AppDomain.Enums.TypeOfCharacterAscensionMaterial.Varunada,
-                    ArtifactsRewarded = AppDomain.Enums.TypeOfArtifact.Gladiator | AppDomain.Enums.TypeOfArtifact.Wanderer | AppDomain.Enums.TypeOfArtifact.Berserker | AppDomain.Enums.TypeOfArtifact.Instructor | AppDomain.Enums.TypeOfArtifact.TheExile
+                    ArtifactsRewarded = AppDomain.Enums.TypeOfArtifact.GladiatorsFinale | AppDomain.Enums.TypeOfArtifact.WanderersTroupe | AppDomain.Enums.TypeOfArtifact.Berserker | AppDomain.Enums.TypeOfArtifact.Instructor | AppDomain.Enums.TypeOfArtifact.TheExile
                 },
                 new WeeklyBoss{
 
@@ -70,7 +70,7 @@ namespace GenshinAssistant.AppDatabase.Sources
                     Location = AppDomain.Enums.Location.Inazuma,
                     WeeklyBossMaterialsRewarded = AppDomain.Enums.TypeOfWeeklyBossMaterial.MoltenMoment | AppDomain.Enums.TypeOfWeeklyBossMaterial.HellfireButterfly | AppDomain.Enums.TypeOfWeeklyBossMaterial.AshenHeart,
                     CharacterAscensionMaterialsRewarded = AppDomain.Enums.TypeOfCharacterAscensionMaterial.Agnidus | AppDomain.Enums.TypeOfCharacterAscensionMaterial.Shivada,
-                    ArtifactsRewarded = AppDomain.Enums.TypeOfArtifact.Gladiator | AppDomain.Enums.TypeOfArtifact.Wanderer | AppDomain.Enums.TypeOfArtifact.Berserker | AppDomain.Enums.TypeOfArtifact.Instructor | AppDomain.Enums.TypeOfArtifact.TheExile
+                    ArtifactsRewarded = AppDomain.Enums.TypeOfArtifact.GladiatorsFinale | AppDomain.Enums.TypeOfArtifact.WanderersTroupe | AppDomain.Enums.TypeOfArtifact.Berserker | AppDomain.Enums.TypeOfArtifact.Instructor | AppDomain.Enums.TypeOfArtifact.TheExile
                 },
                 new WeeklyBoss{
 
@@ -82,7 +82,7 @@ namespace GenshinAssistant.AppDatabase.Sources
                     Location = AppDomain.Enums.Location.Inazuma,
                     WeeklyBossMaterialsRewarded = AppDomain.Enums.TypeOfWeeklyBossMaterial.MudraOfTheMaleficGeneral | AppDomain.Enums.TypeOfWeeklyBossMaterial.TearsOfTheCalamitousGod | AppDomain.Enums.TypeOfWeeklyBossMaterial.TheMeaningOfAeons,
                     CharacterAscensionMaterialsRewarded = AppDomain.Enums.TypeOfCharacterAscensionMaterial.Vajrada,
-                    ArtifactsRewarded = AppDomain.Enums.TypeOfArtifact.Gladiator | AppDomain.Enums.TypeOfArtifact.Wanderer | AppDomain.Enums.TypeOfArtifact.Berserker | AppDomain.Enums.TypeOfArtifact.Instructor | AppDomain.Enums.TypeOfArtifact.TheExile
+                    ArtifactsRewarded = AppDomain.Enums.TypeOfArtifact.GladiatorsFinale | AppDomain.Enums.TypeOfArtifact.WanderersTroupe | AppDomain.Enums.TypeOfArtifact.Berserker | AppDomain.Enums.TypeOfArtifact.Instructor | AppDomain.Enums.TypeOfArtifact.TheExile
                 }
             };
 

@@ -1,0 +1,6 @@
+namespace GenshinAssistant.AppDomain.Interfaces
+{
+    interface IInventoryItem
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace GenshinAssistant.AppDomain.Enums
+{
+    internal enum EntityType
+    {
+        Character,
+        Weapon
+    }
+}

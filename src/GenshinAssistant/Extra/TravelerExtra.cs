@@ -1,0 +1,6 @@
+namespace GenshinAssistant.Extra
+{
+    internal class TravelerExtra
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace GenshinAssistant.Interfaces
+{
+    internal interface INotification
+    {
+    }
+}

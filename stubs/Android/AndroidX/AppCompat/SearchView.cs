@@ -1,0 +1,86 @@
+// Stand-in for AndroidX.AppCompat: AndroidX.AppCompat.Widget.SearchView. It holds the query field (an EditText with
+// the id search_src_text); typing into that field changes the query and the keyboard's action submits it.
+using Android.Content;
+using Android.Text;
+using Android.Widget;
+
+namespace AndroidX.AppCompat.Widget
+{
+    public class SearchView : LinearLayoutCompat
+    {
+        private readonly EditText _queryField;
+
+        public SearchView(Context context) : base(context)
+        {
+            _queryField = new EditText(context) { Id = StandIn.ResourceTable.GetId("id", "search_src_text") };
+            _queryField.TextChanged += QueryField_TextChanged;
+            _queryField.EditorAction += QueryField_EditorAction;
+            AddView(_queryField);
+        }
+
+        public string Query => _queryField.Text;
+        public bool Iconified { get; set; } = true;
+
+        public string QueryHint
+        {
+            get => _queryField.Hint;
+            set => _queryField.Hint = value;
+        }
+
+        public event EventHandler<QueryTextChangeEventArgs> QueryTextChange;
+        public event EventHandler<QueryTextSubmitEventArgs> QueryTextSubmit;
+
+        public void SetQuery(string query, bool submit)
+        {
+            _queryField.Text = query;
+            if (submit)
+            {
+                Submit();
+            }
+        }
+
+        public void SetIconifiedByDefault(bool iconified)
+        {
+            Iconified = iconified;
+        }
+
+        private void QueryField_TextChanged(object sender, TextChangedEventArgs e)
+        {
+            QueryTextChange?.Invoke(this, new QueryTextChangeEventArgs(false, Query));
+        }
+
+        private void QueryField_EditorAction(object sender, TextView.EditorActionEventArgs e)
+        {
+            Submit();
+        }
+
+        private void Submit()
+        {
+            QueryTextSubmit?.Invoke(this, new QueryTextSubmitEventArgs(false, Query));
+        }
+
+        public class QueryTextChangeEventArgs : EventArgs
+        {
+            public QueryTextChangeEventArgs(bool handled, string newText)
+            {
+                Handled = handled;
+                NewText = newText;
+            }
+
+            public bool Handled { get; set; }
+            public string NewText { get; }
+        }
+
+        public class QueryTextSubmitEventArgs : EventArgs
+        {
+            public QueryTextSubmitEventArgs(bool handled, string query)
+            {
+                Handled = handled;
+                Query = query;
+            }
+
+            public bool Handled { get; set; }
+            public string Query { get; }
+        }
+    }
+}

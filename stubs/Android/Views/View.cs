@@ -1,0 +1,272 @@
+// Stand-in for Mono.Android: Android.Views.View, the base of every view, keeping its state in memory;
+// the phone acts on it through PerformClick and PerformLongClick.
+using Android.Content;
+using Android.Graphics;
+using Android.Graphics.Drawables;
+using Android.Views.Animations;
+
+namespace Android.Views
+{
+    public enum ViewStates
+    {
+        Visible = 0,
+        Invisible = 4,
+        Gone = 8
+    }
+
+    public interface IViewParent
+    {
+    }
+
+    public class View : Java.Lang.Object
+    {
+        public const int NoId = -1;
+        private static int _nextGeneratedId = 1;
+
+        private IOnClickListener _onClickListener;
+        private IOnLongClickListener _onLongClickListener;
+        private ViewPropertyAnimator _animator;
+
+        public View(Context context)
+        {
+            Context = context;
+        }
+
+        public Context Context { get; }
+        public virtual int Id { get; set; } = NoId;
+        public virtual ViewStates Visibility { get; set; } = ViewStates.Visible;
+        public virtual bool Enabled { get; set; } = true;
+        public bool Clickable { get; set; }
+        public bool LongClickable { get; set; }
+        public bool Focusable { get; set; }
+        public bool Selected { get; set; }
+        public bool Activated { get; set; }
+        public Java.Lang.Object Tag { get; set; }
+        public float Alpha { get; set; } = 1;
+        public float TranslationX { get; set; }
+        public float TranslationY { get; set; }
+        public float ScaleX { get; set; } = 1;
+        public float ScaleY { get; set; } = 1;
+        public float Rotation { get; set; }
+        public IViewParent Parent { get; internal set; }
+        public ViewGroup.LayoutParams LayoutParameters { get; set; }
+        public Drawable Background { get; set; }
+        public StatusBarVisibility SystemUiVisibility { get; set; }
+        public Android.OS.IBinder WindowToken => null;
+        public int Width => 0;
+        public int Height => 0;
+        public int BackgroundResourceId { get; private set; }
+        public Animations.Animation Animation { get; private set; }
+
+        /// <summary>The layout_gravity of the view's layout element (a drawer's side).</summary>
+        internal GravityFlags LayoutGravity { get; set; }
+
+        public View RootView
+        {
+            get
+            {
+                var view = this;
+                while (view.Parent is View parent)
+                {
+                    view = parent;
+                }
+                return view;
+            }
+        }
+
+        public bool IsFocused => (RootView as Window.DecorViewLayout)?.Window.CurrentFocus == this;
+
+        public event EventHandler Click;
+        public event EventHandler<LongClickEventArgs> LongClick;
+
+        public static int GenerateViewId()
+        {
+            return Interlocked.Increment(ref _nextGeneratedId) + 0x00FFFFFF;
+        }
+
+        /// <summary>Gives the view the focus of its window (a tap into a field does this).</summary>
+        public bool RequestFocus()
+        {
+            if (RootView is not Window.DecorViewLayout decor || !Focusable)
+            {
+                return false;
+            }
+            decor.Window.CurrentFocus = this;
+            return true;
+        }
+
+        public void ClearFocus()
+        {
+            if (IsFocused)
+            {
+                ((Window.DecorViewLayout)RootView).Window.CurrentFocus = null;
+            }
+        }
+
+        public void SetOnClickListener(IOnClickListener listener)
+        {
+            _onClickListener = listener;
+            Clickable = true;
+        }
+
+        public void SetOnLongClickListener(IOnLongClickListener listener)
+        {
+            _onLongClickListener = listener;
+            LongClickable = true;
+        }
+
+        public virtual bool PerformClick()
+        {
+            var handled = _onClickListener != null || Click != null;
+            _onClickListener?.OnClick(this);
+            Click?.Invoke(this, EventArgs.Empty);
+            return handled;
+        }
+
+        public virtual bool PerformLongClick()
+        {
+            var handled = false;
+            if (_onLongClickListener != null)
+            {
+                handled = _onLongClickListener.OnLongClick(this);
+            }
+            if (LongClick != null)
+            {
+                var args = new LongClickEventArgs(true);
+                LongClick.Invoke(this, args);
+                handled |= args.Handled;
+            }
+            return handled;
+        }
+
+        public bool PerformHapticFeedback(FeedbackConstants feedbackConstant, FeedbackFlags flags)
+        {
+            return true;
+        }
+
+        public T FindViewById<T>(int id) where T : View
+        {
+            return FindViewById(id) as T;
+        }
+
+        public View FindViewById(int id)
+        {
+            return FindViewTraversal(id);
+        }
+
+        internal virtual View FindViewTraversal(int id)
+        {
+            return id == Id && id != NoId ? this : null;
+        }
+
+        public void SetBackgroundResource(int resid)
+        {
+            BackgroundResourceId = resid;
+            Background = resid == 0 ? null : new ColorDrawable(Color.Transparent) { ResourceId = resid };
+        }
+
+        public virtual void SetBackgroundColor(Color color)
+        {
+            BackgroundResourceId = 0;
+            Background = new ColorDrawable(color);
+        }
+
+        public void SetPadding(int left, int top, int right, int bottom)
+        {
+        }
+
+        public ViewPropertyAnimator Animate()
+        {
+            return _animator ??= new ViewPropertyAnimator(this);
+        }
+
+        public void StartAnimation(Animations.Animation animation)
+        {
+            Animation = animation;
+            animation.RunOn(this);
+        }
+
+        public void ClearAnimation()
+        {
+            Animation = null;
+        }
+
+        public bool Post(Action action)
+        {
+            StandIn.Phone.Post(action);
+            return true;
+        }
+
+        /// <summary>Reads the attributes of the layout element the view is inflated from.</summary>
+        internal virtual void Inflated(LayoutAttributes attributes)
+        {
+            if (attributes.Get("id") != null)
+            {
+                Id = attributes.GetResourceId("id");
+            }
+            switch (attributes.Get("visibility"))
+            {
+                case "invisible":
+                    Visibility = ViewStates.Invisible;
+                    break;
+                case "gone":
+                    Visibility = ViewStates.Gone;
+                    break;
+            }
+            Enabled = attributes.GetBoolean("enabled", Enabled);
+            LayoutGravity = attributes.Get("layout_gravity") switch
+            {
+                "start" => GravityFlags.Start,
+                "left" => GravityFlags.Left,
+                "end" => GravityFlags.End,
+                "right" => GravityFlags.Right,
+                _ => LayoutGravity
+            };
+            Clickable = attributes.GetBoolean("clickable", Clickable);
+            if (attributes.Get("background") is string background && background.StartsWith("@drawable/"))
+            {
+                SetBackgroundResource(attributes.GetResourceId("background"));
+            }
+            if (attributes.Get("tag") is string tag)
+            {
+                Tag = new Java.Lang.String(tag);
+            }
+        }
+
+        public interface IOnClickListener
+        {
+            void OnClick(View v);
+        }
+
+        public interface IOnLongClickListener
+        {
+            bool OnLongClick(View v);
+        }
+
+        public class LongClickEventArgs : EventArgs
+        {
+            public LongClickEventArgs(bool handled)
+            {
+                Handled = handled;
+            }
+
+            public bool Handled { get; set; }
+        }
+    }
+
+    public enum FeedbackConstants
+    {
+        LongPress = 0,
+        VirtualKey = 1,
+        KeyboardTap = 3,
+        ContextClick = 6
+    }
+
+    [Flags]
+    public enum FeedbackFlags
+    {
+        None = 0,
+        IgnoreViewSetting = 1,
+        IgnoreGlobalSetting = 2
+    }
+}

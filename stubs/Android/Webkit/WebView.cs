@@ -1,0 +1,127 @@
+// Stand-in for Mono.Android: Android.Webkit (WebView, WebViewClient, WebChromeClient, WebSettings, requests and
+// errors). The phone shows no web pages: a WebView records the URL it is asked to load (StandIn.Phone.WebPages) and
+// tells its clients the page started and finished loading.
+using Android.Content;
+using Android.Graphics;
+using Android.Util;
+using Android.Views;
+
+namespace Android.Webkit
+{
+    public enum CacheModes
+    {
+        Default = -1,
+        Normal = 0,
+        CacheElseNetwork = 1,
+        NoCache = 2,
+        CacheOnly = 3
+    }
+
+    public enum ClientError
+    {
+        Unknown = -1,
+        HostLookup = -2,
+        Connect = -6,
+        Timeout = -8
+    }
+
+    public class WebSettings : Java.Lang.Object
+    {
+        public enum RenderPriority
+        {
+            Normal = 0,
+            High = 1,
+            Low = 2
+        }
+
+        public bool JavaScriptEnabled { get; set; }
+        public bool DomStorageEnabled { get; set; }
+        public bool UseWideViewPort { get; set; }
+        public bool LoadWithOverviewMode { get; set; }
+        public CacheModes CacheMode { get; set; } = CacheModes.Default;
+        public bool AppCacheEnabled { get; private set; }
+        public string AppCachePath { get; private set; }
+
+        public void SetAppCacheEnabled(bool flag) => AppCacheEnabled = flag;
+
+        public void SetAppCachePath(string appCachePath) => AppCachePath = appCachePath;
+
+        public void SetRenderPriority(RenderPriority priority) { }
+    }
+
+    public interface IWebResourceRequest
+    {
+        Android.Net.Uri Url { get; }
+    }
+
+    public class WebResourceError : Java.Lang.Object
+    {
+        public WebResourceError(ClientError errorCode, string description)
+        {
+            ErrorCode = errorCode;
+            Description = description;
+        }
+
+        public ClientError ErrorCode { get; }
+        public string Description { get; }
+    }
+
+    public class WebViewClient : Java.Lang.Object
+    {
+        public virtual bool ShouldOverrideUrlLoading(WebView view, IWebResourceRequest request) => false;
+        public virtual void OnPageStarted(WebView view, string url, Bitmap favicon) { }
+        public virtual void OnPageFinished(WebView view, string url) { }
+        public virtual void OnReceivedError(WebView view, IWebResourceRequest request, WebResourceError error) { }
+    }
+
+    public class WebChromeClient : Java.Lang.Object
+    {
+        public virtual void OnProgressChanged(WebView view, int newProgress) { }
+        public virtual void OnReceivedIcon(WebView view, Bitmap icon) { }
+        public virtual void OnReceivedTitle(WebView view, string title) { }
+    }
+
+    public class WebView : ViewGroup
+    {
+        private WebViewClient _client = new WebViewClient();
+        private WebChromeClient _chromeClient = new WebChromeClient();
+
+        public WebView(Context context) : base(context) { }
+
+        public WebView(Context context, IAttributeSet attrs) : base(context) { }
+
+        public WebSettings Settings { get; } = new WebSettings();
+
+        public string Url { get; private set; }
+
+        public void SetWebViewClient(WebViewClient client) => _client = client ?? new WebViewClient();
+
+        public void SetWebChromeClient(WebChromeClient client) => _chromeClient = client ?? new WebChromeClient();
+
+        // Records the page and lets it "load" on the UI thread: started, 100 %, finished. A javascript: URL runs
+        // nothing and loads nothing.
+        public void LoadUrl(string url)
+        {
+            if (url.StartsWith("javascript:", StringComparison.OrdinalIgnoreCase))
+            {
+                return;
+            }
+            Url = url;
+            StandIn.Phone.LoadUrl(url);
+            StandIn.Phone.Post(() =>
+            {
+                _client.OnPageStarted(this, url, null);
+                _chromeClient.OnProgressChanged(this, 100);
+                _client.OnPageFinished(this, url);
+            });
+        }
+
+        public void Reload()
+        {
+            if (Url != null)
+            {
+                LoadUrl(Url);
+            }
+        }
+    }
+}
