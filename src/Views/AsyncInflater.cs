@@ -1,5 +1,7 @@
 namespace GenshinAssistant.Views;
 
+using Android.Content;
+using Android.Views;
 using AndroidX.AsyncLayoutInflater.View;
 using System.Threading.Tasks;
 

@@ -79,6 +79,21 @@ internal static partial class Launch
     }
 
 
+    private static void Activity<TValue>(Context context, Intent intent, params KeyValuePair<string, TValue>[] values)
+    {
+        foreach (var value in values)
+        {
+            if (value.Value is int number)
+                intent.PutExtra(value.Key, number);
+            else
+                intent.PutExtra(value.Key, value.Value?.ToString());
+        }
+
+        context.StartActivity(intent);
+
+        ActivityTransition(context);
+    }
+
     private static void ActivityTransition(Context context)
     {
 

@@ -58,12 +58,5 @@ namespace GenshinAssistant.Extensions
             return dictionary;
         }
 
-        public static void ForEach<TKey, TValue>(this Dictionary<TKey, TValue> dictionary, Action<KeyValuePair<TKey, TValue>> action)
-        {
-            foreach (var item in dictionary)
-            {
-                action(item);
-            }
-        }
     }
 }

@@ -64,6 +64,8 @@ namespace GenshinAssistant.Singletons
             }
         }
 
+        public void SendNotification(NotificationCompat.Builder builder, int notificationId) => NotificationMananger.Notify(notificationId, builder.Build());
+
         public bool GetNotificationId(string key, out int id) => NotificationIds.TryGetValue(key ?? string.Empty, out id);
 
         public bool CreateNotification(ActivityTracker tracker, GameActivity activity)
@@ -80,7 +82,7 @@ namespace GenshinAssistant.Singletons
 
                 var pendingIntent = PendingIntent.GetBroadcast(App.Instance, value, intent, PendingIntentFlags.CancelCurrent);
                 AndroidX.Core.App.AlarmManagerCompat.SetExactAndAllowWhileIdle(ReminderManager.Instance.AlarmManager,
-                                                                         AlarmManagerTypes.RtcWakeup,
+                                                                         (int)AlarmType.RtcWakeup,
                                                                          tracker.Reset.GetResetTimeUnix(),
                                                                          pendingIntent);
                 System.Console.WriteLine("Sending Notification for Expired Activity");

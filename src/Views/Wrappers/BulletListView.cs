@@ -1,5 +1,9 @@
 namespace GenshinAssistant.Views.Wrappers;
 
+using Android.Views;
+using Android.Widget;
+using Extensions;
+
 internal static class BulletListView
 {
     public static void SetBulletText(this ViewGroup container, string text)

@@ -1,5 +1,10 @@
 namespace GenshinAssistant.Views.Wrappers;
 
+using Android.Graphics;
+using Android.Text;
+using Android.Text.Style;
+using Android.Views;
+using Android.Widget;
 using AppDomain.Enums;
 using AppDomain.Interfaces;
 using AppDomain.Models.Abstract;
@@ -25,7 +30,7 @@ internal class EntityCardView : Java.Lang.Object, View.IOnClickListener
     /// only use static creator function
     /// </summary>
     private EntityCardView() { }
-    public static EntityCardView Create(LayoutInflater inflater, ViewGroup container, GIEntity entity, Action<GIEntity> onClickCallback)
+    public static EntityCardView Create(LayoutInflater inflater, ViewGroup container, GIEntity entity, Action<GIEntity> onClickCallback = null)
     {
         var view = inflater.Inflate(Resource.Layout.entity_card_view, container, false);
 

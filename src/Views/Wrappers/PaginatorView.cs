@@ -1,6 +1,9 @@
 namespace GenshinAssistant.Views.Wrappers;
 
+using Android.Views;
+using Android.Widget;
 using AppDomain;
+using Extensions;
 using Interfaces;
 
 internal class PaginatorView

@@ -1,5 +1,9 @@
 namespace GenshinAssistant.Views.Wrappers;
 
+using Android.Content.Res;
+using Android.Graphics;
+using Android.Views;
+using Android.Widget;
 using AndroidX.Fragment.App;
 using AndroidX.Transitions;
 using Extensions;

@@ -4,25 +4,13 @@ namespace Android.Animation
 {
     public enum LayoutTransitionType
     {
-        ChangeAppearing = 0,
-        ChangeDisappearing = 1,
-        Appearing = 2,
-        Disappearing = 3,
         Changing = 4
     }
 
     public class LayoutTransition : Java.Lang.Object
     {
-        private readonly HashSet<LayoutTransitionType> _enabled = new HashSet<LayoutTransitionType>();
-
         public void EnableTransitionType(LayoutTransitionType transitionType)
         {
-            _enabled.Add(transitionType);
-        }
-
-        public bool IsTransitionTypeEnabled(LayoutTransitionType transitionType)
-        {
-            return _enabled.Contains(transitionType);
         }
     }
 }

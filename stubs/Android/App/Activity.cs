@@ -11,7 +11,6 @@ namespace Android.App
     public enum Result
     {
         Canceled = 0,
-        FirstUser = 1,
         Ok = -1
     }
 
@@ -29,6 +28,8 @@ namespace Android.App
         public Application Application => Phone.Application;
 
         public Window Window => _window ??= new Window(this);
+
+        public View CurrentFocus => Window.CurrentFocus;
 
         public LayoutInflater LayoutInflater => LayoutInflater.From(this);
 
@@ -71,8 +72,6 @@ namespace Android.App
 
         public View FindViewById(int id) => Window.DecorView.FindViewById(id);
 
-        public void SetTitle(int titleId) => Title = GetString(titleId);
-
         public virtual void Finish() => Phone.Finish(this);
 
         public void SetResult(Result resultCode) => SetResult(resultCode, null);
@@ -99,21 +98,21 @@ namespace Android.App
             }
         }
 
-        public virtual void Recreate() => Phone.Recreate(this);
-
-        public void InvalidateOptionsMenu() => _optionsMenu = null;
+        public void InvalidateOptionsMenu()
+        {
+            _optionsMenu = null;
+            Phone.Post(() => _ = OptionsMenu);
+        }
 
         public void OverridePendingTransition(int enterAnim, int exitAnim) { }
 
         protected virtual void OnCreate(Bundle savedInstanceState) { }
         protected virtual void OnStart() { }
-        protected virtual void OnRestart() { }
         protected virtual void OnResume() { }
         protected virtual void OnPause() { }
         protected virtual void OnStop() { }
         protected virtual void OnDestroy() { }
         protected virtual void OnNewIntent(Intent intent) { }
-        protected virtual void OnSaveInstanceState(Bundle outState) { }
         protected virtual void OnActivityResult(int requestCode, Result resultCode, Intent data) { }
 
         public virtual bool OnCreateOptionsMenu(IMenu menu) => true;
@@ -131,10 +130,6 @@ namespace Android.App
 
         internal virtual void PerformStart()
         {
-            if (State == ActivityState.Stopped)
-            {
-                OnRestart();
-            }
             State = ActivityState.Started;
             OnStart();
         }
@@ -143,6 +138,11 @@ namespace Android.App
         {
             State = ActivityState.Resumed;
             OnResume();
+            if (_optionsMenu == null)
+            {
+                // As on Android, the options menu is made right after the activity first shows.
+                Phone.Post(() => _ = OptionsMenu);
+            }
         }
 
         internal virtual void PerformPause()
@@ -165,8 +165,6 @@ namespace Android.App
         }
 
         internal void PerformNewIntent(Intent intent) => OnNewIntent(intent);
-
-        internal void PerformSaveInstanceState(Bundle outState) => OnSaveInstanceState(outState);
 
         internal void PerformActivityResult(int requestCode, Result resultCode, Intent data) => OnActivityResult(requestCode, resultCode, data);
     }

@@ -17,7 +17,6 @@ namespace Android.App
     public sealed class ActivityAttribute : Attribute
     {
         public string Label { get; set; }
-        public string Theme { get; set; }
         public bool MainLauncher { get; set; }
         public ScreenOrientation ScreenOrientation { get; set; }
         public ConfigChanges ConfigurationChanges { get; set; }
@@ -28,15 +27,12 @@ namespace Android.App
     [AttributeUsage(AttributeTargets.Class)]
     public sealed class ServiceAttribute : Attribute
     {
-        public bool Enabled { get; set; } = true;
-        public bool Exported { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Class)]
     public sealed class BroadcastReceiverAttribute : Attribute
     {
         public bool Enabled { get; set; } = true;
-        public bool Exported { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
@@ -48,6 +44,5 @@ namespace Android.App
         }
 
         public string[] Actions { get; }
-        public string[] Categories { get; set; }
     }
 }

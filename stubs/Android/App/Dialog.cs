@@ -5,6 +5,11 @@ using Android.Views;
 
 namespace Android.App
 {
+    public enum DialogFragmentStyle
+    {
+        NoTitle = 1
+    }
+
     public class Dialog : Java.Lang.Object, IDialogInterface
     {
         private Window _window;
@@ -32,28 +37,15 @@ namespace Android.App
 
         public bool Cancelable { get; private set; } = true;
 
-        public event EventHandler CancelEvent;
-        public event EventHandler DismissEvent;
-
         // Called when the dialog is cancelled or dismissed (a DialogFragment hears of it this way).
         internal Action<Dialog> Cancelled { get; set; }
         internal Action<Dialog> Dismissed { get; set; }
 
         public virtual void SetContentView(View view) => Window.SetContentView(view);
 
-        public virtual void SetContentView(int layoutResID) => Window.SetContentView(layoutResID);
-
-        public T FindViewById<T>(int id) where T : View => Window.DecorView.FindViewById<T>(id);
-
         public virtual void SetTitle(string title) => Title = title;
 
         public void SetCancelable(bool flag) => Cancelable = flag;
-
-        public void SetCanceledOnTouchOutside(bool cancel) { }
-
-        protected virtual void OnCreate(Android.OS.Bundle savedInstanceState) { }
-
-        private bool _created;
 
         public virtual void Show()
         {
@@ -61,11 +53,6 @@ namespace Android.App
             if (IsShowing)
             {
                 return;
-            }
-            if (!_created)
-            {
-                _created = true;
-                OnCreate(null);
             }
             IsShowing = true;
             StandIn.Phone.ShowDialog(this);
@@ -79,7 +66,6 @@ namespace Android.App
             {
                 return;
             }
-            CancelEvent?.Invoke(this, EventArgs.Empty);
             Cancelled?.Invoke(this);
             Dismiss();
         }
@@ -92,7 +78,6 @@ namespace Android.App
             }
             IsShowing = false;
             StandIn.Phone.RemoveDialog(this);
-            DismissEvent?.Invoke(this, EventArgs.Empty);
             Dismissed?.Invoke(this);
         }
     }

@@ -6,17 +6,11 @@ namespace Android.App
 {
     public enum NotificationImportance
     {
-        None = 0,
-        Min = 1,
-        Low = 2,
-        Default = 3,
         High = 4
     }
 
     public enum NotificationVisibility
     {
-        Secret = -1,
-        Private = 0,
         Public = 1
     }
 
@@ -80,12 +74,6 @@ namespace Android.App
     public class NotificationManager : Java.Lang.Object
     {
         public void Notify(int id, Notification notification) => StandIn.Phone.Notify(null, id, notification);
-
-        public void Notify(string tag, int id, Notification notification) => StandIn.Phone.Notify(tag, id, notification);
-
-        public void Cancel(int id) => StandIn.Phone.CancelNotification(null, id);
-
-        public void CancelAll() => StandIn.Phone.CancelAllNotifications();
 
         public void CreateNotificationChannel(NotificationChannel channel) => StandIn.Phone.NotificationChannels[channel.Id] = channel;
     }

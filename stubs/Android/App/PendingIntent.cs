@@ -1,6 +1,6 @@
 // Stand-in for Mono.Android: Android.App.PendingIntent, a token that lets the phone send an intent later, to an
-// activity, a broadcast receiver or a service. As on Android, asking again for an equal intent (same kind, request
-// code and Intent.FilterEquals) gives the same token while it is not cancelled.
+// activity or a broadcast receiver. As on Android, asking again for an equal intent (same kind, request code and
+// Intent.FilterEquals) gives the same token while it is not cancelled.
 using Android.Content;
 
 namespace Android.App
@@ -11,16 +11,13 @@ namespace Android.App
         OneShot = 0x40000000,
         NoCreate = 0x20000000,
         CancelCurrent = 0x10000000,
-        UpdateCurrent = 0x08000000,
-        Immutable = 0x04000000,
-        Mutable = 0x02000000
+        UpdateCurrent = 0x08000000
     }
 
     public enum PendingIntentKind
     {
         Activity,
-        Broadcast,
-        Service
+        Broadcast
     }
 
     public sealed class PendingIntent : Java.Lang.Object
@@ -61,9 +58,6 @@ namespace Android.App
         public static PendingIntent GetBroadcast(Context context, int requestCode, Intent intent, PendingIntentFlags flags) =>
             Get(PendingIntentKind.Broadcast, requestCode, intent, flags);
 
-        public static PendingIntent GetService(Context context, int requestCode, Intent intent, PendingIntentFlags flags) =>
-            Get(PendingIntentKind.Service, requestCode, intent, flags);
-
         private static PendingIntent Get(PendingIntentKind kind, int requestCode, Intent intent, PendingIntentFlags flags)
         {
             lock (Live)
@@ -95,6 +89,15 @@ namespace Android.App
             {
                 IsCancelled = true;
                 Live.Remove(this);
+            }
+        }
+
+        internal static void CancelAll()
+        {
+            lock (Live)
+            {
+                Live.ForEach(p => p.IsCancelled = true);
+                Live.Clear();
             }
         }
 

@@ -12,6 +12,12 @@ namespace AndroidX.AppCompat.App
         // The toolbar that shows this activity's title, up button and options menu.
         public AndroidX.AppCompat.Widget.Toolbar SupportToolbar { get; private set; }
 
+        // The contextual action mode shown over the toolbar, while it is not finished.
+        public AndroidX.AppCompat.View.ActionMode SupportActionMode { get; private set; }
+
+        public AndroidX.AppCompat.View.ActionMode StartSupportActionMode(AndroidX.AppCompat.View.ActionMode.ICallback callback) =>
+            SupportActionMode = AndroidX.AppCompat.View.ActionMode.Start(this, callback);
+
         public void SetSupportActionBar(AndroidX.AppCompat.Widget.Toolbar toolbar)
         {
             SupportToolbar = toolbar;

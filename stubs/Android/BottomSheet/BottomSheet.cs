@@ -7,12 +7,8 @@ namespace Google.Android.Material.BottomSheet
 {
     public class BottomSheetBehavior : Java.Lang.Object
     {
-        public const int StateDragging = 1;
-        public const int StateSettling = 2;
         public const int StateExpanded = 3;
         public const int StateCollapsed = 4;
-        public const int StateHidden = 5;
-        public const int StateHalfExpanded = 6;
 
         public int State { get; set; } = StateCollapsed;
     }

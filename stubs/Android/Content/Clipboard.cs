@@ -14,18 +14,6 @@ namespace Android.Content
         public string Text { get; }
 
         public static ClipData NewPlainText(string label, string text) => new ClipData(label, text);
-
-        public Item GetItemAt(int index) => new Item(Text);
-
-        public class Item : Java.Lang.Object
-        {
-            public Item(string text)
-            {
-                Text = text;
-            }
-
-            public string Text { get; }
-        }
     }
 
     public class ClipboardManager : Java.Lang.Object
@@ -35,8 +23,6 @@ namespace Android.Content
             get => StandIn.Phone.Clip;
             set => StandIn.Phone.SetClip(value);
         }
-
-        public bool HasPrimaryClip => PrimaryClip != null;
 
         public string Text
         {

@@ -5,7 +5,5 @@ namespace Android.Content
     public class ContentResolver : Java.Lang.Object
     {
         public Stream OpenOutputStream(Android.Net.Uri uri) => File.Create(uri.Path);
-
-        public Stream OpenInputStream(Android.Net.Uri uri) => File.OpenRead(uri.Path);
     }
 }

@@ -28,8 +28,6 @@ namespace Android.Content
 
         public virtual Resources Resources => Phone.Resources;
 
-        public virtual Context ApplicationContext => Phone.Application;
-
         public virtual string PackageName => Manifest.PackageName;
 
         public virtual PackageManager PackageManager { get; } = new PackageManager();
@@ -38,31 +36,19 @@ namespace Android.Content
 
         public virtual AssetManager Assets { get; } = new AssetManager();
 
-        public virtual Resources.Theme Theme { get; } = new Resources.Theme();
-
         public string GetString(int resId) => Resources.GetString(resId);
 
-        public string GetString(int resId, params object[] formatArgs) => Resources.GetString(resId, formatArgs);
-
-        public int GetColor(int id) => Resources.GetColor(id, Theme);
+        public int GetColor(int id) => Resources.GetColor(id);
 
         public virtual Java.Lang.Object GetSystemService(string name) => Phone.GetSystemService(this, name);
 
         public virtual void StartActivity(Intent intent) => Phone.StartActivity(this, intent, null, -1);
 
-        public virtual void StartActivity(Type type) => StartActivity(new Intent(this, type));
-
-        public virtual ComponentName StartService(Intent service) => Phone.StartService(service, false);
-
-        public virtual ComponentName StartForegroundService(Intent service) => Phone.StartService(service, true);
+        public virtual void StartService(Intent service) => Phone.StartService(service);
 
         public virtual bool StopService(Intent name) => Phone.StopService(name);
 
-        public virtual void SendBroadcast(Intent intent) => Phone.SendBroadcast(intent);
-
         public virtual Intent RegisterReceiver(BroadcastReceiver receiver, IntentFilter filter) => Phone.RegisterReceiver(receiver, filter);
-
-        public virtual void UnregisterReceiver(BroadcastReceiver receiver) => Phone.UnregisterReceiver(receiver);
 
         public virtual ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode) => SharedPreferences.Open(name);
     }
@@ -71,17 +57,5 @@ namespace Android.Content
     {
         public ContextWrapper() { }
         public ContextWrapper(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
-    }
-
-    public sealed class ComponentName : Java.Lang.Object
-    {
-        public ComponentName(Context context, Type type)
-        {
-            Type = type;
-        }
-
-        public Type Type { get; }
-
-        public string ClassName => Type.FullName;
     }
 }

@@ -10,27 +10,21 @@ namespace Android.Content
         NewTask = 0x10000000,
         MultipleTask = 0x08000000,
         ClearTop = 0x04000000,
-        NoHistory = 0x40000000,
-        ClearTask = 0x00008000,
-        GrantReadUriPermission = 0x00000001
+        ClearTask = 0x00008000
     }
 
     public class Intent : Java.Lang.Object
     {
-        public const string ActionMain = "android.intent.action.MAIN";
         public const string ActionView = "android.intent.action.VIEW";
-        public const string ActionSend = "android.intent.action.SEND";
         public const string ActionSendto = "android.intent.action.SENDTO";
         public const string ActionChooser = "android.intent.action.CHOOSER";
         public const string ActionCreateDocument = "android.intent.action.CREATE_DOCUMENT";
-        public const string ActionBootCompleted = "android.intent.action.BOOT_COMPLETED";
-        public const string CategoryLauncher = "android.intent.category.LAUNCHER";
         public const string CategoryOpenable = "android.intent.category.OPENABLE";
         public const string ExtraEmail = "android.intent.extra.EMAIL";
         public const string ExtraSubject = "android.intent.extra.SUBJECT";
         public const string ExtraText = "android.intent.extra.TEXT";
         public const string ExtraTitle = "android.intent.extra.TITLE";
-        public const string ExtraIntent = "android.intent.extra.INTENT";
+        private const string ExtraIntent = "android.intent.extra.INTENT";
 
         private Bundle _extras;
         private readonly List<string> _categories = new List<string>();
@@ -71,12 +65,10 @@ namespace Android.Content
         public Android.Net.Uri Data { get; set; }
         public string Type { get; set; }
         public ActivityFlags Flags { get; set; }
-        public ICollection<string> Categories => _categories;
-
         // The class of the activity, service or receiver the intent names, if it names one.
         public Type Component { get; set; }
 
-        public Bundle Extras => _extras == null ? null : new Bundle(_extras);
+        internal Bundle Extras => _extras;
 
         private Bundle Values => _extras ??= new Bundle();
 
@@ -85,7 +77,6 @@ namespace Android.Content
         public Intent SetType(string type) { Type = type; return this; }
         public Intent SetFlags(ActivityFlags flags) { Flags = flags; return this; }
         public Intent AddFlags(ActivityFlags flags) { Flags |= flags; return this; }
-        public Intent SetClass(Context packageContext, Type type) { Component = type; return this; }
 
         public Intent AddCategory(string category)
         {
@@ -97,36 +88,23 @@ namespace Android.Content
         {
             var chooser = new Intent(ActionChooser);
             chooser.Values.Put(ExtraIntent, target);
-            chooser.PutExtra(ExtraTitle, title);
+            chooser.Values.PutString(ExtraTitle, title);
             return chooser;
         }
 
         public Intent PutExtra(string name, string value) { Values.PutString(name, value); return this; }
         public Intent PutExtra(string name, int value) { Values.PutInt(name, value); return this; }
-        public Intent PutExtra(string name, long value) { Values.PutLong(name, value); return this; }
-        public Intent PutExtra(string name, float value) { Values.PutFloat(name, value); return this; }
-        public Intent PutExtra(string name, double value) { Values.PutDouble(name, value); return this; }
         public Intent PutExtra(string name, bool value) { Values.PutBoolean(name, value); return this; }
         public Intent PutExtra(string name, string[] value) { Values.PutStringArray(name, value); return this; }
         public Intent PutExtra(string name, int[] value) { Values.PutIntArray(name, value); return this; }
-        public Intent PutExtra(string name, Bundle value) { Values.PutBundle(name, value); return this; }
-
-        public Intent PutExtras(Bundle extras)
-        {
-            Values.PutAll(extras);
-            return this;
-        }
-
-        public bool HasExtra(string name) => _extras?.ContainsKey(name) ?? false;
+        public Intent PutExtra(string name, Bundle value) { Values.Put(name, value); return this; }
 
         public void RemoveExtra(string name) => _extras?.Remove(name);
 
         public string GetStringExtra(string name) => _extras?.GetString(name);
         public int GetIntExtra(string name, int defaultValue) => _extras?.GetInt(name, defaultValue) ?? defaultValue;
-        public long GetLongExtra(string name, long defaultValue) => _extras?.GetLong(name, defaultValue) ?? defaultValue;
         public bool GetBooleanExtra(string name, bool defaultValue) => _extras?.GetBoolean(name, defaultValue) ?? defaultValue;
         public string[] GetStringArrayExtra(string name) => _extras?.GetStringArray(name);
-        public int[] GetIntArrayExtra(string name) => _extras?.GetIntArray(name);
         public Bundle GetBundleExtra(string name) => _extras?.GetBundle(name);
         // The intent a chooser offers.
         public Intent Target => _extras?.Get(ExtraIntent) as Intent;

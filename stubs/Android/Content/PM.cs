@@ -3,8 +3,6 @@ namespace Android.Content.PM
 {
     public enum ScreenOrientation
     {
-        Unspecified = -1,
-        Landscape = 0,
         Portrait = 1,
         Sensor = 4,
         SensorPortrait = 7
@@ -13,21 +11,16 @@ namespace Android.Content.PM
     [Flags]
     public enum ConfigChanges
     {
-        Keyboard = 0x10,
-        KeyboardHidden = 0x20,
-        Orientation = 0x80,
-        ScreenSize = 0x400
+        Keyboard = 0x10
     }
 
     public enum UiOptions
     {
-        None = 0,
         SplitActionBarWhenNarrow = 1
     }
 
     public class PackageInfo : Java.Lang.Object
     {
-        public string PackageName { get; set; }
         public string VersionName { get; set; }
     }
 
@@ -36,7 +29,7 @@ namespace Android.Content.PM
     {
         public PackageInfo GetPackageInfo(string packageName, int flags)
         {
-            return new PackageInfo { PackageName = packageName, VersionName = StandIn.Manifest.VersionName };
+            return new PackageInfo { VersionName = StandIn.Manifest.VersionName };
         }
     }
 }

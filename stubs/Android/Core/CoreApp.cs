@@ -1,6 +1,5 @@
 // Stand-in for AndroidX.Core: AndroidX.Core.App (NotificationCompat with its Builder and Action, NotificationManagerCompat,
-// AlarmManagerCompat, TaskStackBuilder) over the phone's notification and alarm services.
-using System.Reflection;
+// AlarmManagerCompat) over the phone's notification and alarm services.
 using Android.App;
 using Android.Content;
 using Android.Graphics;
@@ -120,8 +119,6 @@ namespace AndroidX.Core.App
 
         public void Notify(int id, Notification notification) => _manager.Notify(id, notification);
 
-        public void Cancel(int id) => _manager.Cancel(id);
-
         public void CreateNotificationChannels(IList<NotificationChannel> channels)
         {
             foreach (var channel in channels)
@@ -135,40 +132,5 @@ namespace AndroidX.Core.App
     {
         public static void SetExactAndAllowWhileIdle(AlarmManager alarmManager, int type, long triggerAtMillis, PendingIntent operation) =>
             alarmManager.SetExactAndAllowWhileIdle((AlarmType)type, triggerAtMillis, operation);
-    }
-
-    // A back stack for an activity started from outside the app: its [Activity(ParentActivity = ...)] chain below it.
-    public class TaskStackBuilder : Java.Lang.Object
-    {
-        private readonly Context _context;
-        private readonly List<Intent> _intents = new List<Intent>();
-
-        private TaskStackBuilder(Context context)
-        {
-            _context = context;
-        }
-
-        public static TaskStackBuilder Create(Context context) => new TaskStackBuilder(context);
-
-        public TaskStackBuilder AddNextIntentWithParentStack(Intent nextIntent)
-        {
-            var parents = new List<Intent>();
-            var parent = nextIntent.Component?.GetCustomAttribute<ActivityAttribute>()?.ParentActivity;
-            while (parent != null)
-            {
-                parents.Insert(0, new Intent(_context, parent));
-                parent = parent.GetCustomAttribute<ActivityAttribute>()?.ParentActivity;
-            }
-            _intents.AddRange(parents);
-            _intents.Add(nextIntent);
-            return this;
-        }
-
-        public PendingIntent GetPendingIntent(int requestCode, PendingIntentFlags flags)
-        {
-            var intents = _intents.Select(i => new Intent(i)).ToArray();
-            intents[0].AddFlags(ActivityFlags.NewTask | ActivityFlags.ClearTask);
-            return PendingIntent.GetActivities(_context, requestCode, intents, flags);
-        }
     }
 }

@@ -22,11 +22,9 @@ namespace Xamarin.Essentials
 
     public static class MainThread
     {
-        public static bool IsMainThread => Phone.IsUiThread;
-
         public static void BeginInvokeOnMainThread(Action action)
         {
-            if (IsMainThread)
+            if (Phone.IsUiThread)
             {
                 action();
             }
@@ -38,7 +36,7 @@ namespace Xamarin.Essentials
 
         public static Task InvokeOnMainThreadAsync(Action action)
         {
-            if (IsMainThread)
+            if (Phone.IsUiThread)
             {
                 action();
                 return Task.CompletedTask;

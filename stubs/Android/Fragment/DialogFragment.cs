@@ -10,9 +10,6 @@ namespace AndroidX.Fragment.App
     public class DialogFragment : Fragment
     {
         public const int StyleNormal = 0;
-        public const int StyleNoTitle = 1;
-        public const int StyleNoFrame = 2;
-        public const int StyleNoInput = 3;
 
         private bool _cancelable = true;
         private bool _dismissed;
@@ -40,14 +37,6 @@ namespace AndroidX.Fragment.App
             _dismissed = false;
             manager.BeginTransaction().Add(this, tag).Commit();
         }
-
-        public void ShowNow(FragmentManager manager, string tag)
-        {
-            _dismissed = false;
-            manager.BeginTransaction().Add(this, tag).CommitNow();
-        }
-
-        public void Dismiss() => DismissInternal();
 
         public void DismissAllowingStateLoss() => DismissInternal();
 

@@ -53,8 +53,6 @@ namespace AndroidX.Fragment.App
 
         public LayoutInflater LayoutInflater => LayoutInflater.From(RequireContext());
 
-        public FragmentManager FragmentManager => Manager;
-
         public FragmentManager ParentFragmentManager => Manager ?? throw new InvalidOperationException($"Fragment {this} not associated with a fragment manager.");
 
         public FragmentManager ChildFragmentManager => _childFragmentManager ??= new FragmentManager(this);
@@ -65,23 +63,11 @@ namespace AndroidX.Fragment.App
 
         public bool IsRemoving { get; internal set; }
 
-        public bool IsHidden { get; internal set; }
-
-        public bool IsResumed => State == Resumed;
-
-        public bool IsVisible => IsAdded && !IsHidden && View != null && View.Visibility == ViewStates.Visible;
-
-        public FragmentActivity RequireActivity() => Activity ?? throw new InvalidOperationException($"Fragment {this} not attached to an activity.");
-
         public Context RequireContext() => Context ?? throw new InvalidOperationException($"Fragment {this} not attached to a context.");
-
-        public View RequireView() => View ?? throw new InvalidOperationException($"Fragment {this} did not return a View from onCreateView() or this was called before onCreateView().");
 
         public string GetString(int resId) => Resources.GetString(resId);
 
-        public string GetString(int resId, params object[] formatArgs) => Resources.GetString(resId, formatArgs);
-
-        public void StartActivity(Intent intent) => RequireActivity().StartActivity(intent);
+        public void StartActivity(Intent intent) => Activity.StartActivity(intent);
 
         public virtual void OnAttach(Context context) { }
         public virtual void OnCreate(Bundle savedInstanceState) { }
@@ -94,7 +80,6 @@ namespace AndroidX.Fragment.App
         public virtual void OnDestroyView() { }
         public virtual void OnDestroy() { }
         public virtual void OnDetach() { }
-        public virtual void OnHiddenChanged(bool hidden) { }
 
         // The steps of the lifecycle, as the fragment manager runs them.
         internal virtual void PerformAttach()

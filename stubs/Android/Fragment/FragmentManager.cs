@@ -36,13 +36,9 @@ namespace AndroidX.Fragment.App
 
         internal FragmentActivity Activity => _activity ?? Parent.Activity;
 
-        public IList<Fragment> Fragments => _added.ToList();
-
         public FragmentTransaction BeginTransaction() => new FragmentTransaction(this);
 
         public Fragment FindFragmentByTag(string tag) => _added.LastOrDefault(f => f.Tag == tag);
-
-        public Fragment FindFragmentById(int id) => _added.LastOrDefault(f => f.ContainerId == id);
 
         public bool ExecutePendingTransactions()
         {
@@ -117,20 +113,6 @@ namespace AndroidX.Fragment.App
             {
                 Add(fragment, containerId, tag);
             }
-        }
-
-        internal void SetHidden(Fragment fragment, bool hidden)
-        {
-            if (fragment.IsHidden == hidden)
-            {
-                return;
-            }
-            fragment.IsHidden = hidden;
-            if (fragment.View != null)
-            {
-                fragment.View.Visibility = hidden ? ViewStates.Gone : ViewStates.Visible;
-            }
-            fragment.OnHiddenChanged(hidden);
         }
 
         // Brings every fragment to the host's state (the host calls this as it moves through its lifecycle).
@@ -247,8 +229,6 @@ namespace AndroidX.Fragment.App
             return this;
         }
 
-        public FragmentTransaction Add(int containerViewId, Fragment fragment) => Add(containerViewId, fragment, null);
-
         public FragmentTransaction Add(int containerViewId, Fragment fragment, string tag) => Op(() => _manager.Add(fragment, containerViewId, tag));
 
         public FragmentTransaction Add(Fragment fragment, string tag) => Add(0, fragment, tag);
@@ -259,13 +239,7 @@ namespace AndroidX.Fragment.App
 
         public FragmentTransaction Remove(Fragment fragment) => Op(() => _manager.Remove(fragment));
 
-        public FragmentTransaction Hide(Fragment fragment) => Op(() => _manager.SetHidden(fragment, true));
-
-        public FragmentTransaction Show(Fragment fragment) => Op(() => _manager.SetHidden(fragment, false));
-
         public FragmentTransaction SetCustomAnimations(int enter, int exit) => this;
-
-        public FragmentTransaction SetReorderingAllowed(bool reorderingAllowed) => this;
 
         public int Commit()
         {
@@ -285,8 +259,6 @@ namespace AndroidX.Fragment.App
             _committed = true;
             Run();
         }
-
-        public void CommitNowAllowingStateLoss() => CommitNow();
 
         internal void Run()
         {

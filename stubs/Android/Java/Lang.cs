@@ -16,6 +16,10 @@ namespace Java.Lang
         }
 
         protected virtual void Dispose(bool disposing) { }
+
+        public static implicit operator Object(string value) => value == null ? null : new String(value);
+
+        public static implicit operator Object(bool value) => new Boolean(value);
     }
 
     public class Throwable : Exception
@@ -77,6 +81,7 @@ namespace Java.Lang
 
     public interface ICharSequence
     {
+        int Length() => ToString().Length;
     }
 
     public sealed class String : Object, ICharSequence

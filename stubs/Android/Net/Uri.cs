@@ -10,15 +10,13 @@ namespace Android.Net
             _text = text;
         }
 
-        public string Scheme => _text.IndexOf(':') is var i && i > 0 ? _text.Substring(0, i) : null;
-
         public string Host => System.Uri.TryCreate(_text, UriKind.Absolute, out var uri) ? uri.Host : null;
 
         public string Path => System.Uri.TryCreate(_text, UriKind.Absolute, out var uri) ? uri.LocalPath : _text;
 
         public static Uri Parse(string uriString) => new Uri(uriString);
 
-        public static Uri FromFile(string path) => new Uri(new System.Uri(System.IO.Path.GetFullPath(path)).AbsoluteUri);
+        internal static Uri FromFile(string path) => new Uri(new System.Uri(System.IO.Path.GetFullPath(path)).AbsoluteUri);
 
         public override string ToString() => _text;
     }

@@ -1,4 +1,4 @@
-// Stand-in for Mono.Android: Android.OS (Build, Handler, Looper, CountDownTimer, Vibrator, VibrationEffect,
+// Stand-in for Mono.Android: Android.OS (Build, Handler, CountDownTimer, Vibrator, VibrationEffect,
 // PowerManager, IBinder). Handler and CountDownTimer post onto the phone's one UI thread (StandIn.Phone).
 using StandIn;
 
@@ -7,10 +7,6 @@ namespace Android.OS
     public enum BuildVersionCodes
     {
         JellyBean = 16,
-        N = 24,
-        O = 26,
-        P = 28,
-        Q = 29,
         R = 30,
         S = 31
     }
@@ -24,40 +20,13 @@ namespace Android.OS
         }
     }
 
-    public sealed class Looper : Java.Lang.Object
-    {
-        private static readonly Looper Main = new Looper();
-
-        private Looper() { }
-
-        public static Looper MainLooper => Main;
-
-        public static Looper MyLooper() => Phone.IsUiThread ? Main : null;
-    }
-
     public class Handler : Java.Lang.Object
     {
-        public Handler() { }
-
-        public Handler(Looper looper) { }
-
-        public bool Post(Action action)
-        {
-            Phone.Post(action);
-            return true;
-        }
-
-        public bool Post(Java.Lang.IRunnable r) => Post(r.Run);
-
         public bool PostDelayed(Action action, long delayMillis)
         {
-            Phone.PostDelayed(action, delayMillis, this);
+            Phone.PostDelayed(action, delayMillis);
             return true;
         }
-
-        public bool PostDelayed(Java.Lang.IRunnable r, long delayMillis) => PostDelayed(r.Run, delayMillis);
-
-        public void RemoveCallbacksAndMessages(Java.Lang.Object token) => Phone.RemoveCallbacks(this);
     }
 
     // Counts down on the UI thread: OnTick every interval, OnFinish at the end.

@@ -53,8 +53,7 @@ namespace StandIn
         public static Activity Launch()
         {
             var main = AppAssembly.GetTypes().First(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
-            var intent = new Intent(Application, main).SetAction(Intent.ActionMain).AddCategory(Intent.CategoryLauncher);
-            intent.AddFlags(ActivityFlags.NewTask);
+            var intent = new Intent(Application, main).AddFlags(ActivityFlags.NewTask);
             StartActivity(Application, intent, null, -1);
             RunUntilIdle();
             return TopActivity;
@@ -83,6 +82,27 @@ namespace StandIn
                 Queue.Clear();
                 _operations = 0;
             }
+        }
+
+        // A fresh phone: no process, activities, dialogs, messages, notifications, alarms, pending intents, services or
+        // receivers, and nothing queued on the UI thread.
+        public static void Reset()
+        {
+            Exit(0);
+            lock (Gate)
+            {
+                ExitCode = null;
+                Application = null;
+                MessageList.Clear();
+                CrashList.Clear();
+                OutgoingIntents.Clear();
+                Pages.Clear();
+                PostedNotifications.Clear();
+                NotificationChannels.Clear();
+                AlarmList.Clear();
+                _clip = null;
+            }
+            PendingIntent.CancelAll();
         }
 
         private static void EnsureRunning()
@@ -142,12 +162,17 @@ namespace StandIn
         {
             lock (Gate)
             {
+                if (ExitCode != null)
+                {
+                    // The process has ended: nothing runs on its UI thread any more.
+                    return;
+                }
                 Queue.Add(new Work { Due = Now + Math.Max(0, delayMillis), Order = _order++, Action = action, Token = token });
             }
             Signal.Set();
         }
 
-        // Drops the work posted with that token (Handler.RemoveCallbacksAndMessages, CountDownTimer.Cancel).
+        // Drops the work posted with that token (CountDownTimer.Cancel).
         public static void RemoveCallbacks(object token)
         {
             lock (Gate)
@@ -220,6 +245,13 @@ namespace StandIn
                 }
                 Signal.WaitOne((int)Math.Clamp(Math.Min(nextDue, deadline) - Now, 1, 50));
             }
+        }
+
+        // Does something on the UI thread as the user would (a tap, a key), then lets the UI thread go idle.
+        public static bool Act(Action action)
+        {
+            Post(action);
+            return RunUntilIdle();
         }
 
         // Lets time pass while the UI thread runs (timers tick, delayed work runs), then lets it go idle.
@@ -589,54 +621,6 @@ namespace StandIn
             DismissDialogsOf(activity);
         }
 
-        internal static void Recreate(Activity activity)
-        {
-            Post(() =>
-            {
-                int index;
-                lock (Gate)
-                {
-                    index = ActivityStack.IndexOf(activity);
-                }
-                if (index < 0)
-                {
-                    return;
-                }
-                var top = index == Activities.Count - 1;
-                var saved = new Bundle();
-                activity.PerformSaveInstanceState(saved);
-                if (activity.State == ActivityState.Resumed)
-                {
-                    activity.PerformPause();
-                }
-                if (activity.State == ActivityState.Started || activity.State == ActivityState.Created)
-                {
-                    activity.PerformStop();
-                }
-                activity.PerformDestroy();
-                DismissDialogsOf(activity);
-                var fresh = (Activity)Activator.CreateInstance(activity.GetType(), true);
-                fresh.Intent = activity.Intent;
-                fresh.ResultTo = activity.ResultTo;
-                fresh.RequestCode = activity.RequestCode;
-                fresh.Title = activity.Title;
-                lock (Gate)
-                {
-                    ActivityStack[index] = fresh;
-                    foreach (var other in ActivityStack.Where(a => a.ResultTo == activity))
-                    {
-                        other.ResultTo = fresh;
-                    }
-                }
-                fresh.PerformCreate(saved);
-                if (top && !fresh.IsFinishing)
-                {
-                    fresh.PerformStart();
-                    fresh.PerformResume();
-                }
-            });
-        }
-
         // The back key: closes the top popup menu, else cancels the top dialog (if it may be cancelled), else tells the
         // top activity.
         public static void Back()
@@ -660,6 +644,23 @@ namespace StandIn
                     return;
                 }
                 top?.OnBackPressed();
+            });
+        }
+
+        // Selects an item of the top activity's options menu, or its home (up) button for Android.Resource.Id.Home.
+        public static void SelectOptionsItem(int id)
+        {
+            Post(() =>
+            {
+                var activity = TopActivity;
+                if (id == Android.Resource.Id.Home)
+                {
+                    activity?.OnOptionsItemSelected(new MenuItemImpl(new MenuBuilder(activity), id, null));
+                }
+                else
+                {
+                    activity?.OptionsMenu?.PerformIdentifierAction(id, 0);
+                }
             });
         }
 
@@ -880,14 +881,6 @@ namespace StandIn
             }
         }
 
-        internal static void CancelAllNotifications()
-        {
-            lock (Gate)
-            {
-                PostedNotifications.Clear();
-            }
-        }
-
         // Taps the index-th posted notification: sends its content intent (and an auto-cancel notification goes away).
         public static void TapNotification(int index)
         {
@@ -970,9 +963,6 @@ namespace StandIn
                 case PendingIntentKind.Broadcast:
                     SendBroadcast(intent);
                     break;
-                case PendingIntentKind.Service:
-                    StartService(intent, false);
-                    break;
             }
         }
 
@@ -985,17 +975,6 @@ namespace StandIn
                 Receivers.Add((receiver, filter));
             }
             return null;
-        }
-
-        internal static void UnregisterReceiver(BroadcastReceiver receiver)
-        {
-            lock (Gate)
-            {
-                if (Receivers.RemoveAll(r => r.Receiver == receiver) == 0)
-                {
-                    throw new ArgumentException($"Receiver not registered: {receiver}");
-                }
-            }
         }
 
         // A system broadcast such as android.intent.action.BOOT_COMPLETED or android.intent.action.ACTION_SHUTDOWN.
@@ -1051,7 +1030,7 @@ namespace StandIn
             }
         }
 
-        internal static ComponentName StartService(Intent intent, bool foreground)
+        internal static void StartService(Intent intent)
         {
             var type = intent.Component ?? throw new ArgumentException("Service Intent must be explicit: " + intent);
             intent = new Intent(intent);
@@ -1074,7 +1053,6 @@ namespace StandIn
                 }
                 service.OnStartCommand(intent, 0, ++_startId);
             });
-            return new ComponentName(Application, type);
         }
 
         internal static bool StopService(Intent intent)

@@ -45,7 +45,12 @@ namespace StandIn
             get
             {
                 var own = typeof(ResourceTable).Assembly;
-                foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies())
+                var assemblies = AppDomain.CurrentDomain.GetAssemblies().ToList();
+                if (Phone.AppAssembly != null)
+                {
+                    assemblies.Insert(0, Phone.AppAssembly);
+                }
+                foreach (var assembly in assemblies)
                 {
                     if (assembly == own || assembly.IsDynamic)
                     {
@@ -248,9 +253,6 @@ namespace StandIn
         public static string[] GetStringArray(int id) =>
             Find(id, "array").Elements("item").Select(i => Unescape(Resolve(i.Value))).ToArray();
 
-        public static int[] GetIntArray(int id) =>
-            Find(id, "array").Elements("item").Select(i => int.Parse(Resolve(i.Value), CultureInfo.InvariantCulture)).ToArray();
-
         // A colour as a 32-bit ARGB value.
         public static int GetColor(int id) => ParseColor(Resolve(Find(id, "color", "drawable").Value));
 
@@ -265,10 +267,6 @@ namespace StandIn
             }
             return float.Parse(m.Groups[1].Value, CultureInfo.InvariantCulture);
         }
-
-        public static int GetInteger(int id) => int.Parse(Resolve(Find(id, "integer").Value).Trim(), CultureInfo.InvariantCulture);
-
-        public static bool GetBoolean(int id) => bool.Parse(Resolve(Find(id, "bool").Value).Trim());
 
         public static int ParseColor(string text)
         {

@@ -1,18 +1,7 @@
-// Stand-in for Mono.Android: Android.Text (ITextWatcher, IEditable, ISpanned, SpannableString, InputTypes and the
-// text-change event arguments).
+// Stand-in for Mono.Android: Android.Text (ISpanned, SpannableString, Html, the text-change event arguments) and
+// Android.Text.Style.ForegroundColorSpan.
 namespace Android.Text
 {
-    public interface ITextWatcher
-    {
-        void BeforeTextChanged(Java.Lang.ICharSequence s, int start, int count, int after);
-        void OnTextChanged(Java.Lang.ICharSequence s, int start, int before, int count);
-        void AfterTextChanged(IEditable s);
-    }
-
-    public interface IEditable : Java.Lang.ICharSequence
-    {
-    }
-
     public interface ISpanned : Java.Lang.ICharSequence
     {
     }
@@ -33,26 +22,6 @@ namespace Android.Text
         public int AfterCount { get; }
     }
 
-    public class AfterTextChangedEventArgs : EventArgs
-    {
-        public AfterTextChangedEventArgs(IEditable editable)
-        {
-            Editable = editable;
-        }
-
-        public IEditable Editable { get; }
-    }
-
-    [Flags]
-    public enum InputTypes
-    {
-        Null = 0,
-        ClassText = 1,
-        ClassNumber = 2,
-        TextFlagMultiLine = 0x20000,
-        TextVariationEmailAddress = 0x20,
-        TextVariationPersonName = 0x60
-    }
 }
 
 namespace Android.Text
@@ -92,12 +61,46 @@ namespace Android.Text
 
     public static class Html
     {
+        /// <summary>The text of HTML as Android shows it: runs of white space are one space, a line break a new line,
+        /// a paragraph (p, div, headings, list items) starts after a blank line; other tags go and entities are decoded.</summary>
         public static ISpanned FromHtml(string source)
         {
-            var text = System.Text.RegularExpressions.Regex.Replace(source ?? string.Empty, @"<br\s*/?>|</p>|</li>|</h\d>", "\n", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-            text = System.Text.RegularExpressions.Regex.Replace(text, @"<li[^>]*>", "• ", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-            text = System.Text.RegularExpressions.Regex.Replace(text, "<[^>]+>", string.Empty);
-            return new SpannedString(System.Net.WebUtility.HtmlDecode(text).TrimEnd('\n'));
+            var text = new System.Text.StringBuilder();
+            foreach (System.Text.RegularExpressions.Match part in System.Text.RegularExpressions.Regex.Matches(source ?? string.Empty, @"<(/?)(\w+)[^>]*>|[^<]+|<"))
+            {
+                if (!part.Groups[2].Success)
+                {
+                    var words = System.Net.WebUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Replace(part.Value, @"\s+", " "));
+                    text.Append(text.Length == 0 || text[^1] == '\n' ? words.TrimStart(' ') : words);
+                    continue;
+                }
+                switch (part.Groups[2].Value.ToLowerInvariant())
+                {
+                    case "br":
+                        text.Append('\n');
+                        break;
+                    case "p":
+                    case "div":
+                    case "li":
+                    case "ul":
+                    case "h1":
+                    case "h2":
+                    case "h3":
+                    case "h4":
+                    case "h5":
+                    case "h6":
+                        if (text.Length > 0 && text[^1] != '\n')
+                        {
+                            text.Append("\n\n");
+                        }
+                        else if (text.Length > 1 && text[^2] != '\n')
+                        {
+                            text.Append('\n');
+                        }
+                        break;
+                }
+            }
+            return new SpannedString(text.ToString());
         }
     }
 }

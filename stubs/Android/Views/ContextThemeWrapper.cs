@@ -8,10 +8,8 @@ namespace Android.Views
         public ContextThemeWrapper(Context @base, int themeResId)
         {
             BaseContext = @base;
-            ThemeResId = themeResId;
         }
 
         public Context BaseContext { get; }
-        public int ThemeResId { get; }
     }
 }

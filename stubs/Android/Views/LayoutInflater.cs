@@ -74,21 +74,19 @@ namespace Android.Views
                 switch (child.Name.LocalName)
                 {
                     case "include":
-                        var included = Inflate(ResourceId((string)child.Attribute("layout")), parent, false);
-                        if (included == parent)
+                        var included = StandIn.ResourceTable.LoadXml(ResourceId((string)child.Attribute("layout"))).Root;
+                        if (included.Name.LocalName == "merge")
                         {
+                            AddChildren(included, parent);
                             break;
                         }
+                        var includedView = CreateView(included);
                         var attributes = new LayoutAttributes(child, Context);
-                        if (attributes.Get("id") != null)
+                        if (attributes.Get("id") != null || attributes.Get("visibility") != null)
                         {
-                            included.Id = attributes.GetResourceId("id");
+                            includedView.Inflated(attributes);
                         }
-                        if (attributes.Get("visibility") != null)
-                        {
-                            included.Inflated(attributes);
-                        }
-                        parent.AddView(included);
+                        parent.AddView(includedView);
                         break;
                     case "requestFocus":
                     case "tag":

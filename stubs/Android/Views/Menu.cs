@@ -2,7 +2,6 @@
 // MenuInflater reading res/menu XML). The menus themselves are AndroidX.AppCompat.View.Menu.MenuBuilder.
 using System.Xml.Linq;
 using Android.Content;
-using Android.Graphics.Drawables;
 using AndroidX.AppCompat.View.Menu;
 
 namespace Android.Views
@@ -12,42 +11,32 @@ namespace Android.Views
         IMenuItem FindItem(int id);
         IMenuItem GetItem(int index);
         int Size();
-        void Clear();
         bool PerformIdentifierAction(int id, int flags);
     }
 
     public interface ISubMenu : IMenu
     {
-        IMenuItem Item { get; }
     }
 
     public interface IMenuItem
     {
         int ItemId { get; }
-        int GroupId { get; }
         string Title { get; }
         int IconResourceId { get; }
-        Drawable Icon { get; }
         bool IsCheckable { get; }
         bool IsChecked { get; }
         bool IsVisible { get; }
         bool IsEnabled { get; }
-        bool HasSubMenu { get; }
         ISubMenu SubMenu { get; }
         View ActionView { get; }
         bool IsActionViewExpanded { get; }
         IMenuItem SetTitle(string title);
-        IMenuItem SetTitle(int titleRes);
         IMenuItem SetIcon(int iconRes);
-        IMenuItem SetIcon(Drawable icon);
-        IMenuItem SetCheckable(bool checkable);
         IMenuItem SetChecked(bool isChecked);
         IMenuItem SetVisible(bool visible);
         IMenuItem SetEnabled(bool enabled);
-        IMenuItem SetActionView(View view);
         IMenuItem SetOnMenuItemClickListener(IMenuItemOnMenuItemClickListener listener);
         bool CollapseActionView();
-        bool ExpandActionView();
     }
 
     public interface IMenuItemOnMenuItemClickListener
@@ -91,19 +80,19 @@ namespace Android.Views
                 {
                     item.SetIcon(LayoutInflater.ResourceId(icon));
                 }
-                item.SetCheckable(Attribute(element, "checkable") == "true");
+                item.IsCheckable = Attribute(element, "checkable") == "true";
                 item.SetChecked(Attribute(element, "checked") == "true");
                 item.SetVisible(Attribute(element, "visible") != "false");
                 item.SetEnabled(Attribute(element, "enabled") != "false");
                 var actionViewClass = Attribute(element, "actionViewClass");
                 if (actionViewClass != null)
                 {
-                    item.SetActionView(LayoutInflater.CreateView(actionViewClass, _context));
+                    item.ActionView = LayoutInflater.CreateView(actionViewClass, _context);
                 }
                 var actionLayout = Attribute(element, "actionLayout");
                 if (actionLayout != null)
                 {
-                    item.SetActionView(LayoutInflater.From(_context).Inflate(LayoutInflater.ResourceId(actionLayout), null));
+                    item.ActionView = LayoutInflater.From(_context).Inflate(LayoutInflater.ResourceId(actionLayout), null);
                 }
                 var subMenu = element.Element("menu");
                 if (subMenu != null)

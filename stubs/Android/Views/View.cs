@@ -21,7 +21,7 @@ namespace Android.Views
     public class View : Java.Lang.Object
     {
         public const int NoId = -1;
-        private static int _nextGeneratedId = 1;
+        private static int _lastGeneratedId;
 
         private IOnClickListener _onClickListener;
         private IOnLongClickListener _onLongClickListener;
@@ -33,30 +33,25 @@ namespace Android.Views
         }
 
         public Context Context { get; }
-        public virtual int Id { get; set; } = NoId;
-        public virtual ViewStates Visibility { get; set; } = ViewStates.Visible;
-        public virtual bool Enabled { get; set; } = true;
+        public int Id { get; set; } = NoId;
+        public ViewStates Visibility { get; set; } = ViewStates.Visible;
+        public bool Enabled { get; set; } = true;
         public bool Clickable { get; set; }
         public bool LongClickable { get; set; }
         public bool Focusable { get; set; }
-        public bool Selected { get; set; }
-        public bool Activated { get; set; }
         public Java.Lang.Object Tag { get; set; }
         public float Alpha { get; set; } = 1;
-        public float TranslationX { get; set; }
-        public float TranslationY { get; set; }
         public float ScaleX { get; set; } = 1;
         public float ScaleY { get; set; } = 1;
         public float Rotation { get; set; }
         public IViewParent Parent { get; internal set; }
         public ViewGroup.LayoutParams LayoutParameters { get; set; }
         public Drawable Background { get; set; }
+        public int BackgroundResourceId { get; private set; }
         public StatusBarVisibility SystemUiVisibility { get; set; }
         public Android.OS.IBinder WindowToken => null;
         public int Width => 0;
         public int Height => 0;
-        public int BackgroundResourceId { get; private set; }
-        public Animations.Animation Animation { get; private set; }
 
         /// <summary>The layout_gravity of the view's layout element (a drawer's side).</summary>
         internal GravityFlags LayoutGravity { get; set; }
@@ -77,11 +72,10 @@ namespace Android.Views
         public bool IsFocused => (RootView as Window.DecorViewLayout)?.Window.CurrentFocus == this;
 
         public event EventHandler Click;
-        public event EventHandler<LongClickEventArgs> LongClick;
 
         public static int GenerateViewId()
         {
-            return Interlocked.Increment(ref _nextGeneratedId) + 0x00FFFFFF;
+            return Interlocked.Increment(ref _lastGeneratedId);
         }
 
         /// <summary>Gives the view the focus of its window (a tap into a field does this).</summary>
@@ -123,20 +117,9 @@ namespace Android.Views
             return handled;
         }
 
-        public virtual bool PerformLongClick()
+        public bool PerformLongClick()
         {
-            var handled = false;
-            if (_onLongClickListener != null)
-            {
-                handled = _onLongClickListener.OnLongClick(this);
-            }
-            if (LongClick != null)
-            {
-                var args = new LongClickEventArgs(true);
-                LongClick.Invoke(this, args);
-                handled |= args.Handled;
-            }
-            return handled;
+            return _onLongClickListener?.OnLongClick(this) ?? false;
         }
 
         public bool PerformHapticFeedback(FeedbackConstants feedbackConstant, FeedbackFlags flags)
@@ -162,10 +145,10 @@ namespace Android.Views
         public void SetBackgroundResource(int resid)
         {
             BackgroundResourceId = resid;
-            Background = resid == 0 ? null : new ColorDrawable(Color.Transparent) { ResourceId = resid };
+            Background = resid == 0 ? null : new Drawable { ResourceId = resid };
         }
 
-        public virtual void SetBackgroundColor(Color color)
+        public void SetBackgroundColor(Color color)
         {
             BackgroundResourceId = 0;
             Background = new ColorDrawable(color);
@@ -182,13 +165,7 @@ namespace Android.Views
 
         public void StartAnimation(Animations.Animation animation)
         {
-            Animation = animation;
             animation.RunOn(this);
-        }
-
-        public void ClearAnimation()
-        {
-            Animation = null;
         }
 
         public bool Post(Action action)
@@ -222,14 +199,9 @@ namespace Android.Views
                 "right" => GravityFlags.Right,
                 _ => LayoutGravity
             };
-            Clickable = attributes.GetBoolean("clickable", Clickable);
             if (attributes.Get("background") is string background && background.StartsWith("@drawable/"))
             {
                 SetBackgroundResource(attributes.GetResourceId("background"));
-            }
-            if (attributes.Get("tag") is string tag)
-            {
-                Tag = new Java.Lang.String(tag);
             }
         }
 
@@ -242,31 +214,16 @@ namespace Android.Views
         {
             bool OnLongClick(View v);
         }
-
-        public class LongClickEventArgs : EventArgs
-        {
-            public LongClickEventArgs(bool handled)
-            {
-                Handled = handled;
-            }
-
-            public bool Handled { get; set; }
-        }
     }
 
     public enum FeedbackConstants
     {
-        LongPress = 0,
-        VirtualKey = 1,
-        KeyboardTap = 3,
-        ContextClick = 6
+        VirtualKey = 1
     }
 
     [Flags]
     public enum FeedbackFlags
     {
-        None = 0,
-        IgnoreViewSetting = 1,
         IgnoreGlobalSetting = 2
     }
 }

@@ -18,10 +18,7 @@ namespace Android.Views
         public ViewPropertyAnimator ScaleY(float value) => Change(v => v.ScaleY = value);
         public ViewPropertyAnimator ScaleXBy(float value) => Change(v => v.ScaleX += value);
         public ViewPropertyAnimator ScaleYBy(float value) => Change(v => v.ScaleY += value);
-        public ViewPropertyAnimator Rotation(float value) => Change(v => v.Rotation = value);
         public ViewPropertyAnimator RotationBy(float value) => Change(v => v.Rotation += value);
-        public ViewPropertyAnimator TranslationX(float value) => Change(v => v.TranslationX = value);
-        public ViewPropertyAnimator TranslationY(float value) => Change(v => v.TranslationY = value);
 
         public ViewPropertyAnimator SetDuration(long duration) => this;
         public ViewPropertyAnimator SetStartDelay(long delay) => this;

@@ -73,9 +73,7 @@ namespace Android.Views
     [Flags]
     public enum WindowManagerFlags
     {
-        KeepScreenOn = 0x80,
-        Fullscreen = 0x400,
-        DrawsSystemBarBackgrounds = unchecked((int)0x80000000)
+        Fullscreen = 0x400
     }
 
     [Flags]
@@ -88,15 +86,8 @@ namespace Android.Views
     [Flags]
     public enum SystemUiFlags
     {
-        Visible = 0,
-        LowProfile = 1,
         HideNavigation = 2,
-        Fullscreen = 4,
-        LayoutStable = 0x100,
-        LayoutHideNavigation = 0x200,
-        LayoutFullscreen = 0x400,
-        Immersive = 0x800,
-        ImmersiveSticky = 0x1000
+        Immersive = 0x800
     }
 
     public class WindowInsets : Java.Lang.Object
@@ -118,11 +109,6 @@ namespace Android.Views
         Top = 48,
         Bottom = 80,
         CenterVertical = 16,
-        CenterHorizontal = 1,
-        Center = 17,
-        FillVertical = 112,
-        FillHorizontal = 7,
-        Fill = 119,
         Start = 8388611,
         End = 8388613
     }
@@ -130,35 +116,11 @@ namespace Android.Views
     public enum TextAlignment
     {
         Inherit = 0,
-        Gravity = 1,
         TextStart = 2,
-        TextEnd = 3,
-        Center = 4,
-        ViewStart = 5,
-        ViewEnd = 6
-    }
-
-    public enum Keycode
-    {
-        Back = 4,
-        Enter = 66
-    }
-
-    public enum KeyEventActions
-    {
-        Down = 0,
-        Up = 1
+        Center = 4
     }
 
     public class KeyEvent : Java.Lang.Object
     {
-        public KeyEvent(KeyEventActions action, Keycode code)
-        {
-            Action = action;
-            KeyCode = code;
-        }
-
-        public KeyEventActions Action { get; }
-        public Keycode KeyCode { get; }
     }
 }

@@ -11,27 +11,19 @@ namespace Android.Webkit
     public enum CacheModes
     {
         Default = -1,
-        Normal = 0,
-        CacheElseNetwork = 1,
-        NoCache = 2,
-        CacheOnly = 3
+        CacheElseNetwork = 1
     }
 
     public enum ClientError
     {
-        Unknown = -1,
-        HostLookup = -2,
-        Connect = -6,
-        Timeout = -8
+        HostLookup = -2
     }
 
     public class WebSettings : Java.Lang.Object
     {
         public enum RenderPriority
         {
-            Normal = 0,
-            High = 1,
-            Low = 2
+            High = 1
         }
 
         public bool JavaScriptEnabled { get; set; }
@@ -85,6 +77,7 @@ namespace Android.Webkit
     {
         private WebViewClient _client = new WebViewClient();
         private WebChromeClient _chromeClient = new WebChromeClient();
+        private readonly List<string> _history = new List<string>();
 
         public WebView(Context context) : base(context) { }
 
@@ -106,6 +99,23 @@ namespace Android.Webkit
             {
                 return;
             }
+            _history.Add(url);
+            Show(url);
+        }
+
+        public bool CanGoBack() => _history.Count > 1;
+
+        public void GoBack()
+        {
+            if (CanGoBack())
+            {
+                _history.RemoveAt(_history.Count - 1);
+                Show(_history[^1]);
+            }
+        }
+
+        private void Show(string url)
+        {
             Url = url;
             StandIn.Phone.LoadUrl(url);
             StandIn.Phone.Post(() =>
@@ -114,14 +124,6 @@ namespace Android.Webkit
                 _chromeClient.OnProgressChanged(this, 100);
                 _client.OnPageFinished(this, url);
             });
-        }
-
-        public void Reload()
-        {
-            if (Url != null)
-            {
-                LoadUrl(Url);
-            }
         }
     }
 }

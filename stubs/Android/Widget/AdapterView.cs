@@ -18,22 +18,14 @@ namespace Android.Widget
         }
 
         public IOnItemSelectedListener OnItemSelectedListener { get; set; }
-        public IOnItemClickListener OnItemClickListener { get; set; }
         public int SelectedItemPosition { get; private set; } = InvalidPosition;
         public Java.Lang.Object SelectedItem => SelectedItemPosition >= 0 && SelectedItemPosition < Count ? RawAdapter.GetItem(SelectedItemPosition) : null;
         public View SelectedView => ChildCount > 0 ? GetChildAt(0) : null;
         public int Count => RawAdapter?.Count ?? 0;
 
         public event EventHandler<ItemSelectedEventArgs> ItemSelected;
-        public event EventHandler<NothingSelectedEventArgs> NothingSelected;
-        public event EventHandler<ItemClickEventArgs> ItemClick;
 
         internal abstract IAdapter RawAdapter { get; }
-
-        public Java.Lang.Object GetItemAtPosition(int position)
-        {
-            return RawAdapter?.GetItem(position);
-        }
 
         public void SetSelection(int position)
         {
@@ -45,14 +37,6 @@ namespace Android.Widget
             SelectedItemPosition = position >= 0 && position < Count ? position : InvalidPosition;
             ShowItems();
             PostSelectionCheck();
-        }
-
-        public bool PerformItemClick(View view, int position, long id)
-        {
-            var handled = OnItemClickListener != null || ItemClick != null;
-            OnItemClickListener?.OnItemClick(this, view, position, id);
-            ItemClick?.Invoke(this, new ItemClickEventArgs(this, view, position, id));
-            return handled;
         }
 
         /// <summary>Asks the adapter for the item views again (adapter set or its data changed).</summary>
@@ -90,7 +74,6 @@ namespace Android.Widget
                 if (SelectedItemPosition == InvalidPosition)
                 {
                     OnItemSelectedListener?.OnNothingSelected(this);
-                    NothingSelected?.Invoke(this, new NothingSelectedEventArgs(this));
                     return;
                 }
                 var id = RawAdapter.GetItemId(SelectedItemPosition);
@@ -103,11 +86,6 @@ namespace Android.Widget
         {
             void OnItemSelected(AdapterView parent, View view, int position, long id);
             void OnNothingSelected(AdapterView parent);
-        }
-
-        public interface IOnItemClickListener
-        {
-            void OnItemClick(AdapterView parent, View view, int position, long id);
         }
 
         public class ItemSelectedEventArgs : EventArgs
@@ -126,31 +104,6 @@ namespace Android.Widget
             public long Id { get; }
         }
 
-        public class NothingSelectedEventArgs : EventArgs
-        {
-            public NothingSelectedEventArgs(AdapterView parent)
-            {
-                Parent = parent;
-            }
-
-            public AdapterView Parent { get; }
-        }
-
-        public class ItemClickEventArgs : EventArgs
-        {
-            public ItemClickEventArgs(AdapterView parent, View view, int position, long id)
-            {
-                Parent = parent;
-                View = view;
-                Position = position;
-                Id = id;
-            }
-
-            public AdapterView Parent { get; }
-            public View View { get; }
-            public int Position { get; }
-            public long Id { get; }
-        }
     }
 
     public abstract class AdapterView<T> : AdapterView where T : IAdapter
@@ -197,10 +150,6 @@ namespace Android.Widget
         {
             var current = SelectedView;
             RemoveAllViews();
-            if (current != null)
-            {
-                current.Parent = null;
-            }
             _dropDownViews.Clear();
             if (Adapter == null)
             {

@@ -41,11 +41,6 @@ namespace Android.Widget
             ColorFilter = color;
         }
 
-        public void ClearColorFilter()
-        {
-            ColorFilter = null;
-        }
-
         public ScaleType GetScaleType()
         {
             return _scaleType;
@@ -68,14 +63,9 @@ namespace Android.Widget
 
         public sealed class ScaleType : Java.Lang.Object
         {
-            public static readonly ScaleType Matrix = new ScaleType(nameof(Matrix));
             public static readonly ScaleType FitXy = new ScaleType(nameof(FitXy));
-            public static readonly ScaleType FitStart = new ScaleType(nameof(FitStart));
             public static readonly ScaleType FitCenter = new ScaleType(nameof(FitCenter));
-            public static readonly ScaleType FitEnd = new ScaleType(nameof(FitEnd));
-            public static readonly ScaleType Center = new ScaleType(nameof(Center));
             public static readonly ScaleType CenterCrop = new ScaleType(nameof(CenterCrop));
-            public static readonly ScaleType CenterInside = new ScaleType(nameof(CenterInside));
 
             private readonly string _name;
 

@@ -1,5 +1,5 @@
-// Stand-in for Mono.Android: the plain layouts of Android.Widget (LinearLayout, FrameLayout, RelativeLayout,
-// ScrollView, HorizontalScrollView, GridLayout); they only hold their children.
+// Stand-in for Mono.Android: the plain layouts of Android.Widget (LinearLayout, FrameLayout, ScrollView,
+// HorizontalScrollView); they only hold their children.
 using Android.Animation;
 using Android.Content;
 using Android.Views;
@@ -63,30 +63,10 @@ namespace Android.Widget
         }
     }
 
-    public class RelativeLayout : ViewGroup
-    {
-        public RelativeLayout(Context context) : base(context)
-        {
-        }
-    }
-
     public class ScrollView : FrameLayout
     {
         public ScrollView(Context context) : base(context)
         {
-        }
-
-        public void ScrollTo(int x, int y)
-        {
-        }
-
-        public void SmoothScrollTo(int x, int y)
-        {
-        }
-
-        public bool FullScroll(FocusSearchDirection direction)
-        {
-            return true;
         }
     }
 
@@ -95,26 +75,5 @@ namespace Android.Widget
         public HorizontalScrollView(Context context) : base(context)
         {
         }
-
-        public void ScrollTo(int x, int y)
-        {
-        }
-
-        public void SmoothScrollTo(int x, int y)
-        {
-        }
-    }
-}
-
-namespace Android.Views
-{
-    public enum FocusSearchDirection
-    {
-        Backward = 1,
-        Forward = 2,
-        Left = 17,
-        Up = 33,
-        Right = 66,
-        Down = 130
     }
 }

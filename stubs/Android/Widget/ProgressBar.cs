@@ -14,7 +14,6 @@ namespace Android.Widget
 
         public int Max { get; set; } = 100;
         public int Min { get; set; }
-        public bool Indeterminate { get; set; }
 
         public int Progress
         {
@@ -38,7 +37,6 @@ namespace Android.Widget
 
         public int MinValue { get; set; }
         public int MaxValue { get; set; }
-        public bool WrapSelectorWheel { get; set; } = true;
         public string[] DisplayedValues { get; private set; }
 
         public int Value

@@ -1,8 +1,7 @@
 // Stand-in for Mono.Android: Android.Widget.TextView, EditText and Button. The text is kept as a string; setting it
-// raises the text-change events and watchers, which is how the phone types into a field.
+// raises TextChanged, which is how the phone types into a field.
 using Android.Content;
 using Android.Graphics;
-using Android.Graphics.Drawables;
 using Android.Text;
 using Android.Util;
 using Android.Views;
@@ -12,7 +11,6 @@ namespace Android.Widget
 {
     public class TextView : View
     {
-        private readonly List<ITextWatcher> _watchers = new List<ITextWatcher>();
         private string _text = string.Empty;
 
         public TextView(Context context) : base(context)
@@ -25,44 +23,28 @@ namespace Android.Widget
             set => SetText(value, BufferType.Normal);
         }
 
-        public Java.Lang.ICharSequence TextFormatted
-        {
-            get => new Java.Lang.String(_text);
-            set => SetText(value, BufferType.Normal);
-        }
-
         public string Hint { get; set; }
-        public Color CurrentTextColor => new Color(TextColors.DefaultColor);
         public Android.Content.Res.ColorStateList TextColors { get; private set; } = new Android.Content.Res.ColorStateList(unchecked((int)0xDE000000));
-        public int CompoundDrawablePadding { get; set; }
-        public Color CurrentHintTextColor { get; private set; }
+        public Color HintTextColor { get; private set; }
         public float TextSize { get; private set; } = 14;
         public Typeface Typeface { get; private set; } = Typeface.Default;
         public GravityFlags Gravity { get; set; }
         public TextAlignment TextAlignment { get; set; }
         public ImeAction ImeOptions { get; set; }
-        public InputTypes InputType { get; set; }
+        public int CompoundDrawablePadding { get; set; }
         public bool TextIsSelectable { get; private set; }
+        public int Lines { get; private set; }
         public int LineCount => _text.Split('\n').Length;
-        public int MaxLines { get; set; } = int.MaxValue;
 
-        public event EventHandler<TextChangedEventArgs> BeforeTextChanged;
         public event EventHandler<TextChangedEventArgs> TextChanged;
-        public event EventHandler<AfterTextChangedEventArgs> AfterTextChanged;
         public event EventHandler<EditorActionEventArgs> EditorAction;
 
         public void SetText(string text, BufferType type)
         {
             text ??= string.Empty;
-            var before = _text;
-            var args = new TextChangedEventArgs(before, 0, before.Length, text.Length);
-            BeforeTextChanged?.Invoke(this, args);
-            _watchers.ForEach(watcher => watcher.BeforeTextChanged(new Java.Lang.String(before), 0, before.Length, text.Length));
+            var before = _text.Length;
             _text = text;
-            TextChanged?.Invoke(this, new TextChangedEventArgs(text, 0, before.Length, text.Length));
-            _watchers.ForEach(watcher => watcher.OnTextChanged(new Java.Lang.String(text), 0, before.Length, text.Length));
-            AfterTextChanged?.Invoke(this, new AfterTextChangedEventArgs(null));
-            _watchers.ForEach(watcher => watcher.AfterTextChanged(null));
+            TextChanged?.Invoke(this, new TextChangedEventArgs(text, 0, before, text.Length));
         }
 
         public void SetText(Java.Lang.ICharSequence text, BufferType type)
@@ -78,21 +60,6 @@ namespace Android.Widget
         public void SetText(int resid, BufferType type)
         {
             SetText(StandIn.ResourceTable.GetString(resid), type);
-        }
-
-        public void SetHint(int resid)
-        {
-            Hint = StandIn.ResourceTable.GetString(resid);
-        }
-
-        public void AddTextChangedListener(ITextWatcher watcher)
-        {
-            _watchers.Add(watcher);
-        }
-
-        public void RemoveTextChangedListener(ITextWatcher watcher)
-        {
-            _watchers.Remove(watcher);
         }
 
         /// <summary>Sends an editor action (the keyboard's done or search key), as the phone's keyboard does.</summary>
@@ -113,7 +80,7 @@ namespace Android.Widget
 
         public void SetHintTextColor(Color color)
         {
-            CurrentHintTextColor = color;
+            HintTextColor = color;
         }
 
         public void SetTextSize(ComplexUnitType unit, float size)
@@ -126,11 +93,6 @@ namespace Android.Widget
             Typeface = Typeface.Create(tf, style);
         }
 
-        public void SetTypeface(Typeface tf)
-        {
-            Typeface = tf ?? Typeface.Default;
-        }
-
         public void SetTextIsSelectable(bool selectable)
         {
             TextIsSelectable = selectable;
@@ -138,16 +100,7 @@ namespace Android.Widget
 
         public void SetLines(int lines)
         {
-            MaxLines = lines;
-        }
-
-        public void SetMaxLines(int maxLines)
-        {
-            MaxLines = maxLines;
-        }
-
-        public void SetCompoundDrawablesWithIntrinsicBounds(int left, int top, int right, int bottom)
-        {
+            Lines = lines;
         }
 
         public void SetCompoundDrawablesRelativeWithIntrinsicBounds(int start, int top, int end, int bottom)
@@ -167,8 +120,7 @@ namespace Android.Widget
         public enum BufferType
         {
             Normal = 0,
-            Spannable = 1,
-            Editable = 2
+            Spannable = 1
         }
 
         public class EditorActionEventArgs : EventArgs
@@ -191,10 +143,6 @@ namespace Android.Widget
         public EditText(Context context) : base(context)
         {
             Focusable = true;
-        }
-
-        public void SetSelection(int index)
-        {
         }
     }
 

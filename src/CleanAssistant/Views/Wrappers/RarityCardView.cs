@@ -10,7 +10,6 @@ using GenshinAssistant.AppDomain.Models.Elemental;
 using GenshinAssistant.AppDomain.Models.Entities;
 using GenshinAssistant.Extensions;
 using GenshinAssistant.Layout;
-using Google.Flexbox;
 
 namespace GenshinAssistant.Views.Wrappers;
 

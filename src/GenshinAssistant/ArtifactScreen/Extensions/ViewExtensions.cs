@@ -322,13 +322,13 @@ namespace GenshinAssistant.Extensions
             picker.MaxValue = max;
             return picker;
         }
-        public static View SetVisible(this View view, bool predicate = true, ViewStates visibility = ViewStates.Gone)
+        public static View SetVisible(this View view, bool visible = true, ViewStates visibility = ViewStates.Gone)
         {
             if (view is null)
             {
                 return view;
             }
-            view.Visibility = predicate ? ViewStates.Visible : visibility;
+            view.Visibility = visible ? ViewStates.Visible : visibility;
             return view;
         }
         public static View SetVisibleIf(this View view, Func<bool> predicate, ViewStates visibility)
@@ -339,13 +339,13 @@ namespace GenshinAssistant.Extensions
             }
             return view;
         }
-        public static T SetVisible<T>(this T view, bool predicate = true, ViewStates visibility = ViewStates.Gone) where T : View
+        public static T SetVisible<T>(this T view, bool visible = true, ViewStates visibility = ViewStates.Gone) where T : View
         {
             if (view is null)
             {
                 Console.WriteLine("View is null");
             }
-            view.Visibility = predicate ? ViewStates.Visible : visibility;
+            view.Visibility = visible ? ViewStates.Visible : visibility;
             return view;
         }
         public static TextView SetElementalTextColor(this TextView textview, AppDomain.Enums.Element element)

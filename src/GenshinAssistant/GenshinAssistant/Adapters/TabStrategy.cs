@@ -1,6 +1,5 @@
 using Android.Runtime;
 using Google.Android.Material.Tabs;
-using Java.Interop;
 using Java.Lang;
 using System;
 using System.Collections.Generic;

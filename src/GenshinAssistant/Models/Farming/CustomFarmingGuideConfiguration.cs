@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using GenshinAssistant.Interfaces;
 using GenshinAssistant.AppDomain.Interfaces;
 using Android.Content.Res;
-using Android.Media.TV;
 using GenshinAssistant.AppDomain.Models.Abstract;
 using GenshinAssistant.Singletons;
 

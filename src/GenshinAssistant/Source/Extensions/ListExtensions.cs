@@ -81,6 +81,14 @@ namespace GenshinAssistant.Extensions
             return result;
         }
 
+        public static void ForEach<T>(this IEnumerable<T> items, Action<T> action)
+        {
+            foreach (var item in items)
+            {
+                action(item);
+            }
+        }
+
         public static void SwapItems<T>(this List<T> list, int currentIndex, int desiredIndex)
         {
             var thisIndex = list[currentIndex];
@@ -107,20 +115,17 @@ namespace GenshinAssistant.Extensions
             items.Clear();
         }
 
-        public static bool TryGetValue<T, TOut>(this List<T> items, int index, out TOut item)
-              where TOut : T
+        public static bool TryGetValue<T>(this List<T> items, int index, out T item)
         {
             item = default;
 
             if (items == null || items.Count <= 0 || items.Count <= index)
                 return false;
 
-            item = (TOut)items[index];
+            item = items[index];
 
             return item != null;
         }
-
-        public static bool TryGetValue<T>(this List<T> items, int index, out T item) => items.TryGetValue<T, T>(index, out item);
 
         public static bool TryGetValue<T>(this T[] items, int index, out T item)
         {

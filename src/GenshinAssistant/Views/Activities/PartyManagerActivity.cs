@@ -96,7 +96,7 @@ namespace GenshinAssistant.Views.Activities
         private void UpdateView()
         {
             _textviewPartyName.SetText(PartyManager.GetPartyName());
-            _textViewEmptyParty.SetVisible(PartyManager.Items.Count == 0, view: ViewStates.Gone);
+            _textViewEmptyParty.SetVisible(PartyManager.Items.Count == 0, visibility: ViewStates.Gone);
 
             _buttonPartyBonuses.SetEnabled(PartyManager.Items.Count > 0);
             _buttonPartyReactions.SetEnabled(PartyManager.Items.Count > 1);

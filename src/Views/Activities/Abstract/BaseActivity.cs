@@ -97,6 +97,7 @@ namespace GenshinAssistant.Views.Activities.Abstract
         }
         protected virtual void SetBackArrowToBlack() => SupportActionBar?.SetHomeAsUpIndicator(Resource.Drawable.ic_baseline_arrow_back_24px);
         protected virtual void SetToolbarTitleVisibility(bool value) => _textviewToolbarTitle?.SetVisible(value);
+        protected void FadeInToolbarTitle(string tag) => _textviewToolbarTitle?.FadeIn();
         protected async Task RunTaskAsync(string name, Task task)
         {
             try

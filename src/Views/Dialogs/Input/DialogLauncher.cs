@@ -1,5 +1,6 @@
 namespace GenshinAssistant.Views;
 
+using Android.OS;
 using AppDomain.Models.Entities;
 using Extensions;
 using Views.Dialogs.Input;

@@ -6,8 +6,6 @@ using GenshinAssistant.Extensions;
 using GenshinAssistant.Services;
 using GenshinAssistant.Views.Dialogs.Abstract;
 using Google.Android.Material.Button;
-using Google.Android.Material.Progressindicator;
-using Google.Android.Material.TextField;
 using Microsoft.AppCenter.Crashes;
 using Xamarin.Essentials;
 

@@ -1,5 +1,4 @@
 using Android.OS;
-using Android.Provider;
 using Android.Views;
 using Android.Widget;
 using AndroidX.AppCompat.Widget;

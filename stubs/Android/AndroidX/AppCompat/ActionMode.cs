@@ -9,6 +9,7 @@ namespace AndroidX.AppCompat.View
     public class ActionMode : Java.Lang.Object
     {
         private readonly ICallback _callback;
+        private bool _finished;
 
         private ActionMode(Context context, ICallback callback)
         {
@@ -19,7 +20,6 @@ namespace AndroidX.AppCompat.View
         public string Title { get; private set; }
         public string Subtitle { get; private set; }
         public IMenu Menu { get; }
-        public bool IsFinished { get; private set; }
 
         /// <summary>Starts an action mode, or returns null when the callback declines it.</summary>
         public static ActionMode Start(Context context, ICallback callback)
@@ -38,33 +38,18 @@ namespace AndroidX.AppCompat.View
             Title = StandIn.ResourceTable.GetString(resId);
         }
 
-        public void SetTitle(string title)
-        {
-            Title = title;
-        }
-
         public void SetSubtitle(int resId)
         {
             Subtitle = StandIn.ResourceTable.GetString(resId);
         }
 
-        public void SetSubtitle(string subtitle)
-        {
-            Subtitle = subtitle;
-        }
-
-        public void Invalidate()
-        {
-            _callback.OnPrepareActionMode(this, Menu);
-        }
-
         public void Finish()
         {
-            if (IsFinished)
+            if (_finished)
             {
                 return;
             }
-            IsFinished = true;
+            _finished = true;
             _callback.OnDestroyActionMode(this);
         }
 

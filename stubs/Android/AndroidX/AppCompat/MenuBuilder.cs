@@ -1,8 +1,7 @@
 // Stand-in for AndroidX.AppCompat: AndroidX.AppCompat.View.Menu (MenuBuilder, MenuItemImpl, SubMenuBuilder,
 // MenuPopupHelper). A menu keeps its items; PerformIdentifierAction is how a menu item gets selected: the item's own
-// click listener runs first, then whoever shows the menu (options menu, toolbar, drawer, popup).
+// click listener runs first, then whoever shows the menu (options menu, drawer, action mode).
 using Android.Content;
-using Android.Graphics.Drawables;
 using Android.Views;
 
 namespace AndroidX.AppCompat.View.Menu
@@ -17,16 +16,15 @@ namespace AndroidX.AppCompat.View.Menu
         }
 
         public Context Context { get; }
-        public bool OptionalIconsVisible { get; private set; }
 
         /// <summary>What the owner of the menu does when one of its items is selected.</summary>
         public Func<IMenuItem, bool> ItemSelected { get; set; }
 
-        public IReadOnlyList<MenuItemImpl> Items => _items;
+        /// <summary>Raised after any item of the menu (or of its submenus) has been selected.</summary>
+        internal event Action ItemInvoked;
 
         public void SetOptionalIconsVisible(bool visible)
         {
-            OptionalIconsVisible = visible;
         }
 
         internal MenuItemImpl AddItem(int id, string title)
@@ -63,18 +61,10 @@ namespace AndroidX.AppCompat.View.Menu
             return _items.Count;
         }
 
-        public void Clear()
-        {
-            _items.Clear();
-        }
-
         public bool PerformIdentifierAction(int id, int flags)
         {
             return FindItem(id) is MenuItemImpl item && item.Invoke();
         }
-
-        /// <summary>Raised after any item of the menu (or of its submenus) has been selected.</summary>
-        internal event Action ItemInvoked;
 
         internal virtual bool DispatchItemSelected(IMenuItem item)
         {
@@ -91,13 +81,10 @@ namespace AndroidX.AppCompat.View.Menu
     {
         private readonly MenuBuilder _parent;
 
-        public SubMenuBuilder(Context context, MenuBuilder parent, MenuItemImpl item) : base(context)
+        internal SubMenuBuilder(Context context, MenuBuilder parent) : base(context)
         {
             _parent = parent;
-            Item = item;
         }
-
-        public IMenuItem Item { get; }
 
         internal override bool DispatchItemSelected(IMenuItem item)
         {
@@ -124,22 +111,19 @@ namespace AndroidX.AppCompat.View.Menu
         }
 
         public int ItemId { get; }
-        public int GroupId => 0;
         public string Title { get; private set; }
         public int IconResourceId { get; private set; }
-        public Drawable Icon { get; private set; }
-        public bool IsCheckable { get; private set; }
+        public bool IsCheckable { get; internal set; }
         public bool IsChecked { get; private set; }
         public bool IsVisible { get; private set; } = true;
         public bool IsEnabled { get; private set; } = true;
-        public bool HasSubMenu => SubMenu != null;
         public ISubMenu SubMenu { get; private set; }
-        public Android.Views.View ActionView { get; private set; }
+        public Android.Views.View ActionView { get; internal set; }
         public bool IsActionViewExpanded { get; private set; }
 
         internal SubMenuBuilder AddSubMenu()
         {
-            var subMenu = new SubMenuBuilder(_menu.Context, _menu, this);
+            var subMenu = new SubMenuBuilder(_menu.Context, _menu);
             SubMenu = subMenu;
             return subMenu;
         }
@@ -150,29 +134,9 @@ namespace AndroidX.AppCompat.View.Menu
             return this;
         }
 
-        public IMenuItem SetTitle(int titleRes)
-        {
-            Title = StandIn.ResourceTable.GetString(titleRes);
-            return this;
-        }
-
         public IMenuItem SetIcon(int iconRes)
         {
             IconResourceId = iconRes;
-            Icon = null;
-            return this;
-        }
-
-        public IMenuItem SetIcon(Drawable icon)
-        {
-            Icon = icon;
-            IconResourceId = icon?.ResourceId ?? 0;
-            return this;
-        }
-
-        public IMenuItem SetCheckable(bool checkable)
-        {
-            IsCheckable = checkable;
             return this;
         }
 
@@ -194,12 +158,6 @@ namespace AndroidX.AppCompat.View.Menu
             return this;
         }
 
-        public IMenuItem SetActionView(Android.Views.View view)
-        {
-            ActionView = view;
-            return this;
-        }
-
         public IMenuItem SetOnMenuItemClickListener(IMenuItemOnMenuItemClickListener listener)
         {
             _clickListener = listener;
@@ -212,13 +170,7 @@ namespace AndroidX.AppCompat.View.Menu
             return true;
         }
 
-        public bool ExpandActionView()
-        {
-            IsActionViewExpanded = true;
-            return true;
-        }
-
-        /// <summary>Selects the item as a tap on it does.</summary>
+        /// <summary>Selects the item as a tap on it does; an item with an action view expands it.</summary>
         internal bool Invoke()
         {
             if (!IsVisible || !IsEnabled)
@@ -233,7 +185,7 @@ namespace AndroidX.AppCompat.View.Menu
                 }
                 if (ActionView != null)
                 {
-                    ExpandActionView();
+                    IsActionViewExpanded = true;
                 }
                 return _menu.DispatchItemSelected(this);
             }
@@ -252,15 +204,8 @@ namespace AndroidX.AppCompat.View.Menu
         }
 
         public MenuBuilder Menu { get; }
-        public bool IsShowing => StandIn.Phone.Popups.Contains(Menu);
-        public Android.Views.View AnchorView { get; private set; }
 
         public void SetAnchorView(Android.Views.View anchor)
-        {
-            AnchorView = anchor;
-        }
-
-        public void SetForceShowIcon(bool forceShow)
         {
         }
 

@@ -1,5 +1,5 @@
 // Stand-in for AndroidX.AppCompat: AndroidX.AppCompat.Widget.SearchView. It holds the query field (an EditText with
-// the id search_src_text); typing into that field changes the query and the keyboard's action submits it.
+// the id search_src_text); typing into that field changes the query.
 using Android.Content;
 using Android.Text;
 using Android.Widget;
@@ -14,12 +14,10 @@ namespace AndroidX.AppCompat.Widget
         {
             _queryField = new EditText(context) { Id = StandIn.ResourceTable.GetId("id", "search_src_text") };
             _queryField.TextChanged += QueryField_TextChanged;
-            _queryField.EditorAction += QueryField_EditorAction;
             AddView(_queryField);
         }
 
         public string Query => _queryField.Text;
-        public bool Iconified { get; set; } = true;
 
         public string QueryHint
         {
@@ -28,35 +26,10 @@ namespace AndroidX.AppCompat.Widget
         }
 
         public event EventHandler<QueryTextChangeEventArgs> QueryTextChange;
-        public event EventHandler<QueryTextSubmitEventArgs> QueryTextSubmit;
-
-        public void SetQuery(string query, bool submit)
-        {
-            _queryField.Text = query;
-            if (submit)
-            {
-                Submit();
-            }
-        }
-
-        public void SetIconifiedByDefault(bool iconified)
-        {
-            Iconified = iconified;
-        }
 
         private void QueryField_TextChanged(object sender, TextChangedEventArgs e)
         {
             QueryTextChange?.Invoke(this, new QueryTextChangeEventArgs(false, Query));
-        }
-
-        private void QueryField_EditorAction(object sender, TextView.EditorActionEventArgs e)
-        {
-            Submit();
-        }
-
-        private void Submit()
-        {
-            QueryTextSubmit?.Invoke(this, new QueryTextSubmitEventArgs(false, Query));
         }
 
         public class QueryTextChangeEventArgs : EventArgs
@@ -69,18 +42,6 @@ namespace AndroidX.AppCompat.Widget
 
             public bool Handled { get; set; }
             public string NewText { get; }
-        }
-
-        public class QueryTextSubmitEventArgs : EventArgs
-        {
-            public QueryTextSubmitEventArgs(bool handled, string query)
-            {
-                Handled = handled;
-                Query = query;
-            }
-
-            public bool Handled { get; set; }
-            public string Query { get; }
         }
     }
 }

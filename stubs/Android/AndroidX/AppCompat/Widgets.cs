@@ -1,28 +1,13 @@
-// Stand-in for AndroidX.AppCompat: AndroidX.AppCompat.Widget (AppCompat views, SwitchCompat, LinearLayoutCompat and
-// Toolbar with its menu, title and navigation button).
+// Stand-in for AndroidX.AppCompat: AndroidX.AppCompat.Widget (AppCompatButton, AppCompatCheckBox, AppCompatSpinner,
+// SwitchCompat, LinearLayoutCompat and Toolbar with its title).
 using Android.Content;
 using Android.Graphics;
 using Android.Graphics.Drawables;
 using Android.Views;
 using Android.Widget;
-using AndroidX.AppCompat.View.Menu;
 
 namespace AndroidX.AppCompat.Widget
 {
-    public class AppCompatTextView : TextView
-    {
-        public AppCompatTextView(Context context) : base(context)
-        {
-        }
-    }
-
-    public class AppCompatEditText : EditText
-    {
-        public AppCompatEditText(Context context) : base(context)
-        {
-        }
-    }
-
     public class AppCompatButton : Button
     {
         public AppCompatButton(Context context) : base(context)
@@ -30,30 +15,9 @@ namespace AndroidX.AppCompat.Widget
         }
     }
 
-    public class AppCompatImageView : ImageView
-    {
-        public AppCompatImageView(Context context) : base(context)
-        {
-        }
-    }
-
-    public class AppCompatImageButton : ImageButton
-    {
-        public AppCompatImageButton(Context context) : base(context)
-        {
-        }
-    }
-
     public class AppCompatCheckBox : CheckBox
     {
         public AppCompatCheckBox(Context context) : base(context)
-        {
-        }
-    }
-
-    public class AppCompatRadioButton : RadioButton
-    {
-        public AppCompatRadioButton(Context context) : base(context)
         {
         }
     }
@@ -79,44 +43,18 @@ namespace AndroidX.AppCompat.Widget
         }
     }
 
+    /// <summary>The activity's action bar when it is set as the support action bar; the options menu is the activity's.</summary>
     public class Toolbar : ViewGroup
     {
-        private IOnMenuItemClickListener _menuItemClickListener;
-        private Android.Views.View.IOnClickListener _navigationClickListener;
-        private MenuBuilder _menu;
-
         public Toolbar(Context context) : base(context)
         {
         }
 
         public string Title { get; set; }
         public string Subtitle { get; set; }
-        public Drawable NavigationIcon { get; set; }
         public Drawable OverflowIcon { get; set; } = new Drawable();
         public Color? NavigationIconTint { get; private set; }
-
-        /// <summary>The toolbar's menu; selecting one of its items tells the menu-item listeners.</summary>
-        public IMenu Menu => _menu ??= new MenuBuilder(Context) { ItemSelected = OnMenuItemSelected };
-
         public bool IsOverflowMenuShowing { get; private set; }
-
-        public event EventHandler<MenuItemClickEventArgs> MenuItemClick;
-        public event EventHandler<NavigationClickEventArgs> NavigationClick;
-
-        public void SetTitle(int resId)
-        {
-            Title = StandIn.ResourceTable.GetString(resId);
-        }
-
-        public void SetSubtitle(int resId)
-        {
-            Subtitle = StandIn.ResourceTable.GetString(resId);
-        }
-
-        public void SetNavigationIcon(int resId)
-        {
-            NavigationIcon = resId == 0 ? null : new Drawable { ResourceId = resId };
-        }
 
         public void SetNavigationIconTint(int color)
         {
@@ -129,83 +67,11 @@ namespace AndroidX.AppCompat.Widget
             return true;
         }
 
-        public bool HideOverflowMenu()
-        {
-            IsOverflowMenuShowing = false;
-            return true;
-        }
-
-        public void InflateMenu(int resId)
-        {
-            new MenuInflater(Context).Inflate(resId, Menu);
-        }
-
-        public void SetOnMenuItemClickListener(IOnMenuItemClickListener listener)
-        {
-            _menuItemClickListener = listener;
-        }
-
-        public void SetNavigationOnClickListener(Android.Views.View.IOnClickListener listener)
-        {
-            _navigationClickListener = listener;
-        }
-
-        /// <summary>Taps the navigation (up or drawer) button.</summary>
-        public void PerformNavigationClick()
-        {
-            _navigationClickListener?.OnClick(this);
-            NavigationClick?.Invoke(this, new NavigationClickEventArgs(this));
-        }
-
-        private bool OnMenuItemSelected(IMenuItem item)
-        {
-            IsOverflowMenuShowing = false;
-            var handled = _menuItemClickListener?.OnMenuItemClick(item) ?? false;
-            if (MenuItemClick != null)
-            {
-                var args = new MenuItemClickEventArgs(true, item);
-                MenuItemClick(this, args);
-                handled |= args.Handled;
-            }
-            return handled;
-        }
-
         internal override void Inflated(LayoutAttributes attributes)
         {
             base.Inflated(attributes);
             Title = attributes.GetText("title") ?? Title;
             Subtitle = attributes.GetText("subtitle") ?? Subtitle;
-            if (attributes.Get("menu") != null)
-            {
-                InflateMenu(attributes.GetResourceId("menu"));
-            }
-        }
-
-        public interface IOnMenuItemClickListener
-        {
-            bool OnMenuItemClick(IMenuItem item);
-        }
-
-        public class MenuItemClickEventArgs : EventArgs
-        {
-            public MenuItemClickEventArgs(bool handled, IMenuItem item)
-            {
-                Handled = handled;
-                Item = item;
-            }
-
-            public bool Handled { get; set; }
-            public IMenuItem Item { get; }
-        }
-
-        public class NavigationClickEventArgs : EventArgs
-        {
-            public NavigationClickEventArgs(Android.Views.View view)
-            {
-                View = view;
-            }
-
-            public Android.Views.View View { get; }
         }
     }
 }

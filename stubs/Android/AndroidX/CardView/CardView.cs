@@ -13,8 +13,6 @@ namespace AndroidX.CardView.Widget
         }
 
         public ColorStateList CardBackgroundColor { get; set; }
-        public float Radius { get; set; }
-        public float CardElevation { get; set; }
 
         public void SetCardBackgroundColor(int color)
         {

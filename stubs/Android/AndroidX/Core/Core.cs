@@ -12,7 +12,6 @@ namespace AndroidX.Core.View
     public static class GravityCompat
     {
         public const int Start = (int)GravityFlags.Start;
-        public const int End = (int)GravityFlags.End;
     }
 
     public static class WindowCompat
@@ -25,7 +24,6 @@ namespace AndroidX.Core.View
 
     public class WindowInsetsControllerCompat : Java.Lang.Object
     {
-        public const int BehaviorShowBarsBySwipe = 1;
         public const int BehaviorShowBarsByTouch = 0;
         public const int BehaviorShowTransientBarsBySwipe = 2;
 
@@ -55,32 +53,26 @@ namespace AndroidX.Core.Widget
     public class NestedScrollView : FrameLayout
     {
         private IOnScrollChangeListener _listener;
+        private int _scrollX;
+        private int _scrollY;
 
         public NestedScrollView(Context context) : base(context)
         {
         }
-
-        public int ScrollX { get; private set; }
-        public int ScrollY { get; private set; }
 
         public void SetOnScrollChangeListener(IOnScrollChangeListener listener)
         {
             _listener = listener;
         }
 
-        public void ScrollTo(int x, int y)
+        public void SmoothScrollTo(int x, int y)
         {
-            var (oldX, oldY) = (ScrollX, ScrollY);
-            (ScrollX, ScrollY) = (x, y);
+            var (oldX, oldY) = (_scrollX, _scrollY);
+            (_scrollX, _scrollY) = (x, y);
             if (oldX != x || oldY != y)
             {
                 _listener?.OnScrollChange(this, x, y, oldX, oldY);
             }
-        }
-
-        public void SmoothScrollTo(int x, int y)
-        {
-            ScrollTo(x, y);
         }
 
         public interface IOnScrollChangeListener
@@ -95,7 +87,6 @@ namespace AndroidX.Core.Text
     public static class HtmlCompat
     {
         public const int FromHtmlModeLegacy = 0;
-        public const int FromHtmlModeCompact = 63;
 
         public static ISpanned FromHtml(string source, int flags)
         {
@@ -108,13 +99,7 @@ namespace AndroidX.Core.Graphics
 {
     public enum BlendModeCompat
     {
-        Clear = 0,
-        Src = 1,
-        Dst = 2,
-        SrcOver = 3,
-        SrcIn = 5,
-        SrcAtop = 9,
-        Multiply = 24
+        SrcAtop = 9
     }
 
     public static class BlendModeColorFilterCompat

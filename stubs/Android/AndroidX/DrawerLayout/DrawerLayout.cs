@@ -8,8 +8,6 @@ namespace AndroidX.DrawerLayout.Widget
     public class DrawerLayout : ViewGroup
     {
         public const int LockModeUnlocked = 0;
-        public const int LockModeLockedClosed = 1;
-        public const int LockModeLockedOpen = 2;
 
         private readonly List<IDrawerListener> _listeners = new List<IDrawerListener>();
         private readonly HashSet<View> _open = new HashSet<View>();
@@ -19,9 +17,6 @@ namespace AndroidX.DrawerLayout.Widget
         }
 
         public int DrawerLockMode { get; private set; }
-
-        public event EventHandler<DrawerOpenedEventArgs> DrawerOpened;
-        public event EventHandler<DrawerClosedEventArgs> DrawerClosed;
 
         public override void AddView(View child, int index)
         {
@@ -40,11 +35,6 @@ namespace AndroidX.DrawerLayout.Widget
         public void AddDrawerListener(IDrawerListener listener)
         {
             _listeners.Add(listener);
-        }
-
-        public void RemoveDrawerListener(IDrawerListener listener)
-        {
-            _listeners.Remove(listener);
         }
 
         public bool IsDrawerOpen(int gravity)
@@ -71,7 +61,6 @@ namespace AndroidX.DrawerLayout.Widget
             }
             drawer.Visibility = ViewStates.Visible;
             _listeners.ToList().ForEach(listener => listener.OnDrawerOpened(drawer));
-            DrawerOpened?.Invoke(this, new DrawerOpenedEventArgs(drawer));
         }
 
         public void CloseDrawer(int gravity)
@@ -91,12 +80,6 @@ namespace AndroidX.DrawerLayout.Widget
             }
             drawer.Visibility = ViewStates.Invisible;
             _listeners.ToList().ForEach(listener => listener.OnDrawerClosed(drawer));
-            DrawerClosed?.Invoke(this, new DrawerClosedEventArgs(drawer));
-        }
-
-        public void CloseDrawers()
-        {
-            _open.ToList().ForEach(CloseDrawer);
         }
 
         private static bool IsDrawerView(View child)
@@ -125,26 +108,6 @@ namespace AndroidX.DrawerLayout.Widget
             void OnDrawerOpened(View drawerView);
             void OnDrawerSlide(View drawerView, float slideOffset);
             void OnDrawerStateChanged(int newState);
-        }
-
-        public class DrawerOpenedEventArgs : EventArgs
-        {
-            public DrawerOpenedEventArgs(View drawerView)
-            {
-                DrawerView = drawerView;
-            }
-
-            public View DrawerView { get; }
-        }
-
-        public class DrawerClosedEventArgs : EventArgs
-        {
-            public DrawerClosedEventArgs(View drawerView)
-            {
-                DrawerView = drawerView;
-            }
-
-            public View DrawerView { get; }
         }
     }
 }

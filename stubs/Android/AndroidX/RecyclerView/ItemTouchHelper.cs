@@ -4,12 +4,8 @@ namespace AndroidX.RecyclerView.Widget
 {
     public class ItemTouchHelper : Java.Lang.Object
     {
-        public const int Up = 1;
-        public const int Down = 2;
         public const int Left = 4;
         public const int Right = 8;
-        public const int Start = 16;
-        public const int End = 32;
 
         private readonly Callback _callback;
         private RecyclerView _recycler;

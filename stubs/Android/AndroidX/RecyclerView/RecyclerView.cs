@@ -27,8 +27,6 @@ namespace AndroidX.RecyclerView.Widget
         }
 
         public bool NestedScrollingEnabled { get; set; } = true;
-        public bool HasFixedSize { get; private set; }
-        public ItemAnimator Animator { get; private set; }
 
         /// <summary>The view holders of the items, in adapter order.</summary>
         public IReadOnlyList<ViewHolder> ViewHolders => _holders;
@@ -72,14 +70,8 @@ namespace AndroidX.RecyclerView.Widget
             _layoutManager = layout;
         }
 
-        public void SetHasFixedSize(bool hasFixedSize)
-        {
-            HasFixedSize = hasFixedSize;
-        }
-
         public void SetItemAnimator(ItemAnimator animator)
         {
-            Animator = animator;
         }
 
         public void AddOnScrollListener(OnScrollListener listener)
@@ -87,35 +79,20 @@ namespace AndroidX.RecyclerView.Widget
             _scrollListeners.Add(listener);
         }
 
-        public void RemoveOnScrollListener(OnScrollListener listener)
-        {
-            _scrollListeners.Remove(listener);
-        }
-
         public void ClearOnScrollListeners()
         {
             _scrollListeners.Clear();
         }
 
-        public void ScrollToPosition(int position)
-        {
-        }
-
         public void SmoothScrollToPosition(int position)
         {
             _scrollListeners.ToList().ForEach(listener => listener.OnScrollStateChanged(this, ScrollStateSettling));
-            _scrollListeners.ToList().ForEach(listener => listener.OnScrolled(this, 0, 0));
             _scrollListeners.ToList().ForEach(listener => listener.OnScrollStateChanged(this, ScrollStateIdle));
         }
 
         public ViewHolder FindViewHolderForAdapterPosition(int position)
         {
             return position >= 0 && position < _holders.Count ? _holders[position] : null;
-        }
-
-        public int GetChildAdapterPosition(View child)
-        {
-            return _holders.FindIndex(holder => holder?.ItemView == child);
         }
 
         private void RequestItemsLayout(bool fullRebind)
@@ -276,11 +253,8 @@ namespace AndroidX.RecyclerView.Widget
             public void NotifyDataSetChanged() => Recycler?.RequestItemsLayout(true);
             public void NotifyItemChanged(int position) => Recycler?.ItemRangeChanged(position, 1);
             public void NotifyItemChanged(int position, Java.Lang.Object payload) => Recycler?.ItemRangeChanged(position, 1);
-            public void NotifyItemRangeChanged(int positionStart, int itemCount) => Recycler?.ItemRangeChanged(positionStart, itemCount);
             public void NotifyItemInserted(int position) => Recycler?.ItemRangeInserted(position, 1);
-            public void NotifyItemRangeInserted(int positionStart, int itemCount) => Recycler?.ItemRangeInserted(positionStart, itemCount);
             public void NotifyItemRemoved(int position) => Recycler?.ItemRangeRemoved(position, 1);
-            public void NotifyItemRangeRemoved(int positionStart, int itemCount) => Recycler?.ItemRangeRemoved(positionStart, itemCount);
             public void NotifyItemMoved(int fromPosition, int toPosition) => Recycler?.ItemMoved(fromPosition, toPosition);
         }
 
@@ -295,9 +269,6 @@ namespace AndroidX.RecyclerView.Widget
             public int ItemViewType { get; internal set; }
             internal int Position { get; set; } = NoPosition;
             public int AbsoluteAdapterPosition => Position;
-            public int BindingAdapterPosition => Position;
-            public int AdapterPosition => Position;
-            public int LayoutPosition => Position;
         }
 
         /// <summary>Item views are never scrapped here, so the pool stays empty.</summary>
@@ -318,10 +289,6 @@ namespace AndroidX.RecyclerView.Widget
 
         public abstract class OnScrollListener : Java.Lang.Object
         {
-            public virtual void OnScrolled(RecyclerView recyclerView, int dx, int dy)
-            {
-            }
-
             public virtual void OnScrollStateChanged(RecyclerView recyclerView, int newState)
             {
             }
@@ -339,40 +306,20 @@ namespace AndroidX.RecyclerView.Widget
 
         public LinearLayoutManager(Context context, int orientation, bool reverseLayout)
         {
-            Orientation = orientation;
-            ReverseLayout = reverseLayout;
         }
-
-        public int Orientation { get; set; }
-        public bool ReverseLayout { get; set; }
     }
 
     public class GridLayoutManager : LinearLayoutManager
     {
-        public GridLayoutManager(Context context, int spanCount) : this(context, spanCount, Vertical, false)
-        {
-        }
-
         public GridLayoutManager(Context context, int spanCount, int orientation, bool reverseLayout) : base(context, orientation, reverseLayout)
         {
-            SpanCount = spanCount;
         }
-
-        public int SpanCount { get; set; }
     }
 
     public class StaggeredGridLayoutManager : RecyclerView.LayoutManager
     {
-        public const int Horizontal = 0;
-        public const int Vertical = 1;
-
         public StaggeredGridLayoutManager(int spanCount, int orientation)
         {
-            SpanCount = spanCount;
-            Orientation = orientation;
         }
-
-        public int SpanCount { get; set; }
-        public int Orientation { get; set; }
     }
 }

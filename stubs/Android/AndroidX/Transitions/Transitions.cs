@@ -6,18 +6,13 @@ namespace AndroidX.Transitions
 {
     public abstract class Transition : Java.Lang.Object
     {
-        public long Duration { get; private set; } = -1;
-        public long StartDelay { get; private set; }
-
         public virtual Transition SetDuration(long duration)
         {
-            Duration = duration;
             return this;
         }
 
         public virtual Transition SetStartDelay(long startDelay)
         {
-            StartDelay = startDelay;
             return this;
         }
     }
@@ -44,10 +39,6 @@ namespace AndroidX.Transitions
 
     public static class TransitionManager
     {
-        public static void BeginDelayedTransition(ViewGroup sceneRoot)
-        {
-        }
-
         public static void BeginDelayedTransition(ViewGroup sceneRoot, Transition transition)
         {
         }

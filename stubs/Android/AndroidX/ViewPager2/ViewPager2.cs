@@ -8,9 +8,6 @@ namespace AndroidX.ViewPager2.Widget
 {
     public class ViewPager2 : ViewGroup
     {
-        public const int OrientationHorizontal = 0;
-        public const int OrientationVertical = 1;
-
         private readonly RecyclerView.Widget.RecyclerView _recycler;
         private readonly List<OnPageChangeCallback> _callbacks = new List<OnPageChangeCallback>();
         private int _currentItem;
@@ -24,8 +21,6 @@ namespace AndroidX.ViewPager2.Widget
         }
 
         public int OffscreenPageLimit { get; set; } = -1;
-        public int Orientation { get; set; }
-        public bool UserInputEnabled { get; set; } = true;
 
         public RecyclerView.Widget.RecyclerView.Adapter Adapter
         {
@@ -101,14 +96,6 @@ namespace AndroidX.ViewPager2.Widget
         public abstract class OnPageChangeCallback : Java.Lang.Object
         {
             public virtual void OnPageSelected(int position)
-            {
-            }
-
-            public virtual void OnPageScrolled(int position, float positionOffset, int positionOffsetPixels)
-            {
-            }
-
-            public virtual void OnPageScrollStateChanged(int state)
             {
             }
         }

@@ -11,7 +11,6 @@ namespace Android.Graphics.Drawables
 
         public ColorFilter ColorFilter { get; private set; }
         public int IntrinsicWidth => -1;
-        public int IntrinsicHeight => -1;
 
         public void SetColorFilter(ColorFilter colorFilter)
         {

@@ -15,11 +15,6 @@ namespace Google.Android.Material.AppBar
 
         public bool Expanded { get; private set; } = true;
 
-        public void SetExpanded(bool expanded)
-        {
-            Expanded = expanded;
-        }
-
         public void SetExpanded(bool expanded, bool animate)
         {
             Expanded = expanded;
@@ -36,7 +31,6 @@ namespace Google.Android.Material.AppBar
             public const int ScrollFlagScroll = 1;
             public const int ScrollFlagExitUntilCollapsed = 2;
             public const int ScrollFlagEnterAlways = 4;
-            public const int ScrollFlagEnterAlwaysCollapsed = 8;
             public const int ScrollFlagSnap = 16;
 
             public LayoutParams(int width, int height) : base(width, height)
@@ -54,7 +48,6 @@ namespace Google.Android.Material.AppBar
         }
 
         public string Title { get; set; }
-        public bool TitleEnabled { get; set; } = true;
 
         internal override void Inflated(global::Android.Views.LayoutAttributes attributes)
         {

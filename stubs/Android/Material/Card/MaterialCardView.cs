@@ -14,8 +14,6 @@ namespace Google.Android.Material.Card
         }
 
         public bool Checkable { get; set; }
-        public Color StrokeColor { get; set; }
-        public int StrokeWidth { get; set; }
 
         public bool Checked
         {
@@ -25,12 +23,9 @@ namespace Google.Android.Material.Card
                 if (_checked != value && Checkable)
                 {
                     _checked = value;
-                    CheckedChange?.Invoke(this, new CheckedChangeEventArgs(this, value));
                 }
             }
         }
-
-        public event EventHandler<CheckedChangeEventArgs> CheckedChange;
 
         public void Toggle()
         {
@@ -41,18 +36,6 @@ namespace Google.Android.Material.Card
         {
             base.Inflated(attributes);
             Checkable = attributes.GetBoolean("checkable", Checkable);
-        }
-
-        public class CheckedChangeEventArgs : EventArgs
-        {
-            public CheckedChangeEventArgs(MaterialCardView card, bool isChecked)
-            {
-                Card = card;
-                IsChecked = isChecked;
-            }
-
-            public MaterialCardView Card { get; }
-            public bool IsChecked { get; }
         }
     }
 }

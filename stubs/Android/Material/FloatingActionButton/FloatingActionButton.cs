@@ -32,7 +32,6 @@ namespace Google.Android.Material.FloatingActionButton
         {
         }
 
-        public bool Extended { get; private set; } = true;
         public bool IsOrWillBeShown => Visibility == ViewStates.Visible;
 
         public void Show()
@@ -43,16 +42,6 @@ namespace Google.Android.Material.FloatingActionButton
         public void Hide()
         {
             Visibility = ViewStates.Invisible;
-        }
-
-        public void Extend()
-        {
-            Extended = true;
-        }
-
-        public void Shrink()
-        {
-            Extended = false;
         }
     }
 }

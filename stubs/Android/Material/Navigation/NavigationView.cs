@@ -20,10 +20,6 @@ namespace Google.Android.Material.Navigation
         }
 
         public IMenu Menu => _menu;
-        public int HeaderCount => _headers.Count;
-        public IMenuItem CheckedItem { get; private set; }
-
-        public event EventHandler<NavigationItemSelectedEventArgs> NavigationItemSelected;
 
         public void InflateMenu(int resId)
         {
@@ -53,26 +49,9 @@ namespace Google.Android.Material.Navigation
             _listener = listener;
         }
 
-        public void SetCheckedItem(int id)
-        {
-            CheckedItem = _menu.FindItem(id);
-            CheckedItem?.SetChecked(true);
-        }
-
         private bool OnItemSelected(IMenuItem item)
         {
-            var handled = _listener?.OnNavigationItemSelected(item) ?? false;
-            if (NavigationItemSelected != null)
-            {
-                var args = new NavigationItemSelectedEventArgs(true, item);
-                NavigationItemSelected(this, args);
-                handled |= args.Handled;
-            }
-            if (handled && item.IsCheckable)
-            {
-                CheckedItem = item;
-            }
-            return handled;
+            return _listener?.OnNavigationItemSelected(item) ?? false;
         }
 
         internal override void Inflated(global::Android.Views.LayoutAttributes attributes)
@@ -91,18 +70,6 @@ namespace Google.Android.Material.Navigation
         public interface IOnNavigationItemSelectedListener
         {
             bool OnNavigationItemSelected(IMenuItem menuItem);
-        }
-
-        public class NavigationItemSelectedEventArgs : EventArgs
-        {
-            public NavigationItemSelectedEventArgs(bool handled, IMenuItem menuItem)
-            {
-                Handled = handled;
-                MenuItem = menuItem;
-            }
-
-            public bool Handled { get; set; }
-            public IMenuItem MenuItem { get; }
         }
     }
 }

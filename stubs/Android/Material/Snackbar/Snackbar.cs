@@ -23,26 +23,13 @@ namespace Google.Android.Material.Snackbar
         public static Snackbar Shown { get; private set; }
 
         public global::Android.Views.View View { get; }
-        public string Text { get; private set; }
-        public int Duration { get; set; }
+        public string Text { get; }
+        public int Duration { get; }
         public string ActionText { get; private set; }
-        public Color? ActionTextColor { get; private set; }
-        public bool IsShown => Shown == this;
 
         public static Snackbar Make(global::Android.Views.View view, string text, int duration)
         {
             return new Snackbar(view, text, duration);
-        }
-
-        public static Snackbar Make(global::Android.Views.View view, int resId, int duration)
-        {
-            return new Snackbar(view, StandIn.ResourceTable.GetString(resId), duration);
-        }
-
-        public Snackbar SetText(string text)
-        {
-            Text = text;
-            return this;
         }
 
         public Snackbar SetAction(string text, Action<global::Android.Views.View> clickHandler)
@@ -54,7 +41,6 @@ namespace Google.Android.Material.Snackbar
 
         public Snackbar SetActionTextColor(Color color)
         {
-            ActionTextColor = color;
             return this;
         }
 
@@ -80,7 +66,7 @@ namespace Google.Android.Material.Snackbar
         /// <summary>Taps the snackbar's action; the snackbar goes away.</summary>
         public bool PerformAction()
         {
-            if (!IsShown || _action == null)
+            if (Shown != this || _action == null)
             {
                 return false;
             }

@@ -12,10 +12,7 @@ namespace Google.Android.Material.Tabs
     {
         public const int ModeScrollable = 0;
         public const int ModeFixed = 1;
-        public const int ModeAuto = 2;
         public const int GravityFill = 0;
-        public const int GravityCenter = 1;
-        public const int GravityStart = 2;
 
         private readonly List<Tab> _tabs = new List<Tab>();
         private readonly List<IOnTabSelectedListener> _listeners = new List<IOnTabSelectedListener>();
@@ -31,8 +28,6 @@ namespace Google.Android.Material.Tabs
         public int SelectedTabPosition => _selected?.Position ?? -1;
 
         public event EventHandler<TabSelectedEventArgs> TabSelected;
-        public event EventHandler<TabUnselectedEventArgs> TabUnselected;
-        public event EventHandler<TabReselectedEventArgs> TabReselected;
 
         public Tab NewTab()
         {
@@ -79,7 +74,6 @@ namespace Google.Android.Material.Tabs
             if (tab != null && tab == _selected)
             {
                 _listeners.ToList().ForEach(listener => listener.OnTabReselected(tab));
-                TabReselected?.Invoke(this, new TabReselectedEventArgs(tab));
                 return;
             }
             var old = _selected;
@@ -87,7 +81,6 @@ namespace Google.Android.Material.Tabs
             if (old != null)
             {
                 _listeners.ToList().ForEach(listener => listener.OnTabUnselected(old));
-                TabUnselected?.Invoke(this, new TabUnselectedEventArgs(old));
             }
             if (tab != null)
             {
@@ -107,7 +100,6 @@ namespace Google.Android.Material.Tabs
 
             public string Text { get; private set; }
             public Drawable Icon { get; private set; }
-            public Java.Lang.Object Tag { get; set; }
             public int Position => _parent._tabs.IndexOf(this);
             public bool IsSelected => _parent._selected == this;
 
@@ -117,21 +109,9 @@ namespace Google.Android.Material.Tabs
                 return this;
             }
 
-            public Tab SetText(int resId)
-            {
-                Text = StandIn.ResourceTable.GetString(resId);
-                return this;
-            }
-
             public Tab SetIcon(int resId)
             {
                 Icon = resId == 0 ? null : new Drawable { ResourceId = resId };
-                return this;
-            }
-
-            public Tab SetIcon(Drawable icon)
-            {
-                Icon = icon;
                 return this;
             }
 
@@ -152,26 +132,6 @@ namespace Google.Android.Material.Tabs
         public class TabSelectedEventArgs : EventArgs
         {
             public TabSelectedEventArgs(Tab tab)
-            {
-                Tab = tab;
-            }
-
-            public Tab Tab { get; }
-        }
-
-        public class TabUnselectedEventArgs : EventArgs
-        {
-            public TabUnselectedEventArgs(Tab tab)
-            {
-                Tab = tab;
-            }
-
-            public Tab Tab { get; }
-        }
-
-        public class TabReselectedEventArgs : EventArgs
-        {
-            public TabReselectedEventArgs(Tab tab)
             {
                 Tab = tab;
             }

@@ -6,32 +6,14 @@ namespace Android.Views.Animations
 {
     public class Animation : Java.Lang.Object
     {
-        public Animation(int resourceId)
-        {
-            ResourceId = resourceId;
-        }
-
-        public int ResourceId { get; }
         public long StartOffset { get; set; }
         public long Duration { get; set; }
 
-        public event EventHandler<AnimationStartEventArgs> AnimationStart;
         public event EventHandler<AnimationEndEventArgs> AnimationEnd;
 
         internal void RunOn(View view)
         {
-            AnimationStart?.Invoke(this, new AnimationStartEventArgs(this));
             AnimationEnd?.Invoke(this, new AnimationEndEventArgs(this));
-        }
-
-        public class AnimationStartEventArgs : EventArgs
-        {
-            public AnimationStartEventArgs(Animation animation)
-            {
-                Animation = animation;
-            }
-
-            public Animation Animation { get; }
         }
 
         public class AnimationEndEventArgs : EventArgs
@@ -49,7 +31,7 @@ namespace Android.Views.Animations
     {
         public static Animation LoadAnimation(Context context, int id)
         {
-            return new Animation(id);
+            return new Animation();
         }
     }
 }

@@ -104,7 +104,7 @@ namespace GenshinAssistant.Views.Activities
                     var characters = items == null ? new List<Character>(Database.GetCharacters()) : Database.GetCharacters(items);
                     return new RecyclerEntitySelectorAdapter<Character>(characters, _selected, GetRecyclerLayout());
                 case "Weapon":
-                    var weapons = items == null ? Database.GetWeapons() : Database.GetWeapons(items, ignoreSize: true);
+                    var weapons = items == null ? Database.GetWeapons() : Database.GetWeapons(items);
                     return new RecyclerEntitySelectorAdapter<Weapon>(weapons, _selected, GetRecyclerLayout());
                 case "Artifact":
                     var artifactSets = Database.GetArtifactSets();

@@ -22,7 +22,6 @@ using GenshinAssistant.Views.Activities.Abstract;
 using GenshinAssistant.Views.Dialogs.Input;
 using GenshinAssistant.Views.Dialogs.Tracker;
 using GenshinAssistant.Views.Fragments;
-using Google.Android.Material.BottomNavigation;
 using Microsoft.AppCenter.Analytics;
 using JetBrains.Annotations;
 using Xamarin.Essentials;

@@ -14,7 +14,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using GenshinAssistant.Views.Dialogs.Input;
-using Google.Android.Material.Slider;
 using Android.Widget;
 using AndroidX.CardView.Widget;
 using GenshinAssistant.Adapters.Recyclers.EntityAdapters;

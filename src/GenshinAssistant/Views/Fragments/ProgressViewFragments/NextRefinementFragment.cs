@@ -17,7 +17,7 @@ namespace GenshinAssistant.Views.Fragments.ProgressViewFragments
         {
             Arguments = new Bundle()
                 .PutWeapon(weapon)
-        }.With(x =>
+        }.Apply(x =>
         {
             x.Arguments.PutInt("Level", rank);
             x.Arguments.PutInt("Max", max);

@@ -29,7 +29,7 @@ namespace GenshinAssistant.Views.Fragments.ProgressViewFragments
         {
             Arguments = new Bundle()
                 .PutEntity(entity)
-        }.With(x =>
+        }.Apply(x =>
         {
             x.Arguments.PutInt("Level", phase);
             x.Arguments.PutInt("Max", maxPhase);

@@ -1,4 +1,3 @@
-using Android.Media;
 using AndroidX.RecyclerView.Widget;
 using GenshinAssistant.Adapters;
 using GenshinAssistant.AppDomain.Models.Abstract;

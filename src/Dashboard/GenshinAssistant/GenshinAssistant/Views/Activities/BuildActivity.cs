@@ -2,7 +2,6 @@ using Android.App;
 using Android.Content.PM;
 using Android.Flexbox;
 using Android.OS;
-using Android.Text.Method;
 using Android.Views;
 using Android.Widget;
 using GenshinAssistant.AppDomain.Interfaces;

@@ -13,7 +13,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using Google.Android.Material.Progressindicator;
 using Android.Widget;
 
 namespace GenshinAssistant.Views.Dialogs.Other

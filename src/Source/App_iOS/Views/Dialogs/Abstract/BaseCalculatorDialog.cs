@@ -7,7 +7,6 @@ using Android.Graphics;
 using Android.Graphics.Drawables;
 
 using GenshinAssistant.Models;
-using WidgetCheckbox = Google.Android.Material.Checkbox.MaterialCheckBox;
 
 namespace GenshinAssistant.Views.Dialogs.Abstract
 {
