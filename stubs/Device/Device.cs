@@ -18,6 +18,7 @@ namespace StandIn
     {
         private readonly string _dataFolder;
         private readonly bool _fresh;
+        private int _crashesLogged;
 
         // The app's data folder; fresh empties it first.
         public Device(string dataFolder, bool fresh = false)
@@ -38,6 +39,7 @@ namespace StandIn
             }
             Directory.CreateDirectory(_dataFolder);
             Phone.Reset();
+            _crashesLogged = 0;
             Phone.DataDirectory = _dataFolder;
             var app = Assembly.Load("GenshinAssistant");
             Settle(() => Phone.Boot(app), false);
@@ -95,6 +97,9 @@ namespace StandIn
                     case "tab":
                         Pick(rest, true);
                         break;
+                    case "drag":
+                        Drag(rest);
+                        break;
                     case "menu":
                         Menu(rest);
                         break;
@@ -106,7 +111,7 @@ namespace StandIn
                         {
                             throw new DeviceError("no alarm is set");
                         }
-                        Settle(() => Phone.FireAlarm());
+                        Settle(() => Phone.Show("alarm", Phone.FireAlarm().ToString()));
                         break;
                     case "wait":
                         if (!double.TryParse(rest, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var seconds))
@@ -120,6 +125,10 @@ namespace StandIn
                         break;
                     case "notification":
                         Notification(rest);
+                        break;
+                    case "link":
+                        var page = Targets().OfType<Android.Webkit.WebView>().FirstOrDefault() ?? throw new DeviceError("no web page is shown");
+                        Settle(() => page.FollowLink(rest));
                         break;
                     default:
                         throw new DeviceError($"unknown command '{verb}'");
@@ -236,6 +245,24 @@ namespace StandIn
                 _ => throw new DeviceError($"'{parts[0]}' has no item {n}")
             };
             Settle(action);
+        }
+
+        // A finger long-presses item N of a list and drops it on item M.
+        private void Drag(string args)
+        {
+            var parts = args.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+            if (parts.Length != 3 || !int.TryParse(parts[1], out var from) || !int.TryParse(parts[2], out var to))
+            {
+                throw new DeviceError("drag takes an id and two item numbers");
+            }
+            var recycler = Find(parts[0]) as RecyclerView;
+            var helper = recycler?.ItemTouchHelper ?? throw new DeviceError($"'{parts[0]}' has no items to drag");
+            if (from < 0 || from >= recycler.ViewHolders.Count || to < 0 || to >= recycler.ViewHolders.Count)
+            {
+                throw new DeviceError($"'{parts[0]}' has no items {from} and {to}");
+            }
+            Settle(() => Click(recycler.ViewHolders[from].ItemView, v => v.PerformLongClick()));
+            Settle(() => helper.Drag(from, to));
         }
 
         // The views a tap can reach: those of the top dialog when one is shown over the activity, else the activity's.
@@ -416,6 +443,13 @@ namespace StandIn
             {
                 screen.AppendLine($"snackbar action: {Quote(action)}");
             }
+            // As on a phone, the log gets the whole of each crash.
+            var crashes = Phone.Crashes;
+            foreach (var crash in crashes.Skip(_crashesLogged))
+            {
+                Console.Error.WriteLine($"FATAL EXCEPTION: {crash}");
+            }
+            _crashesLogged = crashes.Count;
             foreach (var message in Phone.TakeMessages())
             {
                 screen.AppendLine(message);
@@ -475,6 +509,7 @@ namespace StandIn
             var id = IdName(view);
             var text = view is TextView textView ? textView.Text : null;
             var image = view is ImageView imageView && imageView.ImageResourceId != 0 ? ResourceTable.GetName(imageView.ImageResourceId) : null;
+            var background = view.BackgroundResourceId != 0 ? ResourceTable.GetName(view.BackgroundResourceId) : null;
             var line = new StringBuilder(view.GetType().Name);
             if (id != null)
             {
@@ -491,6 +526,10 @@ namespace StandIn
             if (image != null)
             {
                 line.Append(" [image:").Append(image).Append(']');
+            }
+            if (background != null)
+            {
+                line.Append(" [background:").Append(background).Append(']');
             }
             switch (view)
             {
@@ -516,7 +555,7 @@ namespace StandIn
             {
                 line.Append(" [disabled]");
             }
-            return id != null || !string.IsNullOrEmpty(text) || view is TextView { Hint.Length: > 0 } || image != null ? line.ToString() : null;
+            return id != null || !string.IsNullOrEmpty(text) || view is TextView { Hint.Length: > 0 } || image != null || background != null ? line.ToString() : null;
         }
 
         private static string IdName(View view) => view.Id == View.NoId ? null : ResourceTable.GetName(view.Id);

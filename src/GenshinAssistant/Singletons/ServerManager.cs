@@ -135,7 +135,7 @@ namespace GenshinAssistant.Singletons
 
         public DateTime GetWeeklyReset(DateTime serverTime)
         {
-            DateTime reset = GetDailyReset(serverTime).AddDays(GetDaysUntilMonday(serverTime.DayOfWeek));
+            DateTime reset = GetDailyReset(serverTime).AddDays(GetDaysUntilMonday(serverTime.AddHours(-4).DayOfWeek));
 
             return reset;
         }

@@ -83,7 +83,7 @@ namespace GenshinAssistant.Singletons
                 var pendingIntent = PendingIntent.GetBroadcast(App.Instance, value, intent, PendingIntentFlags.CancelCurrent);
                 AndroidX.Core.App.AlarmManagerCompat.SetExactAndAllowWhileIdle(ReminderManager.Instance.AlarmManager,
                                                                          (int)AlarmType.RtcWakeup,
-                                                                         tracker.Reset.GetResetTimeUnix(),
+                                                                         DateTimeOffset.UtcNow.ToUnixTimeMilliseconds() + tracker.GetRemainingTimeUnix(),
                                                                          pendingIntent);
                 System.Console.WriteLine("Sending Notification for Expired Activity");
                 return true;

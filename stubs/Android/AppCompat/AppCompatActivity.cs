@@ -21,14 +21,21 @@ namespace AndroidX.AppCompat.App
         public void SetSupportActionBar(AndroidX.AppCompat.Widget.Toolbar toolbar)
         {
             SupportToolbar = toolbar;
-            SupportActionBar = toolbar == null ? null : new ActionBar();
+            SupportActionBar = toolbar == null ? null : new ActionBar(toolbar);
         }
     }
 
     // The bar at the top of an activity, drawn by its toolbar.
     public class ActionBar : Java.Lang.Object
     {
-        public bool IsShowing { get; private set; } = true;
+        private readonly AndroidX.AppCompat.Widget.Toolbar _toolbar;
+
+        internal ActionBar(AndroidX.AppCompat.Widget.Toolbar toolbar)
+        {
+            _toolbar = toolbar;
+        }
+
+        public bool IsShowing => _toolbar.Visibility == Android.Views.ViewStates.Visible;
         public bool DisplayHomeAsUp { get; private set; }
         public bool DisplayShowTitle { get; private set; } = true;
         public int HomeAsUpIndicator { get; private set; }
@@ -41,9 +48,9 @@ namespace AndroidX.AppCompat.App
 
         public void SetShowHideAnimationEnabled(bool enabled) { }
 
-        public void Show() => IsShowing = true;
+        public void Show() => _toolbar.Visibility = Android.Views.ViewStates.Visible;
 
-        public void Hide() => IsShowing = false;
+        public void Hide() => _toolbar.Visibility = Android.Views.ViewStates.Gone;
     }
 
     public class AppCompatDelegate : Java.Lang.Object

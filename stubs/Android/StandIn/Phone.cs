@@ -455,7 +455,7 @@ namespace StandIn
             {
                 parts.Add(intent.Data.ToString());
             }
-            foreach (var extra in new[] { Intent.ExtraEmail, Intent.ExtraSubject, Intent.ExtraTitle })
+            foreach (var extra in new[] { Intent.ExtraEmail, Intent.ExtraSubject, Intent.ExtraTitle, Intent.ExtraText })
             {
                 var value = intent.Extras?.Get(extra);
                 if (value != null)

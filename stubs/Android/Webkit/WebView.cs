@@ -1,6 +1,6 @@
 // Stand-in for Mono.Android: Android.Webkit (WebView, WebViewClient, WebChromeClient, WebSettings, requests and
 // errors). The phone shows no web pages: a WebView records the URL it is asked to load (StandIn.Phone.WebPages) and
-// tells its clients the page started and finished loading.
+// tells its clients the page started and finished loading; a link the user follows asks the client first.
 using Android.Content;
 using Android.Graphics;
 using Android.Util;
@@ -44,6 +44,16 @@ namespace Android.Webkit
     public interface IWebResourceRequest
     {
         Android.Net.Uri Url { get; }
+    }
+
+    internal class WebResourceRequest : Java.Lang.Object, IWebResourceRequest
+    {
+        public WebResourceRequest(Android.Net.Uri url)
+        {
+            Url = url;
+        }
+
+        public Android.Net.Uri Url { get; }
     }
 
     public class WebResourceError : Java.Lang.Object
@@ -101,6 +111,15 @@ namespace Android.Webkit
             }
             _history.Add(url);
             Show(url);
+        }
+
+        // The user follows a link in the page: the client may take it over, else the page loads it.
+        public void FollowLink(string url)
+        {
+            if (!_client.ShouldOverrideUrlLoading(this, new WebResourceRequest(Android.Net.Uri.Parse(url))))
+            {
+                LoadUrl(url);
+            }
         }
 
         public bool CanGoBack() => _history.Count > 1;

@@ -25,6 +25,12 @@ namespace Android.Widget
         {
             Progress = progress;
         }
+
+        internal override void Inflated(LayoutAttributes attributes)
+        {
+            base.Inflated(attributes);
+            Max = int.TryParse(attributes.Get("max"), out var max) ? max : Max;
+        }
     }
 
     public class NumberPicker : LinearLayout

@@ -69,7 +69,7 @@ namespace GenshinAssistant.Adapters.Recyclers.EntityAdapters {
             }
 
             public void BindViewHolder(GameActivity activity) {
-                ImageView_Icon.SetImageResized(activity.Icon, Resource.Drawable.transparent_128);
+                ImageView_Icon.SetImageResized(activity.Icon);
                 TextView_Activity.SetText(activity.Category);
                 TextView_ActivityDetail.SetText(activity.Activity);
 

@@ -16,7 +16,7 @@ namespace GenshinAssistant.AppDatabase.Sources
                     Icon = Resource.Drawable.forsaken_rift,
                     Description = "It is said in ancient times, people would venture into the valley to seek out the ancient tree on the altar. They would whisper their secrets into the tree hole, relieving themselves of the burden of keeping the secrets to themselves. The Forsaken Rift is filled with long-forgotten secrets.",
                     Location = Location.Mondstadt,
-                    TalentBooksRewarded = TypeOfTalentBookMaterial.Freedom,
+                    TalentBooksRewarded = TypeOfTalentBookMaterial.Freedom | TypeOfTalentBookMaterial.Resistance | TypeOfTalentBookMaterial.Ballad,
                     RecommendedElements = new()
                     {
                         Element.Pyro,
@@ -29,7 +29,7 @@ namespace GenshinAssistant.AppDatabase.Sources
                     Icon = Resource.Drawable.taishan_mansion,
                     Description = "Once, people who sought the path of the adepti had to pass the trials of heavens and earth. Taishan Mansion served as the trial of \"earth\". Now that the adepti have long departed from this realm, Taishan Mansion has also turned into a common treasure trove.",
                     Location = Location.Liyue,
-                    TalentBooksRewarded = TypeOfTalentBookMaterial.Prosperity,
+                    TalentBooksRewarded = TypeOfTalentBookMaterial.Prosperity | TypeOfTalentBookMaterial.Diligence | TypeOfTalentBookMaterial.Gold,
                     RecommendedElements = new()
                     {
                         Element.Hydro,
@@ -43,7 +43,7 @@ namespace GenshinAssistant.AppDatabase.Sources
                     Icon = Resource.Drawable.violet_court,
                     Description = "Sometime in the ancient past, the mountains rose higher than the skies, and the earth was larger than heaven's dome. But one day, the mirror shattered, and the oceans arose. In these legends, this caused the court of the primeval sakura to become sundered from the other islands.",
                     Location = Location.Inazuma,
-                    TalentBooksRewarded = TypeOfTalentBookMaterial.Diligence,
+                    TalentBooksRewarded = TypeOfTalentBookMaterial.Transience | TypeOfTalentBookMaterial.Elegance | TypeOfTalentBookMaterial.Light,
                     RecommendedElements = new()
                     {
                         Element.Electro,

@@ -16,7 +16,7 @@ namespace GenshinAssistant.Singletons
             WishBanners = FileSystem.Instance.WishBanners;
             // Storing backup wish banner file to ensure it will be stored in internal file system
             // if there is none created
-            new WishBannerBackup().Store();
+            FileSystem.Instance.WishBannerBackup.Store();
         }
 
         public void AddWishes(TypeOfBanner typeOfBanner, List<Models.Banners.Wish> wishes)

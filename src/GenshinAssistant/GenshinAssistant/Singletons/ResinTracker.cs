@@ -115,8 +115,8 @@ namespace GenshinAssistant.Singletons
 
             Elapsed = state.Elapsed + (int)timeDifference.TotalSeconds;
             TimeRemaining = state.TimeRemaining - timeDifference;
-            Resin = RESIN_CAP - ((int)TimeRemaining.TotalMinutes / ResinRegenRate);
-            Counter = _counterResetTime - TimeRemaining.Seconds;
+            Resin = RESIN_CAP - (int)Math.Ceiling(TimeRemaining.TotalMinutes / ResinRegenRate);
+            Counter = _counterResetTime - (int)TimeRemaining.TotalSeconds % _counterResetTime;
 
             if (Counter < 0)
             {

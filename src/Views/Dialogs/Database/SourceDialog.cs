@@ -70,7 +70,7 @@ namespace GenshinAssistant.Views.Dialogs.Database
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
             var view = base.OnCreateView(inflater, container, savedInstanceState);
-            SetContentView(view, Resource.Layout.layout_source_sheet_content);
+            SetContentView(view, Resource.Id.layout_source_sheet_content);
             HideContentContainer(false);
             _containerDrops = view.FindViewById<ViewGroup>(Resource.Id.view_group_sources);
             _buttonMap = view.FindViewById<MaterialButton>(Resource.Id.button_map).ToFont();

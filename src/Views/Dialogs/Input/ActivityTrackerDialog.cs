@@ -24,7 +24,7 @@ namespace GenshinAssistant.Views.Dialogs.Input
         {
             var dialog = new ActivityTrackerDialog();
             var args = new Bundle();
-            args.PutDialogInfo(Resource.String.caps_activity, activity.Category, activity.Icon);
+            args.PutDialogInfo(Resource.Layout.dialog_activity_tracker, activity.Category, activity.Icon);
             args.PutString("Details", activity.Activity);
             args.PutString("Type Of Entity", activity.GetType().Name);
             args.PutString("Identifier", activity.Identifier);

@@ -35,7 +35,7 @@ namespace GenshinAssistant.Views.Dialogs.Input
         {
             var dialog = new CalculatorWeaponDialog();
             var args = new Bundle().PutWeapon(weapon);
-            args.PutDialogInfo(Resource.String.caps_weapon, weapon.Name, weapon.Icon);
+            args.PutDialogInfo(Resource.Layout.tracker_recomendation, weapon.Name, weapon.Icon);
             dialog.Arguments = args;
             return dialog;
         }
@@ -58,7 +58,7 @@ namespace GenshinAssistant.Views.Dialogs.Input
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
             var view = base.OnCreateView(inflater, container, savedInstanceState);
-            SetContentView(view, Resource.Layout.tracker_recomendation);
+            SetContentView(view, Resource.Id.tracker_recomendation);
 
             _buttonTracker = view.FindViewById<MaterialButton>(Resource.Id.button_self_tracker).ToFont();
 

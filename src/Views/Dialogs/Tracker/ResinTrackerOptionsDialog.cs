@@ -61,7 +61,7 @@ namespace GenshinAssistant.Views.Dialogs.Tracker {
             _buttonInfoOption1 = view.FindViewById<View>(Resource.Id.button_option_1);
             _buttonInfoOption2 = view.FindViewById<View>(Resource.Id.button_option_2);
             _buttonInfoOption3 = view.FindViewById<View>(Resource.Id.button_option_3);
-            _buttonExitInfo = view.FindViewById<View>(Resource.Id.button_exit);
+            _buttonExitInfo = _containerInfo.FindViewById<View>(Resource.Id.button_exit);
 
             RegisterEvents();
             ShowContentContainer(true);

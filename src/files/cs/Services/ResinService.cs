@@ -79,17 +79,17 @@ internal class ResinService : BaseService
         
         switch (id)
         {
-            case Resource.Id.menu_resin_timer_toast_20:
+            case Resource.String.notification_action_20_resin:
                 NotifyOnExtra($"You have Replenished another 20 Resin!",
                     $"You now have {ResinTracker.Resin} / {160}", "Replenished",
                     NotificationId.ResinTrackerNotifyEvery20Resin);
                 break;
-            case Resource.Id.menu_resin_timer_toast_40:
+            case Resource.String.notification_action_40_resin:
                 NotifyOnExtra($"You have Replenished another 40 Resin!",
                     $"You now have {ResinTracker.Resin} / {160}", "Replenished",
                     NotificationId.ResinTrackerNotifyEvery40Resin);
                 break;
-            case Resource.Id.menu_resin_timer_toast_60:
+            case Resource.String.notification_action_60_resin:
                 NotifyOnExtra($"You have Replenished another 60 Resin!",
                     $"You now have {ResinTracker.Resin} / {160}", "Replenished",
                     NotificationId.ResinTrackerNotifyEvery60Resin);

@@ -167,6 +167,7 @@ namespace AndroidX.AppCompat.View.Menu
         public bool CollapseActionView()
         {
             IsActionViewExpanded = false;
+            (ActionView?.Parent as Android.Views.ViewGroup)?.RemoveView(ActionView);
             return true;
         }
 
@@ -185,7 +186,12 @@ namespace AndroidX.AppCompat.View.Menu
                 }
                 if (ActionView != null)
                 {
+                    // An expanded action view (a search field) shows in the activity's toolbar.
                     IsActionViewExpanded = true;
+                    if (ActionView.Parent == null && _menu.Context is AndroidX.AppCompat.App.AppCompatActivity { SupportToolbar: { } toolbar })
+                    {
+                        toolbar.AddView(ActionView);
+                    }
                 }
                 return _menu.DispatchItemSelected(this);
             }

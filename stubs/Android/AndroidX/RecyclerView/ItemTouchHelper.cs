@@ -18,6 +18,7 @@ namespace AndroidX.RecyclerView.Widget
         public void AttachToRecyclerView(RecyclerView recyclerView)
         {
             _recycler = recyclerView;
+            recyclerView.ItemTouchHelper = this;
         }
 
         /// <summary>Long-presses item <paramref name="from"/> and drops it on item <paramref name="to"/>.</summary>

@@ -31,6 +31,9 @@ namespace AndroidX.RecyclerView.Widget
         /// <summary>The view holders of the items, in adapter order.</summary>
         public IReadOnlyList<ViewHolder> ViewHolders => _holders;
 
+        /// <summary>The helper that moves its items by drag, once one is attached.</summary>
+        public ItemTouchHelper ItemTouchHelper { get; internal set; }
+
         public Adapter GetAdapter()
         {
             return _adapter;

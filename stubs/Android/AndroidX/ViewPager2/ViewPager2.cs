@@ -47,7 +47,7 @@ namespace AndroidX.ViewPager2.Widget
                 return;
             }
             item = Math.Clamp(item, 0, count - 1);
-            if (item == _currentItem && _dispatchedItem == item)
+            if (item == _currentItem)
             {
                 return;
             }

@@ -79,7 +79,7 @@ namespace GenshinAssistant.Views.Dialogs.Database
         {
             View view = base.OnCreateView(inflater, container, savedInstanceState);
 
-            SetContentView(view, Resource.Layout.dialog_material);
+            SetContentView(view, Resource.Id.dialog_material);
             HideContentContainer(false);
             CreateContentView(view);
 

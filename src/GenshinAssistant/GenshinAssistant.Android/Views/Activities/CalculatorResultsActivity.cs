@@ -103,7 +103,7 @@ namespace GenshinAssistant.Views.Activities
 
                 var characterTalentContainer = CreateContainer("Character Talent Materials");
                 
-                CreateResultTable("Talent Domain Materials", talentLevel, characterTalentContainer);
+                CreateResultTable("Talent Domain Materials", talentLevel, characterTalentContainer, CreateNotesForTalentDomainMaterials(talentLevel));
                 CreateResultTable("Weekly Boss Materials", weeklyBoss, characterTalentContainer);
             }
 
@@ -117,7 +117,7 @@ namespace GenshinAssistant.Views.Activities
 
                 var weaponContainer = CreateContainer("Weapon Ascension Materials");
                 CreateResultTable("Ehancement Materials", enhancement, weaponContainer);
-                CreateResultTable("Weapon Domain Materials", ascension, weaponContainer);
+                CreateResultTable("Weapon Domain Materials", ascension, weaponContainer, CreateNotesForWeaponDomainMaterials(ascension));
                 CreateResultTable("Elite Enemy Materials", eliteEnemy, weaponContainer);
             }
 

@@ -44,9 +44,9 @@ namespace GenshinAssistant.Views.Activities
             var selectedEnabled = Intent.GetBooleanExtra("Menu Item Selected", true);
             var toggleEnabled = Intent.GetBooleanExtra("Menu Item Toggle Layout", true);
 
-            var itemInventory = menu.FindItem(Resource.Id.menu_action_inventory);
+            var itemInventory = menu.FindItem(Resource.Id.toggleInventory);
             var itemSelected = menu.FindItem(Resource.Id.menu_action_selected);
-            var toggleLayout = menu.FindItem(Resource.Id.menu_action_toggle_layout);
+            var toggleLayout = menu.FindItem(Resource.Id.toggleLayout);
 
             itemInventory.SetVisible(inventoryEnabled);
             itemSelected.SetVisible(selectedEnabled);

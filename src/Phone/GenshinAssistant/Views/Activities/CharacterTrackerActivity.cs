@@ -58,7 +58,7 @@ class CharacterTrackerActivity : BaseActivity, View.IOnClickListener, IMenuItemO
     {
         base.OnCreate(savedInstanceState);
 
-        SetContentView(Resource.Layout.activity_character_tracker, Resource.String.activity_character_tracker);
+        SetContentView(Resource.Layout.activity_character_tracker, Resource.Id.activity_character_tracker);
         HideContentContainer(false);
 
         if(CheckIntent())

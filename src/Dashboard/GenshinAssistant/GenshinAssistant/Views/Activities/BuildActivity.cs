@@ -31,7 +31,7 @@ namespace GenshinAssistant.Views.Activities
         protected override async void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
-            SetContentView(Resource.Layout.activity_build, Resource.Layout.holder_empty);
+            SetContentView(Resource.Layout.activity_build, Resource.Id.holder_empty);
 
             HideContentContainer();
             ShowProgressSpinner();

@@ -137,15 +137,15 @@ namespace GenshinAssistant.Views.Fragments.Navigation
             view.HapticFeedback();
             switch (view.Id)
             {
-                case Resource.Id.button_next:
+                case Resource.Id.next_btn:
                     Paginator_ButtonNext_OnClick();
                     break;
 
-                case Resource.Id.button_previous:
+                case Resource.Id.previous_btn:
                     Paginator_ButtonPrevious_OnClick();
                     break;
 
-                case Resource.Id.button_menu:
+                case Resource.Id.options_btn:
                 case Resource.Id.button_adjust_filter:
                     Paginator_ButtonOptions_OnClick();
                     break;

@@ -70,7 +70,7 @@ namespace GenshinAssistant.Views.Fragments.Navigation
         public override void OnViewCreated(View view, Bundle savedInstanceState)
         {
             base.OnViewCreated(view, savedInstanceState);
-            SetDailyCheckInTimeLabel(DateTimeOffset.FromUnixTimeMilliseconds(AppSettings.GetDailyCheckInTime()));
+            SetDailyCheckInTimeLabel(DateTimeOffset.FromUnixTimeMilliseconds(AppSettings.GetDailyCheckInTime()).ToLocalTime());
             RegisterEvents();
         }
 

@@ -35,7 +35,7 @@ namespace GenshinAssistant.Views.Activities {
 
         protected override async void OnCreate(Bundle? savedInstanceState) {
             base.OnCreate(savedInstanceState);
-            SetContentView(Resource.Layout.activity_domain);
+            SetContentView(Resource.Layout.activity_domain, Resource.Id.content_container);
             FindViewById<View>(Resource.Id.collapsingToolbar).Post(() => FadeInToolbarTitle(tag: nameof(DomainActivity)));
             HideContentContainer(false);
 

@@ -26,7 +26,7 @@ namespace GenshinAssistant.Views.Activities {
 
         protected override async void OnCreate(Android.OS.Bundle? savedInstanceState) {
             base.OnCreate(savedInstanceState);
-            SetContentView(Resource.Layout.activity_enemy);
+            SetContentView(Resource.Layout.activity_enemy, Resource.Id.content_container);
             FindViewById<Android.Views.View>(Resource.Id.collapsingToolbar).Post(() => FadeInToolbarTitle(tag: nameof(EnemyActivity)));
             HideContentContainer(false);
             ShowProgressSpinner(false);
