@@ -133,7 +133,7 @@ namespace GenshinAssistant.Singletons
                     continue;
                 }
 
-                var characterMaterialSets = GetCharacterMaterialSets(entities, materialSets, weeklyRewardSource);
+                var characterMaterialSets = GetCharacterMaterialSets(entities, materialSets, weeklyRewardSource, filter);
 
                 if (characterMaterialSets.Count != 0)
                 {
@@ -167,7 +167,7 @@ namespace GenshinAssistant.Singletons
                     continue;
                 }
 
-                var characterMaterialSets = GetCharacterMaterialSets(entities, materialSets, dailyRewardSource);
+                var characterMaterialSets = GetCharacterMaterialSets(entities, materialSets, dailyRewardSource, filter);
 
                 if (characterMaterialSets.Count != 0)
                 {
@@ -184,14 +184,14 @@ namespace GenshinAssistant.Singletons
 
         private List<CharacterMaterialSet> GetCharacterMaterialSets(List<EntityCollection> entities,
                                                                     List<AppDomain.Models.Collections.MaterialSet> materialSets,
-                                                                    IRewardSource source)
+                                                                    IRewardSource source, FarmingGuideFilter filter)
         {
             var characterMaterialSets = new List<CharacterMaterialSet> { };
 
             for (int k = 0; k < materialSets.Count; k++)
             {
                 var materialSet = materialSets[k];
-                if (PartyFarmingFilter.MaterialIsFiltered(source, materialSet.Enum))
+                if (filter.MaterialIsFiltered(source, materialSet.Enum))
                 {
                     continue;
                 }

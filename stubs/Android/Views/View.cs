@@ -71,7 +71,18 @@ namespace Android.Views
 
         public bool IsFocused => (RootView as Window.DecorViewLayout)?.Window.CurrentFocus == this;
 
-        public event EventHandler Click;
+        private EventHandler _click;
+
+        // As in Xamarin, a Click handler is the view's click listener, so the view takes clicks.
+        public event EventHandler Click
+        {
+            add
+            {
+                _click += value;
+                Clickable = true;
+            }
+            remove => _click -= value;
+        }
 
         public static int GenerateViewId()
         {
@@ -111,9 +122,9 @@ namespace Android.Views
 
         public virtual bool PerformClick()
         {
-            var handled = _onClickListener != null || Click != null;
+            var handled = _onClickListener != null || _click != null;
             _onClickListener?.OnClick(this);
-            Click?.Invoke(this, EventArgs.Empty);
+            _click?.Invoke(this, EventArgs.Empty);
             return handled;
         }
 

@@ -50,7 +50,7 @@ namespace GenshinAssistant.Views.Fragments.Content {
             base.OnViewCreated(view, savedInstanceState);
             if (_vision.Element == Element.Unknown) 
             {
-                Activity.SupportFragmentManager.BeginTransaction().Replace(Resource.Id.frameInfo, null).Commit();
+                Activity.SupportFragmentManager.BeginTransaction().Replace(Resource.Id.frame_fragmentArea, null).Commit();
 
                 return;
             }

@@ -235,6 +235,7 @@ namespace GenshinAssistant.Views.Activities
 			}
 
 			PartyManager.SaveChanges();
+			FarmingGuide.SaveChanges();
 			UpdateView();
 		}
 

@@ -168,7 +168,7 @@ namespace GenshinAssistant.Views.Dialogs.Options
                     Resource.Id.button_friday => DayOfWeek.Friday,
                     Resource.Id.button_saturday => DayOfWeek.Saturday,
                     Resource.Id.button_sunday => DayOfWeek.Sunday,
-                    _ => Server.ServerTime.DayOfWeek
+                    _ => Server.ServerTime.AddHours(-4).DayOfWeek
                 };
 
                 await Task.Delay(200);
