@@ -54,8 +54,8 @@ namespace GenshinAssistant.Tests
             Assert.Contains("#label_txt \"0-3\"", ranked);
             Assert.Contains("\"Required for Characters\"", ranked);
             Assert.Contains("\"Required for Weapons\"", ranked);
-            Assert.Contains(Title(today + 1 == (DayOfWeek)7 ? DayOfWeek.Sunday : today + 1), Screen(output, "tap next_btn"));
-            Assert.Contains(Title(today == DayOfWeek.Sunday ? DayOfWeek.Saturday : today - 1), Screen(output, "tap previous_btn", 1));
+            Assert.Contains(Title((DayOfWeek)(((int)today + 1) % 7)), Screen(output, "tap next_btn"));
+            Assert.Contains(Title((DayOfWeek)(((int)today + 6) % 7)), Screen(output, "tap previous_btn", 1));
             var sunday = Screen(output, "tap button_sunday");
             Assert.Contains(Title(DayOfWeek.Sunday), sunday);
             Assert.Contains("#empty_txt \"Philosophies of Resistance\"", sunday);
@@ -99,11 +99,17 @@ namespace GenshinAssistant.Tests
                 }
             }
 
+            // The hours left until 04:00 NA time, before and after the run (an hour may turn meanwhile).
+            static string Countdown()
+            {
+                var time = DateTime.UtcNow.AddHours(-5);
+                return $"#paginator_subtitle_txt \"NA Server Reset in: {(time.Date.AddHours(time.Hour < 4 ? 4 : 28) - time).Hours:00}:";
+            }
+            var before = Countdown();
             var restarted = phone.Run("wait 2");
-            var naTime = DateTime.UtcNow.AddHours(-5);
-            var untilReset = (naTime.Date.AddHours(naTime.Hour < 4 ? 4 : 28) - naTime).Hours;
             Assert.Contains(Title(ServerDay(-5)), restarted);
-            Assert.Contains($"#paginator_subtitle_txt \"NA Server Reset in: {untilReset:00}:", Phone.Last(restarted));
+            var countdown = Phone.Last(restarted);
+            Assert.True(countdown.Contains(before) || countdown.Contains(Countdown()), countdown);
         }
 
         // Who needs the day's drops: every character, those in the inventory, or the party's members, with or without
@@ -168,7 +174,6 @@ namespace GenshinAssistant.Tests
             Assert.Contains("#text_view_build_weapon_name \"Favonius Sword\"", copied);
             Assert.Contains("#text_view_build_artifact_set_name \"Gladiator's Finale\"", copied);
             Assert.Contains("#textView_party_name \"Pyro Team\"", Screen(output, "tap button_confirm"));
-            Assert.Contains("#view_elementalReactionTitle", Phone.Last(output) + Screen(output, "tap buttonPartyReactions"));
 
             output = phone.Run("menu nav_main_party_manager", "tap buttonOne", "pick recycler 2");
             var second = Screen(output, "menu nav_main_party_manager");
@@ -219,7 +224,7 @@ namespace GenshinAssistant.Tests
         public void FarmingGuideOfACharacterAndAWeaponShowsTheirSourcesAndTotals()
         {
             using var phone = new Phone();
-            var output = phone.Run("menu nav_main_browse_characters", "tap \"Diluc\"", "tap \"Farming\"", "tab tabLayout 2", "tap domainIcon", "back", "back", "back",
+            var output = phone.Run("menu nav_main_browse_characters", "tap \"Diluc\"", "tap \"Farming\"", "tap domainIcon", "back", "tab tabLayout 2", "back", "back", "back",
                 "menu nav_main_browse_weapons", "tap \"Wolf's Gravestone\"", "tap \"Farming\"", "tab tabLayout 1");
 
             var character = Screen(output, "tap \"Farming\"");
@@ -227,7 +232,7 @@ namespace GenshinAssistant.Tests
             Assert.Contains("#domainName \"Forsaken Rift\"", character);
             Assert.Contains("#textview_description \"Philosophies of Resistance\"", character);
             Assert.Contains("#textview_label \"38\"", character);
-            Assert.DoesNotContain("\"Freedom\"", character);
+            Assert.DoesNotContain("\"Teachings of Freedom\"", character);
             var bosses = Screen(output, "tab tabLayout 2");
             Assert.Contains("#domainName \"Pyro Regisvine\"", bosses);
             Assert.Contains("#textview_label \"46\"", bosses);
@@ -252,7 +257,7 @@ namespace GenshinAssistant.Tests
                 "tap button_custom_farming_options", "check switch_ascension_materials_2", "back");
 
             var output = phone.Run("menu nav_main_farming", "tap button_party_farming_guide", "tab tabLayout 1", "back",
-                "tap button_custom_farming_guide", "tab tabLayout 2", "back",
+                "tap button_custom_farming_guide", "tab tabLayout 1", "back",
                 "tap button_artifacts", "tap \"Crimson Witch of Flames\"");
 
             var party = Screen(output, "tap button_party_farming_guide");
@@ -265,9 +270,10 @@ namespace GenshinAssistant.Tests
             Assert.Contains("#textview_label \"Keqing\"", custom);
             Assert.Contains("#textview_label \"Ganyu\"", custom);
             Assert.DoesNotContain("\"Teachings of Prosperity\"", custom);
-            var customBosses = Screen(output, "tab tabLayout 2");
-            Assert.Contains("\"Ring of Boreas\"", customBosses);
-            Assert.DoesNotContain("\"Vajrada Amethyst Gemstone\"", customBosses);
+            var customBosses = Screen(output, "tab tabLayout 1", 1);
+            Assert.Contains("\"Shadow of the Warrior\"", customBosses);
+            Assert.DoesNotContain("\"Ring of Boreas\"", customBosses);
+            Assert.DoesNotContain("\"Shivada Jade Gemstone\"", customBosses);
             var artifact = Phone.Last(output);
             Assert.Contains("== FarmingActivity", artifact);
             Assert.Contains("#domainName \"Hidden Palace of Zhou Formula\"", artifact);

@@ -38,6 +38,16 @@ namespace GenshinAssistant.Tests
         };
 
         [Fact]
+        public void TappingTheResinNotificationOnTheHomeScreenOpensTheResinTracker()
+        {
+            using var phone = new Phone();
+            var output = phone.Run(SetResin150.Concat(new[] { "tap resin_button_start", "menu nav_main_daily", "notification 0" }).ToArray());
+
+            Assert.DoesNotContain("#resin_counter_percentage", Screen(output, "menu nav_main_daily"));
+            Assert.Contains("#resin_counter_percentage \"150 / 160\"", Phone.Last(output));
+        }
+
+        [Fact]
         public void ResinTrackerCountsDownNotifiesAndKeepsItsStateOverAShutdown()
         {
             using var phone = new Phone();

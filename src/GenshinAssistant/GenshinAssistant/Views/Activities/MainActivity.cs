@@ -79,6 +79,13 @@ namespace GenshinAssistant.Views.Activities
             _navigationView.SetNavigationItemSelectedListener(null);
         }
 
+        protected override void OnNewIntent(Intent intent)
+        {
+            base.OnNewIntent(intent);
+            Intent = intent;
+            SetPrimaryNavigationFragment();
+        }
+
         private void SetPrimaryNavigationFragment()
         {
             var id = Intent?.GetStringExtra("View") switch
