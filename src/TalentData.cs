@@ -674,6 +674,1609 @@ namespace GenshinAssistant.AppDatabase.Extra
                 }
             });
             #endregion
+            #region [Shenhe]
+            data.Add(App.GetResources().GetString(Resource.String.character_shenhe), new List<Talent>()
+            {
+                new NormalAttack()
+                {
+                    Name = "Dawnstar Piercer", Icon = Resource.Drawable.character_shenhe_talent_1, Type = "Normal Attack",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new TitleBulletText(){ Title = "Normal Attack", Text = "Performs up to 5 consecutive spear strikes." },
+                        new TitleBulletText(){ Title = "Charged Attack", Text = "Consumes a certain amount of Stamina to lunge forward, dealing damage to opponents along the way." },
+                        new TitleBulletText(){ Title = "Plunging Attack", Text = "Plunges from mid-air to strike the ground below, damaging opponents along the path and dealing AoE DMG upon impact." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/9/95/Talent_Dawnstar_Piercer.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("1-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 43.26f),
+                        new TalentAttribute("2-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 40.25f),
+                        new TalentAttribute("3-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 53.32f),
+                        new TalentAttributeMultiplication("4-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 26.32f, 26.32f),
+                        new TalentAttribute("5-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 65.62f),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Charged ATK DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 110.67f),
+                        new TalentStatMeta("Charged ATK Stamina Cost", "25"),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 63.93f),
+                        new TalentAttribute("Low Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 127.84f),
+                        new TalentAttribute("High Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 159.68f)
+                    }
+                },
+                new ElementalSkill()
+                {
+                    Name = "Spring Spirit Summoning", Icon = Resource.Drawable.character_shenhe_talent_2, Type = "Elemental Skill",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Shenhe recalls the immense power of the Spring Spirit to deal Cryo DMG to nearby opponents and grant all nearby party members the Icy Quill effect." },
+                        new TitleBulletText(){ Title = "Press", Text = "Advances a short distance, dealing Cryo DMG." },
+                        new TitleBulletText(){ Title = "Hold", Text = "Commands the Talisman Spirit to deal AoE Cryo DMG." },
+                        new TitleBulletList()
+                        {
+                            Title = "Icy Quill", Texts = new string[]
+                            {
+                                "When Normal, Charged and Plunging Attacks, Elemental Skills and Elemental Bursts deal Cryo DMG to opponents, the DMG dealt is increased based on Shenhe's current ATK.",
+                                "Icy Quill's effects will be cleared after its duration ends or after being triggered a certain number of times. When held rather than pressed, the effect can be triggered more times.",
+                                "When one Cryo DMG instance strikes multiple opponents, the effect is triggered multiple times based on the number of opponents hit. The count is separate for each party member with the effect."
+                            }
+                        }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/3/3a/Talent_Spring_Spirit_Summoning.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Press Skill DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 139.2f),
+                        new TalentAttribute("Hold Skill DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 188.8f),
+                        new TalentAttributeAddition("DMG Bonus", TalentMultiplier.Elemental_1, TalentMultiplier.None, TypeOfValue.Percentage, TypeOfValue.Percentage, "ATK", 45.66f),
+                        new TalentStatMeta("Trigger Quota (Press)", "5"),
+                        new TalentStatMeta("Trigger Quota (Hold)", "7"),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Icy Quill Duration", "10 seconds"),
+                        new TalentStatMeta("Cooldown (Press)", "10 seconds"),
+                        new TalentStatMeta("Cooldown (Hold)", "15 seconds")
+                    }
+                },
+                new ElementalBurst()
+                {
+                    Name = "Divine Maiden's Deliverance", Icon = Resource.Drawable.character_shenhe_talent_3, Type = "Elemental Burst",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Unleashes the power of the Talisman Spirit, allowing it to roam freely in this mortal world, dealing AoE Cryo DMG." },
+                        new SimpleText(){ Text = "The Talisman Spirit then creates a field that decreases the Cryo RES and Physical RES of opponents within it. It also deals periodic Cryo DMG to opponents within the field." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/8/8b/Talent_Divine_Maiden%27s_Deliverance.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Initial DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 100.8f),
+                        new TalentAttribute("RES Decrease", TalentMultiplier.Plus_One_Strategy, TypeOfValue.Percentage, 6.0f),
+                        new TalentAttribute("DoT", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 33.12f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Duration", "12 seconds"),
+                        new TalentStatMeta("Cooldown", "20 seconds"),
+                        new TalentStatMeta("Energy Cost", "80 Energy")
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Deific Embrace", Icon = Resource.Drawable.character_shenhe_talent_s1, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "An active character within the field created by Divine Maiden's Deliverance gains 15% Cryo DMG Bonus." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Spirit Communion Seal", Icon = Resource.Drawable.character_shenhe_talent_s2, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "After Shenhe uses Spring Spirit Summoning, she will grant all nearby party members the following effects:" },
+                        new TitleBulletText(){ Title = "Press", Text = "Elemental Skill and Elemental Burst DMG increased by 15% for 10s." },
+                        new TitleBulletText(){ Title = "Hold", Text = "Normal, Charged and Plunging Attack DMG increased by 15% for 15s." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Precise Comings and Goings", Icon = Resource.Drawable.character_shenhe_talent_s3, Type = "Utility",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Gains 25% more rewards when dispatched on a Liyue Expedition for 20 hours." }
+                    }
+                }
+            });
+            #endregion
+            #region [Sucrose]
+            data.Add(App.GetResources().GetString(Resource.String.character_sucrose), new List<Talent>()
+            {
+                new NormalAttack()
+                {
+                    Name = "Wind Spirit Creation", Icon = Resource.Drawable.character_sucrose_talent_1, Type = "Normal Attack",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new TitleBulletText(){ Title = "Normal Attack", Text = "Performs up to 4 attacks using Wind Spirits, dealing Anemo DMG." },
+                        new TitleBulletText(){ Title = "Charged Attack", Text = "Consumes a certain amount of Stamina to deal AoE Anemo DMG after a short casting time." },
+                        new TitleBulletText(){ Title = "Plunging Attack", Text = "Calling upon the power of her Wind Spirits, Sucrose plunges towards the ground from mid-air, damaging all opponents in her path. Deals AoE Anemo DMG upon impact with the ground." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/2/2a/Talent_Wind_Spirit_Creation.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("1-Hit DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 33.46f),
+                        new TalentAttribute("2-Hit DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 30.62f),
+                        new TalentAttribute("3-Hit DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 38.45f),
+                        new TalentAttribute("4-Hit DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 47.92f),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Charged ATK DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 120.16f),
+                        new TalentStatMeta("Charged ATK Stamina Cost", "50"),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 56.83f),
+                        new TalentAttribute("Low Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 113.63f),
+                        new TalentAttribute("High Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 141.93f)
+                    }
+                },
+                new ElementalSkill()
+                {
+                    Name = "Astable Anemohypostasis Creation - 6308", Icon = Resource.Drawable.character_sucrose_talent_2, Type = "Elemental Skill",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Creates a small Wind Spirit that pulls opponents and objects towards its location, launches opponents within its AoE, and deals Anemo DMG." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/1/16/Talent_Astable_Anemohypostasis_Creation_-_6308.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Skill DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 211.2f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Cooldown", "15 seconds")
+                    }
+                },
+                new ElementalBurst()
+                {
+                    Name = "Forbidden Creation - Isomer 75 / Type II", Icon = Resource.Drawable.character_sucrose_talent_3, Type = "Elemental Burst",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Sucrose hurls an unstable concoction that creates a Large Wind Spirit." },
+                        new SimpleText(){ Text = "While it persists, the Large Wind Spirit will continuously pull, launch and deal Anemo DMG to nearby opponents and objects." },
+                        new TitleBulletText(){ Title = "Elemental Absorption", Text = "If the Wind Spirit comes into contact with Hydro / Pyro / Cryo / Electro, it will deal additional elemental DMG of that type. Elemental Absorption may only occur once per use." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/2/28/Talent_Forbidden_Creation_-_Isomer_75_Type_II.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("DoT", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 148.0f),
+                        new TalentAttribute("Additional Elemental DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 44.0f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Duration", "6 seconds"),
+                        new TalentStatMeta("Cooldown", "20 seconds"),
+                        new TalentStatMeta("Energy Cost", "80 Energy")
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Catalyst Conversion", Icon = Resource.Drawable.character_sucrose_talent_s1, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When Sucrose triggers a Swirl effect, all characters in the party with the matching element (excluding Sucrose) have their Elemental Mastery increased by 50 for 8s." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Mollis Favonius", Icon = Resource.Drawable.character_sucrose_talent_s2, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When Astable Anemohypostasis Creation - 6308 or Forbidden Creation - Isomer 75 / Type II hits an opponent, increases all party members' (excluding Sucrose) Elemental Mastery by an amount equal to 20% of Sucrose's Elemental Mastery for 8s." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Astable Invention", Icon = Resource.Drawable.character_sucrose_talent_s3, Type = "Utility",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When Sucrose crafts Character and Weapon Enhancement Materials, she has a 10% chance to obtain double the product." }
+                    }
+                }
+            });
+            #endregion
+            #region [Tartaglia]
+            data.Add(App.GetResources().GetString(Resource.String.character_tartgalia), new List<Talent>()
+            {
+                new NormalAttack()
+                {
+                    Name = "Cutting Torrent", Icon = Resource.Drawable.character_tartgalia_talent_1, Type = "Normal Attack",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new TitleBulletText(){ Title = "Normal Attack", Text = "Performs up to 6 consecutive shots with a bow." },
+                        new TitleBulletText(){ Title = "Charged Attack", Text = "Performs a more precise Aimed Shot with increased DMG. While aiming, the power of Hydro will accumulate on the arrowhead. An arrow fully charged with the torrent will deal Hydro DMG and apply the Riptide status." },
+                        new TitleBulletText(){ Title = "Riptide", Text = "Opponents affected by Riptide will suffer from AoE Hydro DMG effects when attacked by Tartaglia in various ways. DMG dealt in this way is considered Normal Attack DMG." },
+                        new TitleBulletList()
+                        {
+                            Title = "Riptide Flash", Texts = new string[]
+                            {
+                                "A fully-charged Aimed Shot that hits an opponent affected by Riptide deals consecutive bouts of AoE DMG.",
+                                "Can occur once every 0.7s."
+                            }
+                        },
+                        new TitleBulletList()
+                        {
+                            Title = "Riptide Burst", Texts = new string[]
+                            {
+                                "Defeating an opponent affected by Riptide creates a Hydro burst that inflicts the Riptide status on nearby opponents hit."
+                            }
+                        },
+                        new TitleBulletText(){ Title = "Plunging Attack", Text = "Fires off a shower of arrows in mid-air before falling and striking the ground, dealing AoE DMG upon impact." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/0/07/Talent_Cutting_Torrent.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("1-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 41.28f),
+                        new TalentAttribute("2-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 46.27f),
+                        new TalentAttribute("3-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 55.38f),
+                        new TalentAttribute("4-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 56.97f),
+                        new TalentAttribute("5-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 60.89f),
+                        new TalentAttribute("6-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 72.76f),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Aimed Shot", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 43.86f),
+                        new TalentAttribute("Fully-Charged Aimed Shot", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 124.0f),
+                        new TalentAttributeMultiplication("Riptide Flash DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 12.4f, 12.4f, 12.4f),
+                        new TalentAttribute("Riptide Burst DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 62.0f),
+                        new TalentStatMeta("Riptide Duration", "18 seconds"),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 63.93f),
+                        new TalentAttribute("Low Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 127.84f),
+                        new TalentAttribute("High Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 159.68f)
+                    }
+                },
+                new ElementalSkill()
+                {
+                    Name = "Foul Legacy: Raging Tide", Icon = Resource.Drawable.character_tartgalia_talent_2, Type = "Elemental Skill",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Unleashes a set of weaponry made of pure water, dealing Hydro DMG to surrounding opponents and entering Melee Stance." },
+                        new TitleBulletList()
+                        {
+                            Title = "In this Stance, Tartaglia's Normal and Charged Attacks are converted to Hydro DMG that cannot be overridden by any other elemental infusion and change as follows", Texts = new string[]
+                            {
+                                "Normal Attack: Performs up to 6 consecutive Hydro strikes.",
+                                "Charged Attack: Consumes a certain amount of Stamina to unleash a cross slash, dealing Hydro DMG."
+                            }
+                        },
+                        new TitleBulletText(){ Title = "Riptide Slash", Text = "Hitting an opponent affected by Riptide with a melee attack unleashes a Riptide Slash that deals AoE Hydro DMG. DMG dealt in this way is considered Elemental Skill DMG, and can only occur once every 1.5s." },
+                        new SimpleText(){ Text = "After 30s, or when the ability is unleashed again, this skill will end. Tartaglia will return to Ranged Stance and this ability will enter CD. The longer Tartaglia stays in Melee Stance, the longer the CD. If the return happens automatically after 30s, the CD is even longer." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/1/19/Talent_Foul_Legacy_Raging_Tide.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Stance Change DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 72.0f),
+                        new TalentStatDivider(),
+                        new TalentAttribute("1-Hit DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 38.87f),
+                        new TalentAttribute("2-Hit DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 41.62f),
+                        new TalentAttribute("3-Hit DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 56.33f),
+                        new TalentAttribute("4-Hit DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 59.94f),
+                        new TalentAttribute("5-Hit DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 55.3f),
+                        new TalentAttributeAddition("6-Hit DMG", TalentMultiplier.Elemental_1, TalentMultiplier.Elemental_1, TypeOfValue.Percentage, TypeOfValue.Percentage, "+", 35.43f, 37.67f),
+                        new TalentAttributeAddition("Charged ATK DMG", TalentMultiplier.Elemental_1, TalentMultiplier.Elemental_1, TypeOfValue.Percentage, TypeOfValue.Percentage, "+", 60.2f, 71.98f),
+                        new TalentStatMeta("Charged ATK Stamina Cost", "20"),
+                        new TalentAttribute("Riptide Slash", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 60.2f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Max Duration", "30 seconds"),
+                        new TalentStatMeta("Preemptive CD", "6 - 36 seconds"),
+                        new TalentStatMeta("Max CD", "45 seconds")
+                    }
+                },
+                new ElementalBurst()
+                {
+                    Name = "Havoc: Obliteration", Icon = Resource.Drawable.character_tartgalia_talent_3, Type = "Elemental Burst",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Performs different attacks based on what stance Tartaglia is in when casting." },
+                        new TitleBulletText(){ Title = "Ranged Stance: Flash of Havoc", Text = "Swiftly fires a Hydro-imbued magic arrow, dealing AoE Hydro DMG and applying the Riptide status. Returns a portion of its Energy Cost after use." },
+                        new TitleBulletText(){ Title = "Melee Stance: Light of Obliteration", Text = "Performs a slash with a large AoE, dealing massive Hydro DMG to all surrounding opponents, which triggers Riptide Blast." },
+                        new TitleBulletText(){ Title = "Riptide Blast", Text = "When the obliterating waters hit an opponent affected by Riptide, it clears their Riptide status and triggers a Hydro Explosion that deals AoE Hydro DMG. DMG dealt in this way is considered Elemental Burst DMG." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/b/bf/Talent_Havoc_Obliteration.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Skill DMG (Melee)", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 464.0f),
+                        new TalentAttribute("Skill DMG (Ranged)", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 378.4f),
+                        new TalentAttribute("Riptide Blast DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 120.0f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Energy Return (Ranged)", "20 Energy"),
+                        new TalentStatMeta("Cooldown", "15 seconds"),
+                        new TalentStatMeta("Energy Cost", "60 Energy")
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Never Ending", Icon = Resource.Drawable.character_tartgalia_talent_s1, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Extends Riptide duration by 8s." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Sword of Torrents", Icon = Resource.Drawable.character_tartgalia_talent_s2, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When Tartaglia is in Foul Legacy: Raging Tide's Melee Stance, on dealing a CRIT hit, Normal and Charged Attacks apply the Riptide status effect to opponents." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Master of Weaponry", Icon = Resource.Drawable.character_tartgalia_talent_s3, Type = "Utility",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Increases your own party members' Normal Attack Level by 1." }
+                    }
+                }
+            });
+            #endregion
+            #region [Thoma]
+            data.Add(App.GetResources().GetString(Resource.String.character_thoma), new List<Talent>()
+            {
+                new NormalAttack()
+                {
+                    Name = "Swiftshatter Spear", Icon = Resource.Drawable.character_thoma_talent_1, Type = "Normal Attack",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new TitleBulletText(){ Title = "Normal Attack", Text = "Performs up to 4 consecutive spear strikes." },
+                        new TitleBulletText(){ Title = "Charged Attack", Text = "Consumes a certain amount of Stamina to lunge forward, dealing damage to opponents along the way." },
+                        new TitleBulletText(){ Title = "Plunging Attack", Text = "Plunges from mid-air to strike the ground below, damaging opponents along the path and dealing AoE DMG upon impact." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/6/66/Talent_Swiftshatter_Spear.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("1-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 44.39f),
+                        new TalentAttribute("2-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 43.63f),
+                        new TalentAttributeMultiplication("3-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 26.79f, 26.79f),
+                        new TalentAttribute("4-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 67.36f),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Charged ATK DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 112.75f),
+                        new TalentStatMeta("Charged ATK Stamina Cost", "25"),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 63.93f),
+                        new TalentAttribute("Low Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 127.84f),
+                        new TalentAttribute("High Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 159.68f)
+                    }
+                },
+                new ElementalSkill()
+                {
+                    Name = "Blazing Blessing", Icon = Resource.Drawable.character_thoma_talent_2, Type = "Elemental Skill",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Thoma vaults forward with his polearm and delivers a flame-filled flying kick that deals AoE Pyro DMG, while also summoning a defensive Blazing Barrier. At the moment of casting, Thoma's Elemental Skill applies Pyro to himself." },
+                        new SimpleText(){ Text = "The DMG Absorption of the Blazing Barrier scales off Thoma's Max HP." },
+                        new TitleBulletList()
+                        {
+                            Title = "Blazing Barrier", Texts = new string[]
+                            {
+                                "Absorbs Pyro DMG 250% more effectively.",
+                                "When a new Blazing Barrier is obtained, the remaining DMG Absorption of an existing Blazing Barrier will stack and its duration will be refreshed.",
+                                "The maximum DMG Absorption of the Blazing Barrier will not exceed a certain percentage of Thoma's Max HP."
+                            }
+                        }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/c/c9/Talent_Blazing_Blessing.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Skill DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 146.4f),
+                        new TalentAttributeAddition("Shield DMG Absorption (Max HP)", TalentMultiplier.Elemental_1, TalentMultiplier.EffectFlat, TypeOfValue.Percentage, TypeOfValue.Flat, "+", 7.2f, 693.0f),
+                        new TalentAttributeAddition("Max Shield DMG Absorption (Max HP)", TalentMultiplier.Elemental_1, TalentMultiplier.EffectFlat, TypeOfValue.Percentage, TypeOfValue.Flat, "+", 19.6f, 1887.0f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Shield Duration", "8 seconds"),
+                        new TalentStatMeta("Cooldown", "15 seconds")
+                    }
+                },
+                new ElementalBurst()
+                {
+                    Name = "Crimson Ooyoroi", Icon = Resource.Drawable.character_thoma_talent_3, Type = "Elemental Burst",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Thoma spins his polearm, slicing at his foes with roaring flames that deal AoE Pyro DMG and weave themselves into a Scorching Ooyoroi." },
+                        new TitleBulletList()
+                        {
+                            Title = "Scorching Ooyoroi", Texts = new string[]
+                            {
+                                "While Scorching Ooyoroi is in effect, the active character's Normal Attacks will trigger Fiery Collapse, dealing AoE Pyro DMG and summoning a Blazing Barrier. Fiery Collapse can be triggered once every 1s.",
+                                "Except for the amount of DMG they can absorb, the Blazing Barriers created in this way are identical to those created by Blazing Blessing.",
+                                "If Thoma falls, the effects of Scorching Ooyoroi will be cleared."
+                            }
+                        }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/1/1a/Talent_Crimson_Ooyoroi.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Skill DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 88.0f),
+                        new TalentAttribute("Fiery Collapse DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 58.0f),
+                        new TalentAttributeAddition("Shield DMG Absorption (Max HP)", TalentMultiplier.Elemental_1, TalentMultiplier.EffectFlat, TypeOfValue.Percentage, TypeOfValue.Flat, "+", 1.14f, 110.0f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Scorching Ooyoroi Duration", "15 seconds"),
+                        new TalentStatMeta("Cooldown", "20 seconds"),
+                        new TalentStatMeta("Energy Cost", "80 Energy")
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Imbricated Armor", Icon = Resource.Drawable.character_thoma_talent_s1, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When your current active character obtains or refreshes a Blazing Barrier, this character's Shield Strength will increase by 5% for 6s. This effect can be triggered once every 0.3 seconds. Max 5 stacks." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Flaming Assault", Icon = Resource.Drawable.character_thoma_talent_s2, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "DMG dealt by Crimson Ooyoroi's Fiery Collapse is increased by 2.2% of Thoma's Max HP." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "A Subordinate's Skills", Icon = Resource.Drawable.character_thoma_talent_s3, Type = "Utility",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When Thoma crafts Weapon Ascension Materials, he has a 10% chance to receive double the product." }
+                    }
+                }
+            });
+            #endregion
+            #region [Venti]
+            data.Add(App.GetResources().GetString(Resource.String.character_venti), new List<Talent>()
+            {
+                new NormalAttack()
+                {
+                    Name = "Divine Marksmanship", Icon = Resource.Drawable.character_venti_talent_1, Type = "Normal Attack",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new TitleBulletText(){ Title = "Normal Attack", Text = "Performs up to 6 consecutive shots with a bow." },
+                        new TitleBulletText(){ Title = "Charged Attack", Text = "Performs a more precise Aimed Shot with increased DMG. While aiming, favorable winds will accumulate on the arrowhead. A fully charged wind arrow will deal Anemo DMG." },
+                        new TitleBulletText(){ Title = "Plunging Attack", Text = "Fires off a shower of arrows in mid-air before falling and striking the ground, dealing AoE DMG upon impact." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/2/26/Talent_Divine_Marksmanship.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttributeMultiplication("1-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 20.38f, 20.38f),
+                        new TalentAttribute("2-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 44.38f),
+                        new TalentAttribute("3-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 52.37f),
+                        new TalentAttributeMultiplication("4-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 26.06f, 26.06f),
+                        new TalentAttribute("5-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 50.65f),
+                        new TalentAttribute("6-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 70.95f),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Aimed Shot", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 43.86f),
+                        new TalentAttribute("Fully-Charged Aimed Shot", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 124.0f),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 56.83f),
+                        new TalentAttribute("Low Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 113.63f),
+                        new TalentAttribute("High Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 141.93f)
+                    }
+                },
+                new ElementalSkill()
+                {
+                    Name = "Skyward Sonnet", Icon = Resource.Drawable.character_venti_talent_2, Type = "Elemental Skill",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "O wind upon which all hymns and songs fly, bear these earth-walkers up into the sky!" },
+                        new TitleBulletText(){ Title = "Press", Text = "Summons a Wind Domain at the opponent's location, dealing AoE Anemo DMG and launching opponents into the air." },
+                        new TitleBulletText(){ Title = "Hold", Text = "Summons an even larger Wind Domain with Venti as the epicenter, dealing AoE Anemo DMG and launching affected opponents into the air. After unleashing the Hold version of this ability, Venti rides the wind into the air." },
+                        new SimpleText(){ Text = "Opponents hit by Skyward Sonnet will fall to the ground slowly." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/5/50/Talent_Skyward_Sonnet.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Press DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 276.0f),
+                        new TalentAttribute("Hold DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 380.0f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Cooldown (Press)", "6 seconds"),
+                        new TalentStatMeta("Cooldown (Hold)", "15 seconds")
+                    }
+                },
+                new ElementalBurst()
+                {
+                    Name = "Wind's Grand Ode", Icon = Resource.Drawable.character_venti_talent_3, Type = "Elemental Burst",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Fires off an arrow made of countless coalesced winds, creating a huge Stormeye that sucks in objects and opponents along its path, dealing continuous Anemo DMG." },
+                        new TitleBulletText(){ Title = "Elemental Absorption", Text = "If the Stormeye comes into contact with Hydro / Pyro / Cryo / Electro, it will deal additional elemental DMG of that type. Elemental Absorption may only occur once per use." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/1/10/Talent_Wind%27s_Grand_Ode.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("DoT", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 37.6f),
+                        new TalentAttribute("Additional Elemental DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 18.8f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Duration", "8 seconds"),
+                        new TalentStatMeta("Cooldown", "15 seconds"),
+                        new TalentStatMeta("Energy Cost", "60 Energy")
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Embrace of Winds", Icon = Resource.Drawable.character_venti_talent_s1, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Holding Skyward Sonnet creates an upcurrent that lasts for 20s." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Stormeye", Icon = Resource.Drawable.character_venti_talent_s2, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Regenerates 15 Energy for Venti after the effects of Wind's Grand Ode end. If an Elemental Absorption occurred, this also restores 15 Energy to all characters of that corresponding element in the party." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Windrider", Icon = Resource.Drawable.character_venti_talent_s3, Type = "Utility",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Decreases all party members' gliding Stamina consumption by 20%. Not stackable with Passive Talents that provide the exact same effects." }
+                    }
+                }
+            });
+            #endregion
+            #region [Xiangling]
+            data.Add(App.GetResources().GetString(Resource.String.character_xiangling), new List<Talent>()
+            {
+                new NormalAttack()
+                {
+                    Name = "Dough-Fu", Icon = Resource.Drawable.character_xiangling_talent_1, Type = "Normal Attack",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new TitleBulletText(){ Title = "Normal Attack", Text = "Performs up to 5 consecutive spear strikes." },
+                        new TitleBulletText(){ Title = "Charged Attack", Text = "Consumes a certain amount of Stamina to lunge forward, dealing damage to opponents along the way." },
+                        new TitleBulletText(){ Title = "Plunging Attack", Text = "Plunges from mid-air to strike the ground below, damaging opponents along the path and dealing AoE DMG upon impact." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/e/e2/Talent_Dough-Fu.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("1-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 42.05f),
+                        new TalentAttribute("2-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 42.14f),
+                        new TalentAttributeMultiplication("3-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 26.06f, 26.06f),
+                        new TalentAttributeMultiplication("4-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 14.1f, 14.1f, 14.1f, 14.1f),
+                        new TalentAttribute("5-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 71.04f),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Charged ATK DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 121.69f),
+                        new TalentStatMeta("Charged ATK Stamina Cost", "25"),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 63.93f),
+                        new TalentAttribute("Low Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 127.84f),
+                        new TalentAttribute("High Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 159.68f)
+                    }
+                },
+                new ElementalSkill()
+                {
+                    Name = "Guoba Attack", Icon = Resource.Drawable.character_xiangling_talent_2, Type = "Elemental Skill",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Summons Guoba the Panda. Guoba continuously breathes fire at opponents, dealing AoE Pyro DMG." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/8/83/Talent_Guoba_Attack.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Flame DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 111.28f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Cooldown", "12 seconds")
+                    }
+                },
+                new ElementalBurst()
+                {
+                    Name = "Pyronado", Icon = Resource.Drawable.character_xiangling_talent_3, Type = "Elemental Burst",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Displaying her mastery over both fire and polearm, Xiangling sends a Pyronado whirling around her." },
+                        new SimpleText(){ Text = "The Pyronado will take out any opponents or objects in its path." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/1/1f/Talent_Pyronado.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("1-Hit Swing DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 72.0f),
+                        new TalentAttribute("2-Hit Swing DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 88.0f),
+                        new TalentAttribute("3-Hit Swing DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 109.6f),
+                        new TalentAttribute("Pyronado DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 112.0f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Duration", "10 seconds"),
+                        new TalentStatMeta("Cooldown", "20 seconds"),
+                        new TalentStatMeta("Energy Cost", "80 Energy")
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Crossfire", Icon = Resource.Drawable.character_xiangling_talent_s1, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Increases the flame range of Guoba by 20%." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Beware, It's Super Hot!", Icon = Resource.Drawable.character_xiangling_talent_s2, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When Guoba Attack's effects end, Guoba leaves a chili pepper on the spot where it disappeared. Picking up a chili pepper increases ATK by 10% for 10s." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Chef de Cuisine", Icon = Resource.Drawable.character_xiangling_talent_s3, Type = "Utility",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When Xiangling cooks an ATK-boosting dish perfectly, she has a 12% chance to receive double the product." }
+                    }
+                }
+            });
+            #endregion
+            #region [Xiao]
+            data.Add(App.GetResources().GetString(Resource.String.character_xiao), new List<Talent>()
+            {
+                new NormalAttack()
+                {
+                    Name = "Whirlwind Thrust", Icon = Resource.Drawable.character_xiao_talent_1, Type = "Normal Attack",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new TitleBulletText(){ Title = "Normal Attack", Text = "Performs up to 6 rapid strikes." },
+                        new TitleBulletText(){ Title = "Charged Attack", Text = "Consumes a certain amount of Stamina to perform an upward thrust." },
+                        new TitleBulletText(){ Title = "Plunging Attack", Text = "Plunges from mid-air to strike the ground below, damaging opponents along the path and dealing AoE DMG upon impact. Xiao does not take DMG from performing Plunging Attacks." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/f/f5/Talent_Whirlwind_Thrust.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttributeMultiplication("1-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 27.54f, 27.54f),
+                        new TalentAttribute("2-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 56.94f),
+                        new TalentAttribute("3-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 68.55f),
+                        new TalentAttributeMultiplication("4-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 37.66f, 37.66f),
+                        new TalentAttribute("5-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 71.54f),
+                        new TalentAttribute("6-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 95.83f),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Charged ATK DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 121.09f),
+                        new TalentStatMeta("Charged ATK Stamina Cost", "25"),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 81.83f),
+                        new TalentAttribute("Low Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 163.63f),
+                        new TalentAttribute("High Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 204.39f)
+                    }
+                },
+                new ElementalSkill()
+                {
+                    Name = "Lemniscatic Wind Cycling", Icon = Resource.Drawable.character_xiao_talent_2, Type = "Elemental Skill",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Xiao lunges forward, dealing Anemo DMG to opponents in his path." },
+                        new SimpleText(){ Text = "Can be used in mid-air." },
+                        new SimpleText(){ Text = "Starts with 2 charges." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/f/f6/Talent_Lemniscatic_Wind_Cycling.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Skill DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 252.8f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Cooldown", "10 seconds")
+                    }
+                },
+                new ElementalBurst()
+                {
+                    Name = "Bane of All Evil", Icon = Resource.Drawable.character_xiao_talent_3, Type = "Elemental Burst",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Xiao dons the Yaksha Mask that set gods and demons trembling millennia ago." },
+                        new TitleBulletList()
+                        {
+                            Title = "Yaksha's Mask", Texts = new string[]
+                            {
+                                "Greatly increases Xiao's jumping ability.",
+                                "Increases attack AoE and attack DMG.",
+                                "Converts attack DMG to Anemo DMG, which cannot be overridden by any other elemental infusion."
+                            }
+                        },
+                        new SimpleText(){ Text = "In this state, Xiao will continuously lose HP. The effects of this skill end when Xiao leaves the field." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/e/ee/Talent_Bane_of_All_Evil.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Normal/Charged/Plunging DMG Bonus", TalentMultiplier.Xiao_Burst, TypeOfValue.Percentage, 58.45f),
+                        new TalentAttributeAddition("Life Drain", TalentMultiplier.Xiao_LifeDrain, TalentMultiplier.None, TypeOfValue.Percentage, TypeOfValue.Percentage, "Current HP/s", 3.0f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Duration", "15 seconds"),
+                        new TalentStatMeta("Cooldown", "18 seconds"),
+                        new TalentStatMeta("Energy Cost", "70 Energy")
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Conqueror of Evil: Tamer of Demons", Icon = Resource.Drawable.character_xiao_talent_s1, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "While under the effects of Bane of All Evil, all DMG dealt by Xiao is increased by 5%. DMG is increased by an additional 5% for every 3s the ability persists. The maximum DMG Bonus is 25%." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Dissolution Eon: Heaven Fall", Icon = Resource.Drawable.character_xiao_talent_s2, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Using Lemniscatic Wind Cycling increases subsequent Lemniscatic Wind Cycling DMG by 15% for 7s. Max 3 stacks. Gaining a new stack refreshes the effect's duration." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Transcension: Gravity Defier", Icon = Resource.Drawable.character_xiao_talent_s3, Type = "Utility",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Decreases climbing Stamina consumption for your own party members by 20%. Not stackable with Passive Talents that provide the exact same effects." }
+                    }
+                }
+            });
+            #endregion
+            #region [Xingqiu]
+            data.Add(App.GetResources().GetString(Resource.String.character_xingqiu), new List<Talent>()
+            {
+                new NormalAttack()
+                {
+                    Name = "Guhua Style", Icon = Resource.Drawable.character_xingqiu_talent_1, Type = "Normal Attack",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new TitleBulletText(){ Title = "Normal Attack", Text = "Performs up to 5 rapid strikes." },
+                        new TitleBulletText(){ Title = "Charged Attack", Text = "Consumes a certain amount of Stamina to unleash 2 rapid sword strikes." },
+                        new TitleBulletText(){ Title = "Plunging Attack", Text = "Plunges from mid-air to strike the ground below, damaging opponents along the path and dealing AoE DMG upon impact." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/5/59/Talent_Guhua_Style.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("1-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 46.61f),
+                        new TalentAttribute("2-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 47.64f),
+                        new TalentAttributeMultiplication("3-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 28.55f, 28.55f),
+                        new TalentAttribute("4-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 55.99f),
+                        new TalentAttributeMultiplication("5-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 35.86f, 35.86f),
+                        new TalentStatDivider(),
+                        new TalentAttributeAddition("Charged ATK DMG", TalentMultiplier.Physical_1, TalentMultiplier.Physical_1, TypeOfValue.Percentage, TypeOfValue.Percentage, "+", 47.3f, 56.16f),
+                        new TalentStatMeta("Charged ATK Stamina Cost", "20"),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 63.93f),
+                        new TalentAttribute("Low Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 127.84f),
+                        new TalentAttribute("High Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 159.68f)
+                    }
+                },
+                new ElementalSkill()
+                {
+                    Name = "Guhua Sword: Fatal Rainscreen", Icon = Resource.Drawable.character_xingqiu_talent_2, Type = "Elemental Skill",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Xingqiu performs twin strikes with his sword, dealing Hydro DMG. At the same time, this ability creates the maximum number of Rain Swords, which will orbit your active character." },
+                        new TitleBulletList()
+                        {
+                            Title = "Rain Swords", Texts = new string[]
+                            {
+                                "When a character takes DMG, the Rain Sword will shatter, reducing the amount of DMG taken.",
+                                "Increases the character's resistance to interruption.",
+                                "20% of Xingqiu's Hydro DMG Bonus will be converted to additional DMG Reduction for the Rain Swords. The maximum amount of additional DMG Reduction that can be gained this way is 24%.",
+                                "The initial maximum number of Rain Swords is 3."
+                            }
+                        },
+                        new SimpleText(){ Text = "Using this ability applies the Wet status onto the character." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/e/e9/Talent_Guhua_Sword_Fatal_Rainscreen.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttributeAddition("Skill DMG", TalentMultiplier.Elemental_1, TalentMultiplier.Elemental_1, TypeOfValue.Percentage, TypeOfValue.Percentage, "+", 168.0f, 191.2f),
+                        new TalentAttribute("DMG Reduction Ratio", TalentMultiplier.Plus_One_Strategy, TypeOfValue.Percentage, 20.0f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Duration", "15 seconds"),
+                        new TalentStatMeta("Cooldown", "21 seconds")
+                    }
+                },
+                new ElementalBurst()
+                {
+                    Name = "Guhua Sword: Raincutter", Icon = Resource.Drawable.character_xingqiu_talent_3, Type = "Elemental Burst",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Initiate Rainbow Bladework and fight using an illusory sword rain, while creating the maximum number of Rain Swords." },
+                        new TitleBulletList()
+                        {
+                            Title = "Rainbow Bladework", Texts = new string[]
+                            {
+                                "Your active character's Normal Attacks trigger consecutive sword rain attacks, dealing Hydro DMG.",
+                                "Rain Swords will remain at the maximum number throughout the ability's duration.",
+                                "These effects carry over to other characters."
+                            }
+                        }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/3/39/Talent_Guhua_Sword_Raincutter.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Sword Rain DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 54.27f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Duration", "15 seconds"),
+                        new TalentStatMeta("Cooldown", "20 seconds"),
+                        new TalentStatMeta("Energy Cost", "80 Energy")
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Hydropathic", Icon = Resource.Drawable.character_xingqiu_talent_s1, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When a Rain Sword is shattered or when its duration expires, it regenerates the current character's HP based on 6% of Xingqiu's Max HP." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Blades Amidst Raindrops", Icon = Resource.Drawable.character_xingqiu_talent_s2, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Xingqiu gains a 20% Hydro DMG Bonus." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Flash of Genius", Icon = Resource.Drawable.character_xingqiu_talent_s3, Type = "Utility",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When Xingqiu crafts Character Talent Materials, he has a 25% chance to refund a portion of the crafting materials used." }
+                    }
+                }
+            });
+            #endregion
+            #region [Xinyan]
+            data.Add(App.GetResources().GetString(Resource.String.character_xinyan), new List<Talent>()
+            {
+                new NormalAttack()
+                {
+                    Name = "Dance on Fire", Icon = Resource.Drawable.character_xinyan_talent_1, Type = "Normal Attack",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new TitleBulletText(){ Title = "Normal Attack", Text = "Performs up to 4 consecutive strikes." },
+                        new TitleBulletText(){ Title = "Charged Attack", Text = "Drains Stamina over time to perform continuous spinning attacks against all nearby opponents. At the end of the sequence, performs a more powerful slash." },
+                        new TitleBulletText(){ Title = "Plunging Attack", Text = "Plunges from mid-air to strike the ground below, damaging opponents along the path and dealing AoE DMG upon impact." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/4/40/Talent_Dance_on_Fire.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("1-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 76.54f),
+                        new TalentAttribute("2-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 73.96f),
+                        new TalentAttribute("3-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 95.46f),
+                        new TalentAttribute("4-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 115.84f),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Charged ATK Spinning DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 62.55f),
+                        new TalentAttribute("Charged ATK Final DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 113.09f),
+                        new TalentStatMeta("Charged ATK Stamina Cost", "40/s"),
+                        new TalentStatMeta("Max Duration", "5 seconds"),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 74.59f),
+                        new TalentAttribute("Low Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 149.14f),
+                        new TalentAttribute("High Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 186.29f)
+                    }
+                },
+                new ElementalSkill()
+                {
+                    Name = "Sweeping Fervor", Icon = Resource.Drawable.character_xinyan_talent_2, Type = "Elemental Skill",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Xinyan brandishes her instrument, dealing Pyro DMG on nearby opponents, forming a shield made out of her audience's passion." },
+                        new SimpleText(){ Text = "The shield's DMG Absorption scales based on Xinyan's DEF and on the number of opponents hit." },
+                        new BulletText(){ Text = "Hitting 0 - 1 opponents grants Shield Level 1: Ad Lib." },
+                        new BulletText(){ Text = "Hitting 2 opponents grants Shield Level 2: Lead-In." },
+                        new BulletText(){ Text = "Hitting 3 or more opponents grants Shield Level 3: Rave, which will also deal intermittent Pyro DMG to nearby opponents." },
+                        new TitleBulletList()
+                        {
+                            Title = "The shield has the following special properties", Texts = new string[]
+                            {
+                                "When unleashed, it infuses Xinyan with Pyro.",
+                                "It has 250% Pyro DMG Absorption efficiency."
+                            }
+                        }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/8/8f/Talent_Sweeping_Fervor.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Swing DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 169.6f),
+                        new TalentAttributeAddition("Shield Level 1 DMG Absorption (DEF)", TalentMultiplier.Elemental_1, TalentMultiplier.EffectFlat, TypeOfValue.Percentage, TypeOfValue.Flat, "+", 104.04f, 500.0f),
+                        new TalentAttributeAddition("Shield Level 2 DMG Absorption (DEF)", TalentMultiplier.Elemental_1, TalentMultiplier.EffectFlat, TypeOfValue.Percentage, TypeOfValue.Flat, "+", 122.4f, 589.0f),
+                        new TalentAttributeAddition("Shield Level 3 DMG Absorption (DEF)", TalentMultiplier.Elemental_1, TalentMultiplier.EffectFlat, TypeOfValue.Percentage, TypeOfValue.Flat, "+", 140.76f, 677.0f),
+                        new TalentAttribute("DoT", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 33.6f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Shield Duration", "12 seconds"),
+                        new TalentStatMeta("Cooldown", "18 seconds")
+                    }
+                },
+                new ElementalBurst()
+                {
+                    Name = "Riff Revolution", Icon = Resource.Drawable.character_xinyan_talent_3, Type = "Elemental Burst",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Strumming rapidly, Xinyan launches nearby opponents and deals Physical DMG to them, hyping up the crowd." },
+                        new SimpleText(){ Text = "The sheer intensity of the atmosphere will cause explosions that deal Pyro DMG to nearby opponents." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/a/a5/Talent_Riff_Revolution.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Skill DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 340.8f),
+                        new TalentAttribute("Pyro DoT", TalentMultiplier.Xinyan_Burst, TypeOfValue.Percentage, 40.0f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Cooldown", "15 seconds"),
+                        new TalentStatMeta("Energy Cost", "60 Energy")
+                    }
+                },
+                new Talent()
+                {
+                    Name = "\"The Show Goes On, Even Without An Audience...\"", Icon = Resource.Drawable.character_xinyan_talent_s1, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Decreases the number of opponents Sweeping Fervor must hit to trigger each level of shielding." },
+                        new BulletText(){ Text = "Shield Level 2: Lead-In requirement reduced to 1 opponent hit." },
+                        new BulletText(){ Text = "Shield Level 3: Rave requirement reduced to 2 opponents hit or more." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "\"...Now That's Rock 'N' Roll!\"", Icon = Resource.Drawable.character_xinyan_talent_s2, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Characters shielded by Sweeping Fervor deal 15% increased Physical DMG." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "A Rad Recipe", Icon = Resource.Drawable.character_xinyan_talent_s3, Type = "Utility",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When a Perfect Cooking is achieved on a DEF-boosting dish, Xinyan has a 12% chance to obtain double the product." }
+                    }
+                }
+            });
+            #endregion
+            #region [Yae Miko]
+            data.Add(App.GetResources().GetString(Resource.String.character_yae), new List<Talent>()
+            {
+                new NormalAttack()
+                {
+                    Name = "Spiritfox Sin-Eater", Icon = Resource.Drawable.character_yae_talent_1, Type = "Normal Attack",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new TitleBulletText(){ Title = "Normal Attack", Text = "Summons forth kitsune spirits, initiating a maximum of 3 attacks that deal Electro DMG." },
+                        new TitleBulletText(){ Title = "Charged Attack", Text = "Consumes a certain amount of Stamina to deal Electro DMG after a short casting time." },
+                        new TitleBulletText(){ Title = "Plunging Attack", Text = "Plunges towards the ground from mid-air, damaging all opponents in her path with thunderous might. Deals AoE Electro DMG upon impact with the ground." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/9/92/Talent_Spiritfox_Sin-Eater.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("1-Hit DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 39.66f),
+                        new TalentAttribute("2-Hit DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 38.52f),
+                        new TalentAttribute("3-Hit DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 56.89f),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Charged ATK DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 142.88f),
+                        new TalentStatMeta("Charged ATK Stamina Cost", "50"),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 56.83f),
+                        new TalentAttribute("Low Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 113.63f),
+                        new TalentAttribute("High Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 141.93f)
+                    }
+                },
+                new ElementalSkill()
+                {
+                    Name = "Yakan Evocation: Sesshou Sakura", Icon = Resource.Drawable.character_yae_talent_2, Type = "Elemental Skill",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "To Yae, such dull tasks as can be accomplished by driving spirits out need not be done personally." },
+                        new SimpleText(){ Text = "Moves swiftly, leaving a Sesshou Sakura behind." },
+                        new TitleBulletList()
+                        {
+                            Title = "Sesshou Sakura", Texts = new string[]
+                            {
+                                "Strikes nearby opponents with lightning periodically, dealing Electro DMG.",
+                                "When there are other Sesshou Sakura nearby, their level will increase, boosting the DMG dealt by these thunderbolts."
+                            }
+                        },
+                        new SimpleText(){ Text = "Starts with 3 charges. A maximum of 3 Sesshou Sakura can exist simultaneously. The initial level of each Sesshou Sakura is 1, and the initial highest level each sakura can reach is 3. If a new Sesshou Sakura is created too close to an existing one, the existing one will be destroyed." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/c/cc/Talent_Yakan_Evocation_Sesshou_Sakura.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Sesshou Sakura DMG: Level 1", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 60.67f),
+                        new TalentAttribute("Sesshou Sakura DMG: Level 2", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 75.84f),
+                        new TalentAttribute("Sesshou Sakura DMG: Level 3", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 94.8f),
+                        new TalentAttribute("Sesshou Sakura DMG: Level 4", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 118.5f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Duration", "14 seconds"),
+                        new TalentStatMeta("Cooldown", "4 seconds")
+                    }
+                },
+                new ElementalBurst()
+                {
+                    Name = "Great Secret Art: Tenko Kenshin", Icon = Resource.Drawable.character_yae_talent_3, Type = "Elemental Burst",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Legends of \"kitsunetsuki,\" or the manifestations of a kitsune's might, are common in Inazuma's folktales. One that particularly captures the imagination is that of the Sky Kitsune, said to cause lightning to fall down upon the foes of the Grand Narukami Shrine." },
+                        new SimpleText(){ Text = "Summoning electric might, Yae Miko deals AoE Electro DMG, destroying all her Sesshou Sakura and releasing their Kitsune spirits as Tenko Thunderbolts, one per Sesshou Sakura destroyed, each dealing AoE Electro DMG." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/8/8c/Talent_Great_Secret_Art_Tenko_Kenshin.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Skill DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 260.0f),
+                        new TalentAttribute("Tenko Thunderbolt DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 333.82f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Cooldown", "22 seconds"),
+                        new TalentStatMeta("Energy Cost", "90 Energy")
+                    }
+                },
+                new Talent()
+                {
+                    Name = "The Shrine's Sacred Shade", Icon = Resource.Drawable.character_yae_talent_s1, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When casting Great Secret Art: Tenko Kenshin, each Sesshou Sakura destroyed resets the cooldown for 1 charge of Yakan Evocation: Sesshou Sakura." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Enlightened Blessing", Icon = Resource.Drawable.character_yae_talent_s2, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Every point of Elemental Mastery Yae Miko possesses will increase Sesshou Sakura DMG by 0.15%." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Meditations of a Yako", Icon = Resource.Drawable.character_yae_talent_s3, Type = "Utility",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Has a 25% chance to get 1 regional Character Talent Material (base material excluding Local Specialties) when crafting. The rarity is that of the base material." }
+                    }
+                }
+            });
+            #endregion
+            #region [Yanfei]
+            data.Add(App.GetResources().GetString(Resource.String.character_yanfei), new List<Talent>()
+            {
+                new NormalAttack()
+                {
+                    Name = "Seal of Approval", Icon = Resource.Drawable.character_yanfei_talent_1, Type = "Normal Attack",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new TitleBulletText(){ Title = "Normal Attack", Text = "Shoots fireballs that deal up to 3 counts of Pyro DMG. When Yanfei's Normal Attacks hit enemies, they will grant her a single Scarlet Seal. Yanfei may possess a maximum of 3 Scarlet Seals, and each time this effect is triggered, the duration of currently possessed Scarlet Seals will refresh. Each Scarlet Seal will decrease Yanfei's Stamina consumption and will disappear when she leaves the field." },
+                        new TitleBulletText(){ Title = "Charged Attack", Text = "Consumes Stamina and all Scarlet Seals before dealing AoE Pyro DMG to opponents after a short casting time. This Charged Attack's AoE and DMG will increase according to the amount of Scarlet Seals consumed." },
+                        new TitleBulletText(){ Title = "Plunging Attack", Text = "Gathering the might of Pyro, Yanfei plunges towards the ground from mid-air, damaging all opponents in her path. Deals AoE Pyro DMG upon impact with the ground." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/f/f8/Talent_Seal_of_Approval.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("1-Hit DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 58.34f),
+                        new TalentAttribute("2-Hit DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 52.13f),
+                        new TalentAttribute("3-Hit DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 76.01f),
+                        new TalentStatDivider(),
+                        new TalentAttributeAddition("Charged ATK DMG (0/1/2/3/4 Seals)", TalentMultiplier.Elemental_1, TalentMultiplier.Elemental_1, TypeOfValue.Percentage, TypeOfValue.Percentage, "/", 98.18f, 115.53f, 132.88f, 150.23f, 167.58f),
+                        new TalentStatMeta("Charged ATK Stamina Cost", "50"),
+                        new TalentStatMeta("Scarlet Seal Stamina Consumption Decrease", "15% Each"),
+                        new TalentStatMeta("Scarlet Seal Duration", "10 seconds"),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 56.83f),
+                        new TalentAttribute("Low Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 113.63f),
+                        new TalentAttribute("High Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 141.93f)
+                    }
+                },
+                new ElementalSkill()
+                {
+                    Name = "Signed Edict", Icon = Resource.Drawable.character_yanfei_talent_2, Type = "Elemental Skill",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Summons blistering flames that deal AoE Pyro DMG." },
+                        new SimpleText(){ Text = "Opponents hit by the flames will grant Yanfei the maximum number of Scarlet Seals." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/8/84/Talent_Signed_Edict.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Skill DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 169.6f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Cooldown", "9 seconds")
+                    }
+                },
+                new ElementalBurst()
+                {
+                    Name = "Done Deal", Icon = Resource.Drawable.character_yanfei_talent_3, Type = "Elemental Burst",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Triggers a spray of intense flames that rush at nearby opponents, dealing AoE Pyro DMG, granting Yanfei the maximum number of Scarlet Seals, and applying Brilliance to her." },
+                        new TitleBulletList()
+                        {
+                            Title = "Brilliance", Texts = new string[]
+                            {
+                                "Grants Yanfei a Scarlet Seal at fixed intervals.",
+                                "Increases the DMG dealt by her Charged Attacks.",
+                                "The effects of Brilliance will end if Yanfei leaves the field or falls in battle."
+                            }
+                        }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/a/aa/Talent_Done_Deal.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Skill DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 182.4f),
+                        new TalentAttribute("Charged Attack DMG Bonus", TalentMultiplier.Yanfei_Burst, TypeOfValue.Percentage, 33.0f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Scarlet Seal Grant Interval", "1 second"),
+                        new TalentStatMeta("Brilliance Duration", "15 seconds"),
+                        new TalentStatMeta("Cooldown", "20 seconds"),
+                        new TalentStatMeta("Energy Cost", "80 Energy")
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Proviso", Icon = Resource.Drawable.character_yanfei_talent_s1, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When Yanfei consumes Scarlet Seals by using a Charged Attack, each Scarlet Seal will increase Yanfei's Pyro DMG Bonus by 5%. This effect lasts for 6s. When a Charged Attack is used again during the effect's duration, it will dispel the previous effect." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Blazing Eye", Icon = Resource.Drawable.character_yanfei_talent_s2, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When Yanfei's Charged Attack deals a CRIT Hit to opponents, she will deal an additional instance of AoE Pyro DMG equal to 80% of her ATK. This DMG counts as Charged Attack DMG." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Encyclopedic Expertise", Icon = Resource.Drawable.character_yanfei_talent_s3, Type = "Utility",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Displays the location of nearby resources unique to Liyue on the mini-map." }
+                    }
+                }
+            });
+            #endregion
+            #region [Yoimiya]
+            data.Add(App.GetResources().GetString(Resource.String.character_yoimiya), new List<Talent>()
+            {
+                new NormalAttack()
+                {
+                    Name = "Firework Flare-Up", Icon = Resource.Drawable.character_yoimiya_talent_1, Type = "Normal Attack",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new TitleBulletText(){ Title = "Normal Attack", Text = "Performs up to 5 consecutive shots with a bow." },
+                        new TitleBulletText(){ Title = "Charged Attack", Text = "Performs a more precise Aimed Shot with increased DMG. While aiming, flames will accumulate on the arrowhead before being fired off as an attack. Has different effects based on how long the energy has been charged:" },
+                        new BulletText(){ Text = "Charge Level 1: Fires off a flaming arrow that deals Pyro DMG." },
+                        new BulletText(){ Text = "Charge Level 2: Generates a maximum of 3 Kindling Arrows based on time spent charging, releasing them as part of this Aimed Shot. Kindling Arrows will home in on nearby opponents, dealing Pyro DMG on hit." },
+                        new TitleBulletText(){ Title = "Plunging Attack", Text = "Fires off a shower of arrows in mid-air before falling and striking the ground, dealing AoE DMG upon impact." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/b/b8/Talent_Firework_Flare-Up.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttributeMultiplication("1-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 35.64f, 35.64f),
+                        new TalentAttribute("2-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 68.38f),
+                        new TalentAttribute("3-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 88.89f),
+                        new TalentAttributeMultiplication("4-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 46.42f, 46.42f),
+                        new TalentAttribute("5-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 105.85f),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Aimed Shot", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 43.86f),
+                        new TalentAttribute("Fully-Charged Aimed Shot", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 124.0f),
+                        new TalentAttribute("Kindling Arrow DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 16.4f),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 56.83f),
+                        new TalentAttribute("Low Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 113.63f),
+                        new TalentAttribute("High Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 141.93f)
+                    }
+                },
+                new ElementalSkill()
+                {
+                    Name = "Niwabi Fire-Dance", Icon = Resource.Drawable.character_yoimiya_talent_2, Type = "Elemental Skill",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Yoimiya waves a sparkler and causes a ring of saltpeter to surround her." },
+                        new TitleBulletList()
+                        {
+                            Title = "Niwabi Enshou", Texts = new string[]
+                            {
+                                "During this time, arrows fired by Yoimiya's Normal Attack will be Blazing Arrows, and their DMG will be increased and converted to Pyro DMG.",
+                                "During this time, Normal Attack: Firework Flare-Up will not generate Kindling Arrows.",
+                                "The effect will end when Yoimiya leaves the field."
+                            }
+                        }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/c/c0/Talent_Niwabi_Fire-Dance.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttributeAddition("Blazing Arrow DMG", TalentMultiplier.Yoimiya_Skill, TalentMultiplier.None, TypeOfValue.Percentage, TypeOfValue.Percentage, "Normal Attack DMG", 137.91f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Duration", "10 seconds"),
+                        new TalentStatMeta("Cooldown", "18 seconds")
+                    }
+                },
+                new ElementalBurst()
+                {
+                    Name = "Ryuukin Saxifrage", Icon = Resource.Drawable.character_yoimiya_talent_3, Type = "Elemental Burst",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Yoimiya leaps into the air along with her original creation, the \"Ryuukin Saxifrage,\" and fires forth blazing rockets bursting with surprises that deal AoE Pyro DMG and mark one of the hit opponents with Aurous Blaze." },
+                        new TitleBulletList()
+                        {
+                            Title = "Aurous Blaze", Texts = new string[]
+                            {
+                                "All Normal/Charged/Plunging Attacks, Elemental Skills and Elemental Bursts by any party member other than Yoimiya that hit an opponent marked by Aurous Blaze will trigger an explosion, dealing AoE Pyro DMG.",
+                                "When an opponent affected by Aurous Blaze is defeated before its duration expires, the effect will pass on to another nearby opponent, who will inherit the remaining duration.",
+                                "One Aurous Blaze explosion can be triggered every 2s. When Yoimiya is down, Aurous Blaze effects created through her skills will be cleared."
+                            }
+                        }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/5/5b/Talent_Ryuukin_Saxifrage.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Skill DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 127.2f),
+                        new TalentAttribute("Aurous Blaze Explosion DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 122.0f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Aurous Blaze Duration", "10 seconds"),
+                        new TalentStatMeta("Cooldown", "15 seconds"),
+                        new TalentStatMeta("Energy Cost", "60 Energy")
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Tricks of the Trouble-Maker", Icon = Resource.Drawable.character_yoimiya_talent_s1, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "During Niwabi Fire-Dance, shots from Yoimiya's Normal Attack will increase her Pyro DMG Bonus by 2% on hit. This effect lasts for 3s and can have a maximum of 10 stacks." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Summer Night's Dawn", Icon = Resource.Drawable.character_yoimiya_talent_s2, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Using Ryuukin Saxifrage causes nearby party members (not including Yoimiya) to gain a 10% ATK increase for 15s. Additionally, a further ATK Bonus will be added on based on the number of \"Tricks of the Trouble-Maker\" stacks Yoimiya possesses when using Ryuukin Saxifrage. Each stack increases this ATK Bonus by 1%." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Blazing Match", Icon = Resource.Drawable.character_yoimiya_talent_s3, Type = "Utility",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When dispatched on an expedition in Inazuma, time consumed is reduced by 25%." }
+                    }
+                }
+            });
+            #endregion
+            #region [Yun Jin]
+            data.Add(App.GetResources().GetString(Resource.String.character_yun_jin), new List<Talent>()
+            {
+                new NormalAttack()
+                {
+                    Name = "Cloud-Grazing Strike", Icon = Resource.Drawable.character_yun_jin_talent_1, Type = "Normal Attack",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new TitleBulletText(){ Title = "Normal Attack", Text = "Performs up to 5 consecutive spear strikes." },
+                        new TitleBulletText(){ Title = "Charged Attack", Text = "Consumes a certain amount of Stamina to lunge forward, dealing damage to opponents along the way." },
+                        new TitleBulletText(){ Title = "Plunging Attack", Text = "Plunges from mid-air to strike the ground below, damaging opponents along the path and dealing AoE DMG upon impact." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/b/b8/Talent_Cloud-Grazing_Strike.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("1-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 40.51f),
+                        new TalentAttribute("2-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 40.25f),
+                        new TalentAttributeAddition("3-Hit DMG", TalentMultiplier.Physical_1, TalentMultiplier.Physical_1, TypeOfValue.Percentage, TypeOfValue.Percentage, "+", 22.96f, 27.52f),
+                        new TalentAttributeAddition("4-Hit DMG", TalentMultiplier.Physical_1, TalentMultiplier.Physical_1, TypeOfValue.Percentage, TypeOfValue.Percentage, "+", 23.99f, 28.81f),
+                        new TalentAttribute("5-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 67.34f),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Charged ATK DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 121.69f),
+                        new TalentStatMeta("Charged ATK Stamina Cost", "25"),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 63.93f),
+                        new TalentAttribute("Low Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 127.84f),
+                        new TalentAttribute("High Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 159.68f)
+                    }
+                },
+                new ElementalSkill()
+                {
+                    Name = "Opening Flourish", Icon = Resource.Drawable.character_yun_jin_talent_2, Type = "Elemental Skill",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new TitleBulletText(){ Title = "Press", Text = "Flourishes her polearm in a cloud-grasping stance, dealing Geo DMG." },
+                        new TitleBulletText(){ Title = "Hold", Text = "Takes up the Opening Flourish stance and charges up, forming a shield. DMG Absorption is based on Yun Jin's Max HP and has 150% effectiveness against all Elemental DMG and Physical DMG. The shield lasts until she finishes unleashing her Elemental Skill." },
+                        new SimpleText(){ Text = "When the skill is released, when its duration ends, or when the shield breaks, Yun Jin will unleash the charged energy as an attack, dealing Geo DMG." },
+                        new SimpleText(){ Text = "Based on the time spent charging, it will either unleash an attack at Charge Level 1 or Level 2." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/e/ea/Talent_Opening_Flourish.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttributeAddition("Press DMG", TalentMultiplier.Elemental_1, TalentMultiplier.None, TypeOfValue.Percentage, TypeOfValue.Percentage, "DEF", 149.12f),
+                        new TalentAttributeAddition("Charge Level 1 DMG", TalentMultiplier.Elemental_1, TalentMultiplier.None, TypeOfValue.Percentage, TypeOfValue.Percentage, "DEF", 260.96f),
+                        new TalentAttributeAddition("Charge Level 2 DMG", TalentMultiplier.Elemental_1, TalentMultiplier.None, TypeOfValue.Percentage, TypeOfValue.Percentage, "DEF", 372.8f),
+                        new TalentAttributeAddition("Shield DMG Absorption (Max HP)", TalentMultiplier.Elemental_1, TalentMultiplier.EffectFlat, TypeOfValue.Percentage, TypeOfValue.Flat, "+", 12.0f, 1155.0f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Cooldown", "9 seconds")
+                    }
+                },
+                new ElementalBurst()
+                {
+                    Name = "Cliffbreaker's Banner", Icon = Resource.Drawable.character_yun_jin_talent_3, Type = "Elemental Burst",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Deals AoE Geo DMG and grants all nearby party members a Flying Cloud Flag Formation." },
+                        new TitleBulletList()
+                        {
+                            Title = "Flying Cloud Flag Formation", Texts = new string[]
+                            {
+                                "When Normal Attack DMG is dealt to opponents, additional DMG will be dealt based on Yun Jin's current DEF.",
+                                "The effects of this skill will be cleared after a set number of DMG instances have been dealt or when the duration expires.",
+                                "A single attack that hits multiple opponents will deduct multiple instances from the count. For each character affected by the Flying Cloud Flag Formation, their stack count is independent."
+                            }
+                        }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/0/0e/Talent_Cliffbreaker%27s_Banner.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttributeAddition("Skill DMG", TalentMultiplier.Elemental_1, TalentMultiplier.None, TypeOfValue.Percentage, TypeOfValue.Percentage, "DEF", 244.0f),
+                        new TalentAttributeAddition("DMG Increase", TalentMultiplier.Elemental_1, TalentMultiplier.None, TypeOfValue.Percentage, TypeOfValue.Percentage, "of Current DEF", 32.16f),
+                        new TalentStatMeta("Trigger Quota", "30"),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Duration", "12 seconds"),
+                        new TalentStatMeta("Cooldown", "15 seconds"),
+                        new TalentStatMeta("Energy Cost", "60 Energy")
+                    }
+                },
+                new Talent()
+                {
+                    Name = "True to Oneself", Icon = Resource.Drawable.character_yun_jin_talent_s1, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Using Opening Flourish at the precise moment when Yun Jin is attacked will unleash its Level 2 Charged (Hold) form." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Breaking Conventions", Icon = Resource.Drawable.character_yun_jin_talent_s2, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "The Normal Attack DMG Bonus granted by Flying Cloud Flag Formation is further increased by 2.5%/5%/7.5%/11.5% of Yun Jin's DEF when the party contains characters of 1/2/3/4 Elemental Types, respectively." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Light Nourishment", Icon = Resource.Drawable.character_yun_jin_talent_s3, Type = "Utility",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When Perfect Cooking is achieved on Food with Adventure-related effects, there is a 12% chance to obtain double the product." }
+                    }
+                }
+            });
+            #endregion
+            #region [Zhongli]
+            data.Add(App.GetResources().GetString(Resource.String.character_zhongli), new List<Talent>()
+            {
+                new NormalAttack()
+                {
+                    Name = "Rain of Stone", Icon = Resource.Drawable.character_zhongli_talent_1, Type = "Normal Attack",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new TitleBulletText(){ Title = "Normal Attack", Text = "Performs up to 6 consecutive spear strikes." },
+                        new TitleBulletText(){ Title = "Charged Attack", Text = "Consumes a certain amount of Stamina to lunge forward, causing stone spikes to rise along the way." },
+                        new TitleBulletText(){ Title = "Plunging Attack", Text = "Plunges from mid-air to strike the ground below, damaging opponents along the path and dealing AoE DMG upon impact." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/a/ae/Talent_Rain_of_Stone.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("1-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 30.77f),
+                        new TalentAttribute("2-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 31.15f),
+                        new TalentAttribute("3-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 38.58f),
+                        new TalentAttribute("4-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 42.94f),
+                        new TalentAttributeMultiplication("5-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 10.75f, 10.75f, 10.75f, 10.75f),
+                        new TalentAttribute("6-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 54.5f),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Charged ATK DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 110.75f),
+                        new TalentStatMeta("Charged ATK Stamina Cost", "25"),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 63.93f),
+                        new TalentAttribute("Low Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 127.84f),
+                        new TalentAttribute("High Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 159.68f)
+                    }
+                },
+                new ElementalSkill()
+                {
+                    Name = "Dominus Lapidis", Icon = Resource.Drawable.character_zhongli_talent_2, Type = "Elemental Skill",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Every mountain, rock and inch of land is filled with the power of Geo, but those who can wield such powers freely are few and far between." },
+                        new TitleBulletText(){ Title = "Press", Text = "Commits the power of the Geo element to create a Stone Stele, dealing AoE Geo DMG upon its creation. Additionally, it will intermittently resonate with other nearby Geo Constructs, dealing Geo DMG to surrounding opponents. The Stone Stele is considered a Geo Construct that can both be climbed and used to block attacks. Only one Stele created by Zhongli himself may exist at any one time." },
+                        new TitleBulletList()
+                        {
+                            Title = "Hold", Texts = new string[]
+                            {
+                                "Causes nearby Geo energy to explode, creating a Stone Stele if their maximum number hasn't been reached, creating a shield of jade and dealing AoE Geo DMG.",
+                                "If there are nearby targets with the Geo element, it will drain a large amount of Geo element from a maximum of 2 such targets. This effect does not cause DMG."
+                            }
+                        },
+                        new TitleBulletList()
+                        {
+                            Title = "Jade Shield", Texts = new string[]
+                            {
+                                "Possesses 150% DMG Absorption against all Elemental and Physical DMG.",
+                                "Characters protected by the Jade Shield will decrease the Elemental RES and Physical RES of opponents in a small AoE by 20%. This effect cannot be stacked."
+                            }
+                        }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/b/b0/Talent_Dominus_Lapidis.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Stone Stele DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 16.0f),
+                        new TalentAttribute("Resonance DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 32.0f),
+                        new TalentAttribute("Hold DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 80.0f),
+                        new TalentAttributeAddition("Shield DMG Absorption (Max HP)", TalentMultiplier.Elemental_1, TalentMultiplier.EffectFlat, TypeOfValue.Percentage, TypeOfValue.Flat, "+", 12.8f, 1232.0f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Max Stele Count", "1"),
+                        new TalentStatMeta("Stele Duration", "30 seconds"),
+                        new TalentStatMeta("Shield Duration", "20 seconds"),
+                        new TalentStatMeta("Cooldown (Press)", "4 seconds"),
+                        new TalentStatMeta("Cooldown (Hold)", "12 seconds")
+                    }
+                },
+                new ElementalBurst()
+                {
+                    Name = "Planet Befall", Icon = Resource.Drawable.character_zhongli_talent_3, Type = "Elemental Burst",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Brings a falling meteor down to earth, dealing massive Geo DMG to opponents caught in its AoE and applying the Petrification status to them." },
+                        new TitleBulletText(){ Title = "Petrification", Text = "Opponents affected by the Petrification status cannot move." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/d/d2/Talent_Planet_Befall.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Skill DMG", TalentMultiplier.Zhongli_Burst, TypeOfValue.Percentage, 401.08f),
+                        new TalentAttributeAddition("Petrification Duration", TalentMultiplier.Plus_Point_One_Strategy, TalentMultiplier.None, TypeOfValue.Float, TypeOfValue.Float, "seconds", 3.1f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Cooldown", "12 seconds"),
+                        new TalentStatMeta("Energy Cost", "40 Energy")
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Resonant Waves", Icon = Resource.Drawable.character_zhongli_talent_s1, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When the Jade Shield takes DMG, it will Fortify:" },
+                        new BulletText(){ Text = "Fortified characters have 5% increased Shield Strength." },
+                        new SimpleText(){ Text = "Can stack up to 5 times, and lasts until the Jade Shield disappears." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Dominance of Earth", Icon = Resource.Drawable.character_zhongli_talent_s2, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Zhongli deals bonus DMG based on his Max HP:" },
+                        new BulletText(){ Text = "Normal Attack/Charged Attack/Plunging Attack DMG is increased by 1.39% of Max HP." },
+                        new BulletText(){ Text = "Dominus Lapidis' Stone Stele, resonance, and hold DMG is increased by 1.9% of Max HP." },
+                        new BulletText(){ Text = "Planet Befall's DMG is increased by 33% of Max HP." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Arcanum of Crystal", Icon = Resource.Drawable.character_zhongli_talent_s3, Type = "Utility",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Refunds 15% of the ores used when crafting Polearm-type weapons." }
+                    }
+                }
+            });
+            #endregion
             return data;
         }
     }

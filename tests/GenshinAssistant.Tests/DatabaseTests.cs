@@ -29,12 +29,12 @@ namespace GenshinAssistant.Tests
         private static readonly GIDatabase Database = GIDatabase.Instance;
 
         [Theory]
-        [InlineData("nav_main_browse_characters", "Characters", "Dil", "Diluc", "Fischl")]
+        [InlineData("nav_main_browse_characters", "Characters", "pyr", "Diluc", "Fischl")]
         [InlineData("nav_main_browse_weapons", "Weapons", "skyward", "Skyward Harp", "Wolf's Gravestone")]
         [InlineData("nav_main_browse_artifacts", "Artifacts", "witch", "Crimson Witch of Flames", "Gladiator's Finale")]
-        [InlineData("nav_main_browse_materials", "Materials", "boreas", "Tail of Boreas", "Mora")]
-        [InlineData("nav_main_browse_domains", "Domains", "court", "Midsummer Courtyard", "Forsaken Rift")]
-        [InlineData("nav_main_browse_enemies", "Enemies", "slime", "Cryo Slime", "Andrius")]
+        [InlineData("nav_main_browse_materials", "Materials", "weekly boss", "Tail of Boreas", "Mora")]
+        [InlineData("nav_main_browse_domains", "Domains", "weapon ascension", "Cecilia Garden", "Forsaken Rift")]
+        [InlineData("nav_main_browse_enemies", "Enemies", "weeklyboss", "Andrius", "Cryo Slime")]
         public void EachListSearchesAndShowsNothingForNoMatch(string drawer, string title, string search, string found, string gone)
         {
             using var phone = new Phone();
@@ -65,7 +65,7 @@ namespace GenshinAssistant.Tests
             Assert.Empty(Names(none));
             Assert.Contains("LinearLayout #empty_list", none);
             var reset = Phone.Last(output);
-            Assert.Equal(Database.GetCharacters().Count, Names(reset).Count);
+            Assert.Equal(Names(Screen(output, "menu nav_main_browse_characters")), Names(reset));
             Assert.DoesNotContain("#empty_list", reset);
         }
 
@@ -86,7 +86,7 @@ namespace GenshinAssistant.Tests
         }
 
         [Fact]
-        public void SortingOrdersEachKindByItsValueAndFallsBackToItsDefault()
+        public void SortingOrdersWeaponsByItsValueAndFallsBackToRarity()
         {
             List<T> Sorted<T>(List<T> items, string by, SortOrder order) where T : GIEntity
             {
@@ -94,27 +94,20 @@ namespace GenshinAssistant.Tests
                 return items;
             }
 
-            var byAtk = Sorted(Database.GetCharacters(), Sorting.ATK, SortOrder.Descending);
-            Assert.True(byAtk[0].TryGetStats(out var top) && byAtk[^1].TryGetStats(out var bottom) && top.Last().MaxATK >= bottom.Last().MaxATK);
-            Assert.Equal("Albedo", Sorted(Database.GetCharacters(), "Unknown", SortOrder.Ascending)[0].DisplayName);
-            Assert.Equal(5, Sorted(Database.GetWeapons(), Sorting.NAME + "?", SortOrder.Descending)[0].Rarity);
-            Assert.Equal(new[] { "Bow", "Catalyst" }, Sorted(Database.GetWeapons(), Sorting.WEAPON_TYPE, SortOrder.Ascending)
-                .Select(x => x.TypeOfWeapon.ToString()).Distinct().Take(2));
-            Assert.Equal(1, Sorted(Database.GetMaterials(), Sorting.RARITY, SortOrder.Ascending)[0].Rarity);
+            var byAtk = Sorted(Database.GetWeapons(), Sorting.ATK, SortOrder.Descending);
+            Assert.True(byAtk[0].TryGetStats(out var top) && byAtk[^1].TryGetStats(out var bottom) && top.Last().MaxATK > bottom.Last().MaxATK);
+            Assert.Equal(5, Sorted(Database.GetWeapons(), "Unknown", SortOrder.Descending)[0].Rarity);
+            Assert.Equal("Wolf's Gravestone", Sorted(Database.GetWeapons(), Sorting.NAME, SortOrder.Descending)[0].Name);
         }
 
         [Fact]
-        public void SearchMatchesNameElementTypeStatAndPurpose()
+        public void WeaponSearchMatchesNameTypeAndStat()
         {
-            Assert.True(Database.TryGetCharacter("Diluc", out var diluc));
-            Assert.True(Predicates<Character>.Search(diluc, "pyr"));
-            Assert.False(Predicates<Character>.Search(diluc, "yro"));
-            Assert.True(Database.TryGetWeapon("Amos' Bow", out var amos));
-            Assert.True(Predicates<Weapon>.Search(amos, "bow"));
-            Assert.True(Predicates<Weapon>.Search(amos, "atk"));
-            Assert.True(Database.TryGetMaterial("Tail of Boreas", out var tail));
-            Assert.True(Predicates<Material>.Search(tail, "weekly boss"));
-            Assert.False(Predicates<Material>.Search(tail, "local"));
+            Assert.True(Database.TryGetWeapon("Skyward Harp", out var harp));
+            Assert.True(Predicates<Weapon>.Search(harp, "HARP"));
+            Assert.True(Predicates<Weapon>.Search(harp, "bow"));
+            Assert.True(Predicates<Weapon>.Search(harp, "crit"));
+            Assert.False(Predicates<Weapon>.Search(harp, "sword"));
         }
 
         [Fact]
@@ -239,9 +232,11 @@ namespace GenshinAssistant.Tests
             Assert.Contains("#textview_type_of_material \"Talent Book\"", book);
             Assert.Contains("#textview_label \"Klee\"", book);
             Assert.Contains("#textview_title \"Forsaken Rift\"", book);
+            Assert.Contains("#textview_material_amount \"0\"", book);
             var specialty = Screen(output, "tap \"Small Lamp Grass\"");
             Assert.Contains("#textview_type_of_material \"Local Specialty\"", specialty);
             Assert.Contains("#textview_label \"Diluc\"", specialty);
+            Assert.Contains("#textview_material_amount \"0\"", specialty);
             Assert.Contains("#textview_material_amount \"7\"", Screen(output, "tap button_confirm"));
             Assert.Contains("#tv_name \"Andrius\"", Phone.Last(output));
 

@@ -9,7 +9,7 @@ using System.Text;
 
 namespace GenshinAssistant.AppDomain.Models.Materials
 {
-    internal class CharacterAscensionMaterial : Material, ICharacterAscensionMaterial
+    internal class CharacterAscensionMaterial : Material, ICharacterAscensionMaterial, IInventoryItem
     {
         public TypeOfCharacterAscensionMaterial TypeOfCharacterAscensionMaterial { get; init; }
         public Element Element { get; init; }

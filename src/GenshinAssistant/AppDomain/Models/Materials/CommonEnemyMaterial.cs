@@ -8,7 +8,7 @@ using System;
 
 namespace GenshinAssistant.AppDomain.Models.Materials
 {
-    internal class CommonEnemyMaterial : Material, ICharacterAscensionMaterial, IWeaponAscensionMaterial, ITalentLevelUpMaterial, ICommonDevelopmentMaterial
+    internal class CommonEnemyMaterial : Material, ICharacterAscensionMaterial, IWeaponAscensionMaterial, ITalentLevelUpMaterial, ICommonDevelopmentMaterial, IInventoryItem
     {
         public TypeOfCommonEnemyMaterial TypeOfCommonEnemyMaterial { get; init; }
 

@@ -6,7 +6,7 @@ using GenshinAssistant.AppDomain.Models.Entities;
 
 namespace GenshinAssistant.AppDomain.Models.Materials
 {
-    internal class EliteEnemyMaterial : Material, IWeaponAscensionMaterial, ICommonDevelopmentMaterial
+    internal class EliteEnemyMaterial : Material, IWeaponAscensionMaterial, ICommonDevelopmentMaterial, IInventoryItem
     {
         public TypeOfEliteEnemyMaterial TypeOfEliteEnemyMaterial { get; init; }
         public override string PurposeOfMaterial { get; }

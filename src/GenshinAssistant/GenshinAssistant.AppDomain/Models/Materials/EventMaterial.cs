@@ -6,7 +6,7 @@ using GenshinAssistant.AppDomain.Models.Talents;
 
 namespace GenshinAssistant.AppDomain.Models.Materials
 {
-    internal class EventMaterial : Material, ITalentLevelUpMaterial
+    internal class EventMaterial : Material, ITalentLevelUpMaterial, IInventoryItem
     {
         public TypeOfEventMaterial TypeOfEventMaterial { get; init; }
         public override string PurposeOfMaterial { get; }

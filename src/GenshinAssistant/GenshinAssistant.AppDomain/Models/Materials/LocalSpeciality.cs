@@ -5,7 +5,7 @@ using System;
 
 namespace GenshinAssistant.AppDomain.Models.Materials
 {
-    internal class LocalSpeciality : Material, ICharacterAscensionMaterial
+    internal class LocalSpeciality : Material, ICharacterAscensionMaterial, IInventoryItem
     {
         public TypeOfLocalSpeciality TypeOfLocalSpeciality { get; init; }
         public Location Location { get; init; }

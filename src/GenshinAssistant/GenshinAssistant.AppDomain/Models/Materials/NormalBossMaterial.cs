@@ -6,7 +6,7 @@ using GenshinAssistant.AppDomain.Models.Entities;
 
 namespace GenshinAssistant.AppDomain.Models.Materials
 {
-    internal class NormalBossMaterial : Material, ICharacterAscensionMaterial
+    internal class NormalBossMaterial : Material, ICharacterAscensionMaterial, IInventoryItem
     {
         public TypeOfNormalBossMaterial TypeOfNormalBossMaterial { get; init; }
         public Element Element { get; init; }

@@ -9,7 +9,7 @@ using GenshinAssistant.AppDomain.Models.Talents;
 
 namespace GenshinAssistant.AppDomain.Models.Materials
 {
-    class TalentBookMaterial : Material, ITalentLevelUpMaterial
+    class TalentBookMaterial : Material, ITalentLevelUpMaterial, IInventoryItem
     {
         public TypeOfTalentBookMaterial TypeOfTalentBookMaterial { get; init; }
 
