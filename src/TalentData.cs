@@ -674,6 +674,1727 @@ namespace GenshinAssistant.AppDatabase.Extra
                 }
             });
             #endregion
+            #region [Albedo]
+            data.Add(App.GetResources().GetString(Resource.String.character_albedo), new List<Talent>()
+            {
+                new NormalAttack()
+                {
+                    Name = "Favonius Bladework - Weiss", Icon = Resource.Drawable.character_albedo_talent_1, Type = "Normal Attack",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new TitleBulletText(){ Title = "Normal Attack", Text = "Performs up to 5 rapid strikes." },
+                        new TitleBulletText(){ Title = "Charged Attack", Text = "Consumes a certain amount of Stamina to unleash 2 rapid sword strikes." },
+                        new TitleBulletText(){ Title = "Plunging Attack", Text = "Plunges from mid-air to strike the ground below, damaging opponents along the path and dealing AoE DMG upon impact." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/0/09/Talent_Favonius_Bladework_-_Weiss.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("1-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 36.74f),
+                        new TalentAttribute("2-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 36.74f),
+                        new TalentAttribute("3-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 47.45f),
+                        new TalentAttribute("4-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 49.75f),
+                        new TalentAttribute("5-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 62.07f),
+                        new TalentStatDivider(),
+                        new TalentAttributeAddition("Charged ATK DMG", TalentMultiplier.Physical_1, TalentMultiplier.Physical_1, TypeOfValue.Percentage, TypeOfValue.Percentage, "+", 47.3f, 60.2f),
+                        new TalentStatMeta("Charged ATK Stamina Cost", "20"),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 63.93f),
+                        new TalentAttribute("Low Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 127.84f),
+                        new TalentAttribute("High Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 159.68f)
+                    }
+                },
+                new ElementalSkill()
+                {
+                    Name = "Abiogenesis: Solar Isotoma", Icon = Resource.Drawable.character_albedo_talent_2, Type = "Elemental Skill",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Albedo creates a Solar Isotoma using alchemy, which deals AoE Geo DMG on appearance." },
+                        new TitleBulletList()
+                        {
+                            Title = "Solar Isotoma", Texts = new string[]
+                            {
+                                "Opponents within its AoE take Transient Blossom Geo DMG when they are hit. Albedo's DEF is used to calculate the DMG dealt.",
+                                "Transient Blossoms can be generated once every 2s.",
+                                "When a character is located at its locus, the Solar Isotoma will accumulate Geo power to form a crystallized platform that lifts the character up to a certain height. Only one crystallized platform can exist at a time.",
+                                "Solar Isotoma is considered a Geo construct. Only one Solar Isotoma created by Albedo himself can exist at a time."
+                            }
+                        },
+                        new TitleBulletText(){ Title = "Hold", Text = "Hold to designate the location of the skill." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/6/6c/Talent_Abiogenesis_Solar_Isotoma.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Skill DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 130.4f),
+                        new TalentAttribute("Transient Blossom DMG (DEF)", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 133.6f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Duration", "30 seconds"),
+                        new TalentStatMeta("Cooldown", "4 seconds")
+                    }
+                },
+                new ElementalBurst()
+                {
+                    Name = "Rite of Progeniture: Tectonic Tide", Icon = Resource.Drawable.character_albedo_talent_3, Type = "Elemental Burst",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Under Albedo's command, Geo crystals surge and burst forth, dealing AoE Geo DMG in front of him." },
+                        new SimpleText(){ Text = "If a Solar Isotoma created by Albedo himself is on the field, 7 Fatal Blossoms will be generated in the Solar Isotoma field, bursting violently into bloom and dealing AoE Geo DMG." },
+                        new SimpleText(){ Text = "Tectonic Tide DMG and Fatal Blossom DMG will not generate Transient Blossoms." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/7/7a/Talent_Rite_of_Progeniture_Tectonic_Tide.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Burst DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 367.2f),
+                        new TalentAttribute("Fatal Blossom DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 72.0f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Cooldown", "12 seconds"),
+                        new TalentStatMeta("Energy Cost", "40 Energy")
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Calcite Might", Icon = Resource.Drawable.character_albedo_talent_s1, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Transient Blossoms generated by Abiogenesis: Solar Isotoma deal 25% more DMG to opponents whose HP is below 50%." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Homuncular Nature", Icon = Resource.Drawable.character_albedo_talent_s2, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Using Rite of Progeniture: Tectonic Tide increases the Elemental Mastery of nearby party members by 125 for 10s." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Flash of Genius", Icon = Resource.Drawable.character_albedo_talent_s3, Type = "Utility",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When Albedo crafts Weapon Ascension Materials, he has a 10% chance to receive double the product." }
+                    }
+                }
+            });
+            #endregion
+            #region [Aloy]
+            data.Add(App.GetResources().GetString(Resource.String.character_aloy), new List<Talent>()
+            {
+                new NormalAttack()
+                {
+                    Name = "Rapid Fire", Icon = Resource.Drawable.character_aloy_talent_1, Type = "Normal Attack",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new TitleBulletText(){ Title = "Normal Attack", Text = "Performs up to 4 consecutive shots with a bow." },
+                        new TitleBulletText(){ Title = "Charged Attack", Text = "Performs a more precise Aimed Shot with increased DMG. While aiming, ice will accumulate on the arrowhead. A fully charged ice arrow will deal Cryo DMG." },
+                        new TitleBulletText(){ Title = "Plunging Attack", Text = "Fires off a shower of arrows in mid-air before falling and striking the ground, dealing AoE DMG upon impact." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/5/59/Talent_Rapid_Fire.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttributeAddition("1-Hit DMG", TalentMultiplier.Physical_1, TalentMultiplier.Physical_1, TypeOfValue.Percentage, TypeOfValue.Percentage, "+", 21.12f, 23.76f),
+                        new TalentAttribute("2-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 43.12f),
+                        new TalentAttribute("3-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 52.8f),
+                        new TalentAttribute("4-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 65.6f),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Aimed Shot", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 43.86f),
+                        new TalentAttribute("Fully-Charged Aimed Shot", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 124.0f),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 56.83f),
+                        new TalentAttribute("Low Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 113.63f),
+                        new TalentAttribute("High Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 141.93f)
+                    }
+                },
+                new ElementalSkill()
+                {
+                    Name = "Frozen Wilds", Icon = Resource.Drawable.character_aloy_talent_2, Type = "Elemental Skill",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Aloy throws a Freeze Bomb in the targeted direction that explodes on impact, dealing Cryo DMG. After it explodes, the Freeze Bomb will split up into many Chillwater Bomblets that explode after coming into contact with opponents or after a short delay, dealing Cryo DMG." },
+                        new SimpleText(){ Text = "When a Freeze Bomb or Chillwater Bomblet hits an opponent, the opponent's ATK is decreased and Aloy receives 1 Coil stack. Aloy can gain up to 1 Coil stack every 0.1s." },
+                        new TitleBulletList()
+                        {
+                            Title = "Coil", Texts = new string[]
+                            {
+                                "Each stack increases Aloy's Normal Attack DMG.",
+                                "When Aloy has 4 Coil stacks, all stacks of Coil are cleared. She then enters the Rushing Ice state, which further increases the DMG dealt by her Normal Attacks and converts her Normal Attack DMG to Cryo DMG.",
+                                "While in the Rushing Ice state, Aloy cannot obtain new Coil stacks.",
+                                "Coil effects will be cleared 30s after Aloy leaves the field."
+                            }
+                        }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/5/5d/Talent_Frozen_Wilds.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Freeze Bomb DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 177.6f),
+                        new TalentAttribute("Chillwater Bomblet DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 40.0f),
+                        new TalentAttributeAddition("ATK Decrease", TalentMultiplier.Aloy_Skill, TalentMultiplier.None, TypeOfValue.Percentage, TypeOfValue.Percentage, "for 12 seconds", 12.0f),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Coil Normal Attack DMG Bonus (1 Stack)", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 5.84f),
+                        new TalentAttribute("Coil Normal Attack DMG Bonus (2 Stacks)", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 11.68f),
+                        new TalentAttribute("Coil Normal Attack DMG Bonus (3 Stacks)", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 17.52f),
+                        new TalentAttribute("Rushing Ice Normal Attack DMG Bonus", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 29.2f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Rushing Ice Duration", "10 seconds"),
+                        new TalentStatMeta("Cooldown", "20 seconds")
+                    }
+                },
+                new ElementalBurst()
+                {
+                    Name = "Prophecies of Dawn", Icon = Resource.Drawable.character_aloy_talent_3, Type = "Elemental Burst",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Aloy throws a Power Cell filled with Cryo in the targeted direction, then detonates it with an arrow, dealing AoE Cryo DMG." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/1/1e/Talent_Prophecies_of_Dawn.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Burst DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 359.2f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Cooldown", "12 seconds"),
+                        new TalentStatMeta("Energy Cost", "40 Energy")
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Combat Override", Icon = Resource.Drawable.character_aloy_talent_s1, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When Aloy receives the Coil effect from Frozen Wilds, her ATK is increased by 16%, while nearby party members' ATK is increased by 8%. This effect lasts 10s." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Strong Strike", Icon = Resource.Drawable.character_aloy_talent_s2, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When Aloy is in the Rushing Ice state conferred by Frozen Wilds, her Cryo DMG Bonus increases by 3.5% every 1s. A maximum Cryo DMG Bonus increase of 35% can be gained in this way." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Easy Does It", Icon = Resource.Drawable.character_aloy_talent_s3, Type = "Utility",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When Aloy is in the party, animals who produce Fowl, Raw Meat, or Chilled Meat will not be startled when party members approach them." }
+                    }
+                }
+            });
+            #endregion
+            #region [Amber]
+            data.Add(App.GetResources().GetString(Resource.String.character_amber), new List<Talent>()
+            {
+                new NormalAttack()
+                {
+                    Name = "Sharpshooter", Icon = Resource.Drawable.character_amber_talent_1, Type = "Normal Attack",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new TitleBulletText(){ Title = "Normal Attack", Text = "Performs up to 5 consecutive shots with a bow." },
+                        new TitleBulletText(){ Title = "Charged Attack", Text = "Performs a more precise Aimed Shot with increased DMG. While aiming, flames will accumulate on the arrowhead. A fully charged flaming arrow will deal Pyro DMG." },
+                        new TitleBulletText(){ Title = "Plunging Attack", Text = "Fires off a shower of arrows in mid-air before falling and striking the ground, dealing AoE DMG upon impact." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/1/1c/Talent_Sharpshooter.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("1-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 36.12f),
+                        new TalentAttribute("2-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 36.12f),
+                        new TalentAttribute("3-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 46.44f),
+                        new TalentAttribute("4-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 47.3f),
+                        new TalentAttribute("5-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 59.34f),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Aimed Shot", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 43.86f),
+                        new TalentAttribute("Fully-Charged Aimed Shot", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 124.0f),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 56.83f),
+                        new TalentAttribute("Low Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 113.63f),
+                        new TalentAttribute("High Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 141.93f)
+                    }
+                },
+                new ElementalSkill()
+                {
+                    Name = "Explosive Puppet", Icon = Resource.Drawable.character_amber_talent_2, Type = "Elemental Skill",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "The ever-reliable Baron Bunny takes the stage." },
+                        new TitleBulletList()
+                        {
+                            Title = "Baron Bunny", Texts = new string[]
+                            {
+                                "Continuously taunts the enemy, drawing their fire.",
+                                "Baron Bunny's HP scales with Amber's Max HP.",
+                                "When destroyed or when its timer expires, Baron Bunny explodes, dealing AoE Pyro DMG."
+                            }
+                        },
+                        new TitleBulletText(){ Title = "Hold", Text = "Adjusts the throwing direction of Baron Bunny. The longer the button is held, the further the throw." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/c/ca/Talent_Explosive_Puppet.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Inherited HP", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 41.36f),
+                        new TalentAttribute("Explosion DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 123.2f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Cooldown", "15 seconds")
+                    }
+                },
+                new ElementalBurst()
+                {
+                    Name = "Fiery Rain", Icon = Resource.Drawable.character_amber_talent_3, Type = "Elemental Burst",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Fires off a shower of arrows, dealing continuous AoE Pyro DMG." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/f/f1/Talent_Fiery_Rain.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Fiery Rain DMG Per Wave", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 28.08f),
+                        new TalentAttribute("Total Fiery Rain DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 505.44f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Duration", "2 seconds"),
+                        new TalentStatMeta("Cooldown", "12 seconds"),
+                        new TalentStatMeta("Energy Cost", "40 Energy")
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Every Arrow Finds Its Target", Icon = Resource.Drawable.character_amber_talent_s1, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Increases the CRIT Rate of Fiery Rain by 10% and widens its AoE by 30%." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Precise Shot", Icon = Resource.Drawable.character_amber_talent_s2, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Aimed Shot hits on weak spots increase ATK by 15% for 10s." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Gliding Champion", Icon = Resource.Drawable.character_amber_talent_s3, Type = "Utility",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Decreases gliding Stamina consumption for your own party members by 20%. Not stackable with Passive Talents that provide the exact same effects." }
+                    }
+                }
+            });
+            #endregion
+            #region [Kamisato Ayaka]
+            data.Add(App.GetResources().GetString(Resource.String.character_ayaka), new List<Talent>()
+            {
+                new NormalAttack()
+                {
+                    Name = "Kamisato Art: Kabuki", Icon = Resource.Drawable.character_ayaka_talent_1, Type = "Normal Attack",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new TitleBulletText(){ Title = "Normal Attack", Text = "Perform up to 5 rapid strikes." },
+                        new TitleBulletText(){ Title = "Charged Attack", Text = "Consumes a certain amount of Stamina to unleash a flurry of sword ripples." },
+                        new TitleBulletText(){ Title = "Plunging Attack", Text = "Plunges from mid-air to strike the ground below, damaging opponents along the path and dealing AoE DMG upon impact." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/d/d0/Talent_Kamisato_Art_Kabuki.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("1-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 45.73f),
+                        new TalentAttribute("2-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 48.68f),
+                        new TalentAttribute("3-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 62.62f),
+                        new TalentAttributeMultiplication("4-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 22.65f, 22.65f, 22.65f),
+                        new TalentAttribute("5-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 78.18f),
+                        new TalentStatDivider(),
+                        new TalentAttributeMultiplication("Charged ATK DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 55.13f, 55.13f, 55.13f),
+                        new TalentStatMeta("Charged ATK Stamina Cost", "20"),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 63.93f),
+                        new TalentAttribute("Low Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 127.84f),
+                        new TalentAttribute("High Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 159.68f)
+                    }
+                },
+                new ElementalSkill()
+                {
+                    Name = "Kamisato Art: Hyouka", Icon = Resource.Drawable.character_ayaka_talent_2, Type = "Elemental Skill",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Summons blooming ice to launch nearby opponents, dealing AoE Cryo DMG." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/7/75/Talent_Kamisato_Art_Hyouka.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Skill DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 239.2f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Cooldown", "10 seconds")
+                    }
+                },
+                new ElementalBurst()
+                {
+                    Name = "Kamisato Art: Soumetsu", Icon = Resource.Drawable.character_ayaka_talent_3, Type = "Elemental Burst",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Kamisato Ayaka unveils the splendor of her heavenly beauty, summoning forth a Frostflake Seki no To that moves forward continuously." },
+                        new TitleBulletList()
+                        {
+                            Title = "Frostflake Seki no To", Texts = new string[]
+                            {
+                                "A storm of whirling icy winds that slashes repeatedly at every enemy it touches, dealing Cryo DMG.",
+                                "The snowstorm explodes after its duration ends, dealing AoE Cryo DMG."
+                            }
+                        }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/b/b7/Talent_Kamisato_Art_Soumetsu.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Cutting DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 112.3f),
+                        new TalentAttribute("Bloom DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 168.45f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Duration", "5 seconds"),
+                        new TalentStatMeta("Cooldown", "20 seconds"),
+                        new TalentStatMeta("Energy Cost", "80 Energy")
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Amatsumi Kunitsumi Sanctification", Icon = Resource.Drawable.character_ayaka_talent_s1, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "After using Kamisato Art: Hyouka, Kamisato Ayaka's Normal and Charged attacks deal 30% increased DMG for 6s." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Kanten Senmyou Blessing", Icon = Resource.Drawable.character_ayaka_talent_s2, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When the Cryo application at the end of Kamisato Art: Senho hits an opponent, Kamisato Ayaka gains the following effects:" },
+                        new BulletText(){ Text = "Restores 10 Stamina." },
+                        new BulletText(){ Text = "Gains 18% Cryo DMG Bonus for 6s." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Fruits of Shinsa", Icon = Resource.Drawable.character_ayaka_talent_s3, Type = "Utility",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When Ayaka crafts Weapon Ascension Materials, she has a 10% chance to receive double the product." }
+                    }
+                }
+            });
+            #endregion
+            #region [Kamisato Ayato]
+            data.Add(App.GetResources().GetString(Resource.String.character_ayato), new List<Talent>()
+            {
+                new NormalAttack()
+                {
+                    Name = "Kamisato Art: Marobashi", Icon = Resource.Drawable.character_ayato_talent_1, Type = "Normal Attack",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new TitleBulletText(){ Title = "Normal Attack", Text = "Performs up to 5 rapid strikes." },
+                        new TitleBulletText(){ Title = "Charged Attack", Text = "Consumes a certain amount of Stamina to dash forward and perform an iai." },
+                        new TitleBulletText(){ Title = "Plunging Attack", Text = "Plunges from mid-air to strike the ground below, damaging opponents along the path and dealing AoE DMG upon impact." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/a/af/Talent_Kamisato_Art_Marobashi.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("1-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 44.96f),
+                        new TalentAttribute("2-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 47.16f),
+                        new TalentAttribute("3-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 58.61f),
+                        new TalentAttributeMultiplication("4-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 29.45f, 29.45f),
+                        new TalentAttribute("5-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 75.6f),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Charged ATK DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 129.53f),
+                        new TalentStatMeta("Charged ATK Stamina Cost", "20"),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 63.93f),
+                        new TalentAttribute("Low Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 127.84f),
+                        new TalentAttribute("High Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 159.68f)
+                    }
+                },
+                new ElementalSkill()
+                {
+                    Name = "Kamisato Art: Kyouka", Icon = Resource.Drawable.character_ayato_talent_2, Type = "Elemental Skill",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Kamisato Ayato shifts positions and enters the Takimeguri Kanka state." },
+                        new SimpleText(){ Text = "After this shifting, he will leave a watery illusion at his original location. After it is formed, the watery illusion will explode if opponents are nearby or after its duration ends, dealing AoE Hydro DMG." },
+                        new TitleBulletList()
+                        {
+                            Title = "Takimeguri Kanka", Texts = new string[]
+                            {
+                                "Kamisato Ayato's Normal Attacks are converted into Shunsuiken attacks that deal AoE Hydro DMG. This cannot be overridden.",
+                                "Shunsuiken grants Namisen stacks on hit. Each stack increases the DMG of Shunsuiken based on Kamisato Ayato's Max HP.",
+                                "Kamisato Ayato is unable to use Charged Attacks in this state.",
+                                "The Takimeguri Kanka state ends when its duration runs out or when Kamisato Ayato leaves the field."
+                            }
+                        }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/9/9d/Talent_Kamisato_Art_Kyouka.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Shunsuiken 1-Hit DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 52.89f),
+                        new TalentAttribute("Shunsuiken 2-Hit DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 52.89f),
+                        new TalentAttribute("Shunsuiken 3-Hit DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 52.89f),
+                        new TalentAttribute("1 Namisen Stack DMG Bonus (Max HP)", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 0.56f),
+                        new TalentAttribute("Water Illusion DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 101.52f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Takimeguri Kanka Duration", "6 seconds"),
+                        new TalentStatMeta("Namisen Max Stacks", "4"),
+                        new TalentStatMeta("Cooldown", "12 seconds")
+                    }
+                },
+                new ElementalBurst()
+                {
+                    Name = "Kamisato Art: Suiyuu", Icon = Resource.Drawable.character_ayato_talent_3, Type = "Elemental Burst",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Unveils a garden of purity that silences the cacophony within." },
+                        new SimpleText(){ Text = "While this space exists, Bloomwater Blades will constantly rain down and attack opponents within its AoE, dealing Hydro DMG and increasing the Normal Attack DMG of characters within." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/9/91/Talent_Kamisato_Art_Suiyuu.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Bloomwater DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 66.46f),
+                        new TalentAttribute("Normal Attack DMG Bonus", TalentMultiplier.Plus_One_Strategy, TypeOfValue.Percentage, 11.0f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Duration", "18 seconds"),
+                        new TalentStatMeta("Cooldown", "20 seconds"),
+                        new TalentStatMeta("Energy Cost", "80 Energy")
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Kamisato Art: Mine Wo Matoishi Kiyotaki", Icon = Resource.Drawable.character_ayato_talent_s1, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Kamisato Art: Kyouka has the following properties:" },
+                        new BulletText(){ Text = "After it is used, Kamisato Ayato will gain 2 Namisen stacks." },
+                        new BulletText(){ Text = "When the water illusion explodes, Ayato will gain a Namisen effect equal to the maximum number of stacks possible." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Kamisato Art: Michiyuku Hagetsu", Icon = Resource.Drawable.character_ayato_talent_s2, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "If Kamisato Ayato is not on the field and his Energy is less than 40, he will regenerate 2 Energy for himself every second." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Kamisato Art: Daily Cooking", Icon = Resource.Drawable.character_ayato_talent_s3, Type = "Utility",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When Ayato cooks a dish perfectly, he has an 18% chance to receive an additional \"Delicious\" variant." }
+                    }
+                }
+            });
+            #endregion
+            #region [Barbara]
+            data.Add(App.GetResources().GetString(Resource.String.character_baraba), new List<Talent>()
+            {
+                new NormalAttack()
+                {
+                    Name = "Whisper of Water", Icon = Resource.Drawable.character_barbara_talent_1, Type = "Normal Attack",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new TitleBulletText(){ Title = "Normal Attack", Text = "Performs up to 4 water splash attacks that deal Hydro DMG." },
+                        new TitleBulletText(){ Title = "Charged Attack", Text = "Consumes a certain amount of Stamina to deal AoE Hydro DMG after a short casting time." },
+                        new TitleBulletText(){ Title = "Plunging Attack", Text = "Gathering the might of Hydro, Barbara plunges towards the ground from mid-air, damaging all opponents in her path. Deals AoE Hydro DMG upon impact with the ground." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/e/e2/Talent_Whisper_of_Water.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("1-Hit DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 37.84f),
+                        new TalentAttribute("2-Hit DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 35.52f),
+                        new TalentAttribute("3-Hit DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 41.04f),
+                        new TalentAttribute("4-Hit DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 55.2f),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Charged ATK DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 166.24f),
+                        new TalentStatMeta("Charged ATK Stamina Cost", "50"),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 56.83f),
+                        new TalentAttribute("Low Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 113.63f),
+                        new TalentAttribute("High Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 141.93f)
+                    }
+                },
+                new ElementalSkill()
+                {
+                    Name = "Let the Show Begin♪", Icon = Resource.Drawable.character_barbara_talent_2, Type = "Elemental Skill",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Summons water droplets resembling musical notes that form a Melody Loop, dealing Hydro DMG to surrounding opponents and afflicting them with the Wet status." },
+                        new TitleBulletList()
+                        {
+                            Title = "Melody Loop", Texts = new string[]
+                            {
+                                "Barbara's Normal Attacks heal all party members and nearby characters for a certain amount of HP, which scales with Barbara's Max HP.",
+                                "Her Charged Attack generates 4 times the amount of healing.",
+                                "Regenerates a certain amount of HP every 5s for the active character.",
+                                "Applies the Wet status to the character and to opponents who come in contact with them."
+                            }
+                        }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/0/05/Talent_Let_the_Show_Begin%E2%99%AA.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttributeAddition("HP Regeneration Per Hit (Max HP)", TalentMultiplier.Elemental_1, TalentMultiplier.EffectFlat, TypeOfValue.Percentage, TypeOfValue.Flat, "+", 0.75f, 72.0f),
+                        new TalentAttributeAddition("Continuous Regeneration (Max HP)", TalentMultiplier.Elemental_1, TalentMultiplier.EffectFlat, TypeOfValue.Percentage, TypeOfValue.Flat, "+", 4.0f, 385.0f),
+                        new TalentAttribute("Droplet DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 58.4f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Duration", "15 seconds"),
+                        new TalentStatMeta("Cooldown", "32 seconds")
+                    }
+                },
+                new ElementalBurst()
+                {
+                    Name = "Shining Miracle♪", Icon = Resource.Drawable.character_barbara_talent_3, Type = "Elemental Burst",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Heals all party members and nearby characters for a large amount of HP that scales with Barbara's Max HP." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/3/37/Talent_Shining_Miracle%E2%99%AA.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttributeAddition("Healing (Max HP)", TalentMultiplier.Elemental_1, TalentMultiplier.EffectFlat, TypeOfValue.Percentage, TypeOfValue.Flat, "+", 17.6f, 1694.0f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Cooldown", "20 seconds"),
+                        new TalentStatMeta("Energy Cost", "80 Energy")
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Glorious Season", Icon = Resource.Drawable.character_barbara_talent_s1, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "The Stamina Consumption of characters within Let the Show Begin♪'s Melody Loop is reduced by 12%." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Encore", Icon = Resource.Drawable.character_barbara_talent_s2, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When your active character gains an Elemental Orb/Particle, the duration of the Melody Loop of Let the Show Begin♪ is extended by 1s. The maximum extension is 5s." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "With My Whole Heart", Icon = Resource.Drawable.character_barbara_talent_s3, Type = "Utility",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When a Perfect Cooking is achieved on a dish with restorative effects, Barbara has a 12% chance to obtain double the product." }
+                    }
+                }
+            });
+            #endregion
+            #region [Beidou]
+            data.Add(App.GetResources().GetString(Resource.String.character_beidou), new List<Talent>()
+            {
+                new NormalAttack()
+                {
+                    Name = "Oceanborne", Icon = Resource.Drawable.character_beidou_talent_1, Type = "Normal Attack",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new TitleBulletText(){ Title = "Normal Attack", Text = "Performs up to 5 consecutive strikes." },
+                        new TitleBulletText(){ Title = "Charged Attack", Text = "Drains Stamina over time to perform continuous slashes. At the end of the sequence, performs a more powerful slash." },
+                        new TitleBulletText(){ Title = "Plunging Attack", Text = "Plunges from mid-air to strike the ground below, damaging opponents along the path and dealing AoE DMG upon impact." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/7/75/Talent_Oceanborne.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("1-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 71.12f),
+                        new TalentAttribute("2-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 70.86f),
+                        new TalentAttribute("3-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 88.32f),
+                        new TalentAttribute("4-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 86.52f),
+                        new TalentAttribute("5-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 112.14f),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Charged ATK Spinning DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 56.24f),
+                        new TalentAttribute("Charged ATK Final DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 101.82f),
+                        new TalentStatMeta("Charged ATK Stamina Cost", "40/s"),
+                        new TalentStatMeta("Max Duration", "5 seconds"),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 74.59f),
+                        new TalentAttribute("Low Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 149.14f),
+                        new TalentAttribute("High Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 186.29f)
+                    }
+                },
+                new ElementalSkill()
+                {
+                    Name = "Tidecaller", Icon = Resource.Drawable.character_beidou_talent_2, Type = "Elemental Skill",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Nothing to worry about. Should anyone raise a hand against her or her men, she will avenge it ten-fold with sword and thunder." },
+                        new TitleBulletText(){ Title = "Press", Text = "Accumulating the power of lightning, Beidou swings her blade forward fiercely, dealing Electro DMG." },
+                        new TitleBulletList()
+                        {
+                            Title = "Hold", Texts = new string[]
+                            {
+                                "Lifts her weapon up as a shield. Max DMG absorbed scales off Beidou's Max HP.",
+                                "Attacks using the energy stored within the greatsword upon release or once this ability's duration expires, dealing Electro DMG. DMG dealt scales with the number of times Beidou is attacked in the skill's duration. The greatest DMG Bonus will be attained once this effect is triggered twice.",
+                                "The shield has 250% Electro DMG Absorption Efficiency and applies the Electro element to Beidou upon activation."
+                            }
+                        }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/d/d5/Talent_Tidecaller.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttributeAddition("Shield DMG Absorption (Max HP)", TalentMultiplier.Elemental_1, TalentMultiplier.EffectFlat, TypeOfValue.Percentage, TypeOfValue.Flat, "+", 14.4f, 1386.0f),
+                        new TalentAttribute("Base DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 121.6f),
+                        new TalentAttribute("DMG Bonus on Hit Taken", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 160.0f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Cooldown", "7.5 seconds")
+                    }
+                },
+                new ElementalBurst()
+                {
+                    Name = "Stormbreaker", Icon = Resource.Drawable.character_beidou_talent_3, Type = "Elemental Burst",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Recalling her slaying of the great beast Haishan, Beidou calls upon that monstrous strength and the lightning to create a Thunderbeast's Targe around herself, dealing Electro DMG to nearby opponents." },
+                        new TitleBulletList()
+                        {
+                            Title = "Thunderbeast's Targe", Texts = new string[]
+                            {
+                                "When Normal and Charged Attacks hit, they create a lightning discharge that can jump between opponents, dealing Electro DMG.",
+                                "Increases the character's resistance to interruption, and decreases DMG taken.",
+                                "A maximum of 1 lightning discharge can be triggered per second."
+                            }
+                        }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/a/ad/Talent_Stormbreaker.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Skill DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 121.6f),
+                        new TalentAttribute("Lightning DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 96.0f),
+                        new TalentAttribute("DMG Reduction", TalentMultiplier.Beidou_DMG_Reduction, TypeOfValue.Percentage, 20.0f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Duration", "15 seconds"),
+                        new TalentStatMeta("Cooldown", "20 seconds"),
+                        new TalentStatMeta("Energy Cost", "80 Energy")
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Retribution", Icon = Resource.Drawable.character_beidou_talent_s1, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Counterattacking with Tidecaller at the precise moment when the character is hit grants the maximum DMG Bonus." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Lightning Storm", Icon = Resource.Drawable.character_beidou_talent_s2, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Gain the following effects for 10s after unleashing Tidecaller with its maximum DMG Bonus:" },
+                        new BulletText(){ Text = "DMG dealt by Normal and Charged Attacks is increased by 15%. ATK SPD of Normal and Charged Attacks is increased by 15%." },
+                        new BulletText(){ Text = "Greatly reduced delay before unleashing Charged Attacks." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Conqueror of Tides", Icon = Resource.Drawable.character_beidou_talent_s3, Type = "Utility",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Decreases swimming Stamina consumption for your own party members by 20%. Not stackable with Passive Talents that provide the exact same effects." }
+                    }
+                }
+            });
+            #endregion
+            #region [Chongyun]
+            data.Add(App.GetResources().GetString(Resource.String.character_chongyun), new List<Talent>()
+            {
+                new NormalAttack()
+                {
+                    Name = "Demonbane", Icon = Resource.Drawable.character_chongyun_talent_1, Type = "Normal Attack",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new TitleBulletText(){ Title = "Normal Attack", Text = "Performs up to 4 consecutive strikes." },
+                        new TitleBulletText(){ Title = "Charged Attack", Text = "Drains Stamina over time to perform continuous slashes. At the end of the sequence, performs a more powerful slash." },
+                        new TitleBulletText(){ Title = "Plunging Attack", Text = "Plunges from mid-air to strike the ground below, damaging opponents along the path and dealing AoE DMG upon impact." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/7/70/Talent_Demonbane.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("1-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 70.0f),
+                        new TalentAttribute("2-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 63.12f),
+                        new TalentAttribute("3-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 80.32f),
+                        new TalentAttribute("4-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 101.22f),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Charged ATK Spinning DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 56.29f),
+                        new TalentAttribute("Charged ATK Final DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 101.73f),
+                        new TalentStatMeta("Charged ATK Stamina Cost", "40/s"),
+                        new TalentStatMeta("Max Duration", "5 seconds"),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 74.59f),
+                        new TalentAttribute("Low Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 149.14f),
+                        new TalentAttribute("High Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 186.29f)
+                    }
+                },
+                new ElementalSkill()
+                {
+                    Name = "Spirit Blade: Chonghua's Layered Frost", Icon = Resource.Drawable.character_chongyun_talent_2, Type = "Elemental Skill",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Chongyun strikes the ground with his greatsword, causing a Cryo explosion in a circular AoE in front of him that deals Cryo DMG." },
+                        new SimpleText(){ Text = "After a short delay, the cold air created by the Cryo explosion will coalesce into a Chonghua Frost Field, within which all DMG done through Normal and Charged Attacks by Sword, Claymore and Polearm-wielding characters will be converted to Cryo DMG." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/6/6e/Talent_Spirit_Blade_Chonghua%27s_Layered_Frost.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Skill DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 172.04f),
+                        new TalentAttributeAddition("Infusion Duration", TalentMultiplier.Chongyun_Skill, TalentMultiplier.None, TypeOfValue.Float, TypeOfValue.Percentage, "seconds", 2.0f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Field Duration", "10 seconds"),
+                        new TalentStatMeta("Cooldown", "15 seconds")
+                    }
+                },
+                new ElementalBurst()
+                {
+                    Name = "Spirit Blade: Cloud-Parting Star", Icon = Resource.Drawable.character_chongyun_talent_3, Type = "Elemental Burst",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Performing the secret hand seals, Chongyun summons 3 giant spirit blades in mid-air that fall to the earth one by one after a short delay, exploding as they hit the ground." },
+                        new SimpleText(){ Text = "When the spirit blades make contact with opponents, they deal AoE Cryo DMG." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/c/cc/Talent_Spirit_Blade_Cloud-Parting_Star.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Skill DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 142.4f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Cooldown", "12 seconds"),
+                        new TalentStatMeta("Energy Cost", "40 Energy")
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Steady Breathing", Icon = Resource.Drawable.character_chongyun_talent_s1, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Sword, Claymore, or Polearm-wielding characters within the field created by Spirit Blade: Chonghua's Layered Frost have their Normal ATK SPD increased by 8%." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Rimechaser Blade", Icon = Resource.Drawable.character_chongyun_talent_s2, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When the field created by Spirit Blade: Chonghua's Layered Frost disappears, another spirit blade will be summoned to strike nearby opponents, dealing 100% of Chonghua's Layered Frost's Skill DMG as AoE Cryo DMG. Opponents hit by this blade will have their Cryo RES decreased by 10% for 8s." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Gallant Journey", Icon = Resource.Drawable.character_chongyun_talent_s3, Type = "Utility",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When dispatched on an expedition, time consumed is reduced by 25%." }
+                    }
+                }
+            });
+            #endregion
+            #region [Diona]
+            data.Add(App.GetResources().GetString(Resource.String.character_diona), new List<Talent>()
+            {
+                new NormalAttack()
+                {
+                    Name = "Kätzlein Style", Icon = Resource.Drawable.character_diona_talent_1, Type = "Normal Attack",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new TitleBulletText(){ Title = "Normal Attack", Text = "Performs up to 5 consecutive shots with a bow." },
+                        new TitleBulletText(){ Title = "Charged Attack", Text = "Performs a more precise Aimed Shot with increased DMG. While aiming, icy winds will accumulate on the arrowhead. A fully charged frost arrow will deal Cryo DMG." },
+                        new TitleBulletText(){ Title = "Plunging Attack", Text = "Fires off a shower of arrows in mid-air before falling and striking the ground, dealing AoE DMG upon impact." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/7/7d/Talent_K%C3%A4tzlein_Style.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("1-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 36.12f),
+                        new TalentAttribute("2-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 33.54f),
+                        new TalentAttribute("3-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 45.58f),
+                        new TalentAttribute("4-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 43.0f),
+                        new TalentAttribute("5-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 53.75f),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Aimed Shot", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 43.86f),
+                        new TalentAttribute("Fully-Charged Aimed Shot", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 124.0f),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 56.83f),
+                        new TalentAttribute("Low Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 113.63f),
+                        new TalentAttribute("High Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 141.93f)
+                    }
+                },
+                new ElementalSkill()
+                {
+                    Name = "Icy Paws", Icon = Resource.Drawable.character_diona_talent_2, Type = "Elemental Skill",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Fires an Icy Paw that deals Cryo DMG to opponents and forms a shield on hit." },
+                        new SimpleText(){ Text = "The shield's DMG Absorption scales based on Diona's Max HP, and its duration scales off the number of Icy Paws that hit their target." },
+                        new TitleBulletText(){ Title = "Press", Text = "Rapidly fires off 2 Icy Paws." },
+                        new TitleBulletText(){ Title = "Hold", Text = "Dashes back quickly before firing five Icy Paws. The shield created by a Hold attack will gain a 75% DMG Absorption Bonus." },
+                        new SimpleText(){ Text = "The shield has a 250% Cryo DMG Absorption Bonus, and will cause your active character to become affected by Cryo at the point of formation for a short duration." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/7/7b/Talent_Icy_Paws.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Icy Paw DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 41.92f),
+                        new TalentAttributeAddition("Shield DMG Absorption (Max HP)", TalentMultiplier.Elemental_1, TalentMultiplier.EffectFlat, TypeOfValue.Percentage, TypeOfValue.Flat, "+", 7.2f, 693.0f),
+                        new TalentAttributeAddition("Duration", TalentMultiplier.Diona_Skill, TalentMultiplier.None, TypeOfValue.Float, TypeOfValue.Percentage, "seconds per Claw", 1.8f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Cooldown (Press)", "6 seconds"),
+                        new TalentStatMeta("Cooldown (Hold)", "15 seconds")
+                    }
+                },
+                new ElementalBurst()
+                {
+                    Name = "Signature Mix", Icon = Resource.Drawable.character_diona_talent_3, Type = "Elemental Burst",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Tosses out a special cold-brewed cocktail that freezes the air as it explodes, dealing AoE Cryo DMG and creating a Drunken Mist in an AoE." },
+                        new TitleBulletList()
+                        {
+                            Title = "Drunken Mist", Texts = new string[]
+                            {
+                                "Deals continuous Cryo DMG to opponents within the AoE.",
+                                "Continuously regenerates the HP of characters within the AoE."
+                            }
+                        }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/0/0f/Talent_Signature_Mix.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Skill DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 80.0f),
+                        new TalentAttribute("Continuous Field DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 52.64f),
+                        new TalentAttributeAddition("HP Regeneration Over Time (Max HP)", TalentMultiplier.Elemental_1, TalentMultiplier.EffectFlat, TypeOfValue.Percentage, TypeOfValue.Flat, "+", 5.34f, 513.0f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Duration", "12 seconds"),
+                        new TalentStatMeta("Cooldown", "20 seconds"),
+                        new TalentStatMeta("Energy Cost", "80 Energy")
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Cat's Tail Secret Menu", Icon = Resource.Drawable.character_diona_talent_s1, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Characters shielded by Icy Paws have their Movement SPD increased by 10% and their Stamina Consumption decreased by 10%." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Drunkards' Farce", Icon = Resource.Drawable.character_diona_talent_s2, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Opponents who enter the AoE of Signature Mix have 10% decreased ATK for 15s." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Complimentary Bar Food", Icon = Resource.Drawable.character_diona_talent_s3, Type = "Utility",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When a Perfect Cooking is achieved on a dish with restorative effects, there is a 12% chance to obtain double the product." }
+                    }
+                }
+            });
+            #endregion
+            #region [Eula]
+            data.Add(App.GetResources().GetString(Resource.String.character_eula), new List<Talent>()
+            {
+                new NormalAttack()
+                {
+                    Name = "Favonius Bladework - Edel", Icon = Resource.Drawable.character_eula_talent_1, Type = "Normal Attack",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new TitleBulletText(){ Title = "Normal Attack", Text = "Performs up to 5 consecutive strikes." },
+                        new TitleBulletText(){ Title = "Charged Attack", Text = "Drains Stamina over time to perform continuous slashes. At the end of the sequence, performs a more powerful slash." },
+                        new TitleBulletText(){ Title = "Plunging Attack", Text = "Plunges from mid-air to strike the ground below, damaging opponents along the path and dealing AoE DMG upon impact." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/6/66/Talent_Favonius_Bladework_-_Edel.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("1-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 89.73f),
+                        new TalentAttribute("2-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 93.55f),
+                        new TalentAttributeMultiplication("3-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 56.8f, 56.8f),
+                        new TalentAttribute("4-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 112.64f),
+                        new TalentAttributeMultiplication("5-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 71.83f, 71.83f),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Charged ATK Spinning DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 68.8f),
+                        new TalentAttribute("Charged ATK Final DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 124.4f),
+                        new TalentStatMeta("Charged ATK Stamina Cost", "40/s"),
+                        new TalentStatMeta("Max Duration", "5 seconds"),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 74.59f),
+                        new TalentAttribute("Low Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 149.14f),
+                        new TalentAttribute("High Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 186.29f)
+                    }
+                },
+                new ElementalSkill()
+                {
+                    Name = "Icetide Vortex", Icon = Resource.Drawable.character_eula_talent_2, Type = "Elemental Skill",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new TitleBulletText(){ Title = "Press", Text = "Rushes forward, striking with Icetide, dealing Cryo DMG. When Icetide strikes an opponent, Eula gains a stack of Grimheart." },
+                        new TitleBulletList()
+                        {
+                            Title = "Grimheart", Texts = new string[]
+                            {
+                                "Increases Eula's resistance to interruption and DEF.",
+                                "Eula can have up to 2 stacks of Grimheart at a time."
+                            }
+                        },
+                        new TitleBulletText(){ Title = "Hold", Text = "Wielding her sword, Eula consumes all the stacks of Grimheart and lashes forward, dealing AoE Cryo DMG to opponents in front of her. If Grimheart stacks are consumed, surrounding opponents will have their Physical RES and Cryo RES decreased. Each consumed stack of Grimheart will be converted into an Icewhirl Brand that deals Cryo DMG to nearby opponents." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/5/58/Talent_Icetide_Vortex.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Press DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 146.4f),
+                        new TalentAttribute("Hold DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 245.6f),
+                        new TalentAttribute("Icewhirl Brand DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 96.0f),
+                        new TalentAttribute("Physical RES Decrease", TalentMultiplier.Plus_One_Strategy, TypeOfValue.Percentage, 16.0f),
+                        new TalentAttribute("Cryo RES Decrease", TalentMultiplier.Plus_One_Strategy, TypeOfValue.Percentage, 16.0f),
+                        new TalentStatMeta("Grimheart DEF Bonus", "30%"),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Grimheart Duration", "18 seconds"),
+                        new TalentStatMeta("RES Decrease Duration", "7 seconds"),
+                        new TalentStatMeta("Cooldown (Press)", "4 seconds"),
+                        new TalentStatMeta("Cooldown (Hold)", "10 seconds")
+                    }
+                },
+                new ElementalBurst()
+                {
+                    Name = "Glacial Illumination", Icon = Resource.Drawable.character_eula_talent_3, Type = "Elemental Burst",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Brandishes her greatsword, dealing Cryo DMG to nearby opponents and creating a Lightfall Sword that follows her around for a duration of up to 7s." },
+                        new TitleBulletList()
+                        {
+                            Title = "Lightfall Sword", Texts = new string[]
+                            {
+                                "While present, the Lightfall Sword increases Eula's resistance to interruption.",
+                                "When Eula's own Normal Attack, Elemental Skill, and Elemental Burst deal DMG to opponents, she will charge the Lightfall Sword, which can gain an Energy Stack once every 0.1s.",
+                                "Once its duration ends, the Lightfall Sword will descend and explode violently, dealing Physical DMG to nearby opponents. This DMG scales on the number of Energy Stacks the Lightfall Sword has accumulated.",
+                                "If Eula leaves the field, the Lightfall Sword will immediately explode."
+                            }
+                        }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/7/74/Talent_Glacial_Illumination.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Burst DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 245.6f),
+                        new TalentAttribute("Lightfall Sword Base DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 367.05f),
+                        new TalentAttribute("DMG Per Stack", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 75.01f),
+                        new TalentStatMeta("Maximum Stacks", "30"),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Cooldown", "20 seconds"),
+                        new TalentStatMeta("Energy Cost", "80 Energy")
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Roiling Rime", Icon = Resource.Drawable.character_eula_talent_s1, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "If 2 stacks of Grimheart are consumed upon unleashing the Holding Mode of Icetide Vortex, a Shattered Lightfall Sword will be created that will explode immediately, dealing 50% of the basic Physical DMG dealt by a Lightfall Sword created by Glacial Illumination." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Wellspring of War-Lust", Icon = Resource.Drawable.character_eula_talent_s2, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When Glacial Illumination is cast, the CD of Icetide Vortex is reset and Eula gains 1 stack of Grimheart." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Aristocratic Introspection", Icon = Resource.Drawable.character_eula_talent_s3, Type = "Utility",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When Eula crafts Character Talent Materials, she has a 10% chance to receive double the product." }
+                    }
+                }
+            });
+            #endregion
+            #region [Ganyu]
+            data.Add(App.GetResources().GetString(Resource.String.character_ganyu), new List<Talent>()
+            {
+                new NormalAttack()
+                {
+                    Name = "Liutian Archery", Icon = Resource.Drawable.character_ganyu_talent_1, Type = "Normal Attack",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new TitleBulletText(){ Title = "Normal Attack", Text = "Performs up to 6 consecutive shots with a bow." },
+                        new TitleBulletText(){ Title = "Charged Attack", Text = "Performs a more precise Aimed Shot with increased DMG. While aiming, an icy aura will accumulate on the arrowhead before the arrow is fired. Has different effects based on how long the energy has been charged: Charge Level 1 fires off an icy arrow that deals Cryo DMG. Charge Level 2 fires off a Frostflake Arrow that deals Cryo DMG. The Frostflake Arrow blooms after hitting its target, dealing AoE Cryo DMG." },
+                        new TitleBulletText(){ Title = "Plunging Attack", Text = "Fires off a shower of arrows in mid-air before falling and striking the ground, dealing AoE DMG upon impact." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/4/4f/Talent_Liutian_Archery.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("1-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 31.73f),
+                        new TalentAttribute("2-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 35.6f),
+                        new TalentAttribute("3-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 45.49f),
+                        new TalentAttribute("4-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 45.49f),
+                        new TalentAttribute("5-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 48.25f),
+                        new TalentAttribute("6-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 57.62f),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Aimed Shot", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 43.86f),
+                        new TalentAttribute("Aimed Shot Charge Level 1", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 124.0f),
+                        new TalentAttribute("Frostflake Arrow DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 128.0f),
+                        new TalentAttribute("Frostflake Arrow Bloom DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 217.6f),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 56.83f),
+                        new TalentAttribute("Low Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 113.63f),
+                        new TalentAttribute("High Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 141.93f)
+                    }
+                },
+                new ElementalSkill()
+                {
+                    Name = "Trail of the Qilin", Icon = Resource.Drawable.character_ganyu_talent_2, Type = "Elemental Skill",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Leaving a single Ice Lotus behind, Ganyu dashes backward, shunning all impurity and dealing AoE Cryo DMG." },
+                        new TitleBulletList()
+                        {
+                            Title = "Ice Lotus", Texts = new string[]
+                            {
+                                "Continuously taunts surrounding opponents, attracting them to attack it.",
+                                "Endurance scales based on Ganyu's Max HP.",
+                                "Blooms profusely when destroyed or once its duration ends, dealing AoE Cryo DMG."
+                            }
+                        }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/c/c1/Talent_Trail_of_the_Qilin.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Inherited HP", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 120.0f),
+                        new TalentAttribute("Skill DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 132.0f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Duration", "6 seconds"),
+                        new TalentStatMeta("Cooldown", "10 seconds")
+                    }
+                },
+                new ElementalBurst()
+                {
+                    Name = "Celestial Shower", Icon = Resource.Drawable.character_ganyu_talent_3, Type = "Elemental Burst",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Coalesces atmospheric frost and snow to summon a Sacred Cryo Pearl that exorcises evil." },
+                        new SimpleText(){ Text = "During its ability duration, the Sacred Cryo Pearl will continuously rain down shards of ice, striking opponents within an AoE and dealing Cryo DMG." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/7/7d/Talent_Celestial_Shower.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Ice Shard DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 70.27f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Duration", "15 seconds"),
+                        new TalentStatMeta("Cooldown", "15 seconds"),
+                        new TalentStatMeta("Energy Cost", "60 Energy")
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Undivided Heart", Icon = Resource.Drawable.character_ganyu_talent_s1, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "After firing a Frostflake Arrow, the CRIT Rate of subsequent Frostflake Arrows and their resulting bloom effects is increased by 20% for 5s." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Harmony between Heaven and Earth", Icon = Resource.Drawable.character_ganyu_talent_s2, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Celestial Shower grants a 20% Cryo DMG Bonus to active members in the AoE." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Preserved for the Hunt", Icon = Resource.Drawable.character_ganyu_talent_s3, Type = "Utility",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Refunds 15% of the ore used when crafting Bow-type weapons." }
+                    }
+                }
+            });
+            #endregion
+            #region [Gorou]
+            data.Add(App.GetResources().GetString(Resource.String.character_geo), new List<Talent>()
+            {
+                new NormalAttack()
+                {
+                    Name = "Ripping Fang Fletching", Icon = Resource.Drawable.character_gorou_talent_1, Type = "Normal Attack",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new TitleBulletText(){ Title = "Normal Attack", Text = "Performs up to 4 consecutive shots with a bow." },
+                        new TitleBulletText(){ Title = "Charged Attack", Text = "Performs a more precise Aimed Shot with increased DMG. While aiming, rock-hard crystallizations will accumulate on the arrowhead. A fully charged crystalline arrow will deal Geo DMG." },
+                        new TitleBulletText(){ Title = "Plunging Attack", Text = "Fires off a shower of arrows in mid-air before falling and striking the ground, dealing AoE DMG upon impact." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/f/f8/Talent_Ripping_Fang_Fletching.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("1-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 37.78f),
+                        new TalentAttribute("2-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 37.18f),
+                        new TalentAttribute("3-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 49.48f),
+                        new TalentAttribute("4-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 59.03f),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Aimed Shot", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 43.86f),
+                        new TalentAttribute("Fully-Charged Aimed Shot", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 124.0f),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 56.83f),
+                        new TalentAttribute("Low Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 113.63f),
+                        new TalentAttribute("High Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 141.93f)
+                    }
+                },
+                new ElementalSkill()
+                {
+                    Name = "Inuzaka All-Round Defense", Icon = Resource.Drawable.character_gorou_talent_2, Type = "Elemental Skill",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Deals AoE Geo DMG and sets up a General's War Banner." },
+                        new TitleBulletList()
+                        {
+                            Title = "General's Glory", Texts = new string[]
+                            {
+                                "The War Banner will provide up to 3 buffs to active characters within the skill's AoE based on the number of Geo characters in the party at the time of casting:",
+                                "1 Geo character: Adds \"Standing Firm\" - DEF Bonus.",
+                                "2 Geo characters: Adds \"Impregnable\" - Increased resistance to interruption.",
+                                "3 Geo characters: Adds \"Crunch\" - Geo DMG Bonus."
+                            }
+                        },
+                        new SimpleText(){ Text = "Gorou can deploy only 1 General's War Banner on the field at any one time. Characters can only benefit from 1 General's War Banner or General's Glory at a time." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/1/18/Talent_Inuzaka_All-Round_Defense.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Skill DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 107.2f),
+                        new TalentAttribute("DEF Increase", TalentMultiplier.Elemental_1, TypeOfValue.Flat, 206.16f),
+                        new TalentStatMeta("Geo DMG Increase", "15%"),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Duration", "10 seconds"),
+                        new TalentStatMeta("Cooldown", "10 seconds")
+                    }
+                },
+                new ElementalBurst()
+                {
+                    Name = "Juuga: Forward Unto Victory", Icon = Resource.Drawable.character_gorou_talent_3, Type = "Elemental Burst",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Displaying his valor as a general, Gorou deals AoE Geo DMG and creates a field known as General's Glory to embolden his comrades." },
+                        new TitleBulletList()
+                        {
+                            Title = "General's Glory", Texts = new string[]
+                            {
+                                "Like the General's War Banner created by Inuzaka All-Round Defense, provides buffs to active characters within the skill's AoE based on the number of Geo characters in the party. Also moves together with your active character.",
+                                "Generates 1 Crystal Collapse every 1.5s that deals AoE Geo DMG to 1 opponent within the skill's AoE.",
+                                "Pulls 1 elemental shard in the skill's AoE to your active character's position every 1.5s."
+                            }
+                        }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/0/0f/Talent_Juuga_Forward_Unto_Victory.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Skill DMG (DEF)", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 98.22f),
+                        new TalentAttribute("Crystal Collapse DMG (DEF)", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 61.3f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Duration", "9 seconds"),
+                        new TalentStatMeta("Cooldown", "20 seconds"),
+                        new TalentStatMeta("Energy Cost", "80 Energy")
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Heedless of the Wind and Weather", Icon = Resource.Drawable.character_gorou_talent_s1, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "After using Juuga: Forward Unto Victory, all nearby party members' DEF is increased by 25% for 12s." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "A Favor Repaid", Icon = Resource.Drawable.character_gorou_talent_s2, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Gorou receives the following DMG Bonuses to his attacks based on his DEF:" },
+                        new BulletText(){ Text = "Inuzaka All-Round Defense's Skill DMG is increased by 156% of DEF." },
+                        new BulletText(){ Text = "Juuga: Forward Unto Victory's Skill DMG and Crystal Collapse DMG is increased by 15.6% of DEF." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Seeker of Shinies", Icon = Resource.Drawable.character_gorou_talent_s3, Type = "Utility",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Displays the location of nearby resources unique to Inazuma on the mini-map." }
+                    }
+                }
+            });
+            #endregion
+            #region [Hu Tao]
+            data.Add(App.GetResources().GetString(Resource.String.character_hu_tao), new List<Talent>()
+            {
+                new NormalAttack()
+                {
+                    Name = "Secret Spear of Wangsheng", Icon = Resource.Drawable.character_hu_tao_talent_1, Type = "Normal Attack",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new TitleBulletText(){ Title = "Normal Attack", Text = "Performs up to 6 consecutive spear strikes." },
+                        new TitleBulletText(){ Title = "Charged Attack", Text = "Consumes a certain amount of Stamina to lunge forward, dealing damage to opponents along the way." },
+                        new TitleBulletText(){ Title = "Plunging Attack", Text = "Plunges from mid-air to strike the ground below, damaging opponents along the path and dealing AoE DMG upon impact." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/f/f8/Talent_Secret_Spear_of_Wangsheng.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("1-Hit DMG", TalentMultiplier.Physical_2, TypeOfValue.Percentage, 46.89f),
+                        new TalentAttribute("2-Hit DMG", TalentMultiplier.Physical_2, TypeOfValue.Percentage, 48.25f),
+                        new TalentAttribute("3-Hit DMG", TalentMultiplier.Physical_2, TypeOfValue.Percentage, 61.05f),
+                        new TalentAttribute("4-Hit DMG", TalentMultiplier.Physical_2, TypeOfValue.Percentage, 65.64f),
+                        new TalentAttributeAddition("5-Hit DMG", TalentMultiplier.Physical_2, TalentMultiplier.Physical_2, TypeOfValue.Percentage, TypeOfValue.Percentage, "+", 33.27f, 35.2f),
+                        new TalentAttribute("6-Hit DMG", TalentMultiplier.Physical_2, TypeOfValue.Percentage, 85.96f),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Charged ATK DMG", TalentMultiplier.Physical_2, TypeOfValue.Percentage, 135.96f),
+                        new TalentStatMeta("Charged ATK Stamina Cost", "25"),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Plunge DMG", TalentMultiplier.Physical_2, TypeOfValue.Percentage, 65.42f),
+                        new TalentAttribute("Low Plunge DMG", TalentMultiplier.Physical_2, TypeOfValue.Percentage, 130.81f),
+                        new TalentAttribute("High Plunge DMG", TalentMultiplier.Physical_2, TypeOfValue.Percentage, 163.39f)
+                    }
+                },
+                new ElementalSkill()
+                {
+                    Name = "Guide to Afterlife", Icon = Resource.Drawable.character_hu_tao_talent_2, Type = "Elemental Skill",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Only an unwavering flame can cleanse the impurities of this world." },
+                        new SimpleText(){ Text = "Hu Tao consumes a set portion of her HP to knock back surrounding opponents and enter the Paramita Papilio state." },
+                        new TitleBulletList()
+                        {
+                            Title = "Paramita Papilio", Texts = new string[]
+                            {
+                                "Increases Hu Tao's ATK based on her Max HP at the time of entering this state. ATK Bonus gained this way cannot exceed 400% of Hu Tao's Base ATK.",
+                                "Converts attack DMG to Pyro DMG, which cannot be overridden by any other elemental infusion.",
+                                "Charged Attacks apply the Blood Blossom effect to the opponents hit.",
+                                "Increases Hu Tao's resistance to interruption.",
+                                "Unable to cast Elemental Burst.",
+                                "Paramita Papilio ends when its duration is over, or Hu Tao has left the field or fallen."
+                            }
+                        },
+                        new TitleBulletList()
+                        {
+                            Title = "Blood Blossom", Texts = new string[]
+                            {
+                                "Opponents affected by Blood Blossom will take Pyro DMG every 4s. This DMG is considered Elemental Skill DMG.",
+                                "Each opponent can be affected by only one Blood Blossom effect at a time, and its duration may only be refreshed by Hu Tao herself."
+                            }
+                        }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/3/3b/Talent_Guide_to_Afterlife.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentStatMeta("Activation Cost", "30% Current HP"),
+                        new TalentAttribute("ATK Increase (Max HP)", TalentMultiplier.Elemental_2, TypeOfValue.Percentage, 3.84f),
+                        new TalentAttribute("Blood Blossom DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 64.0f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Blood Blossom Duration", "8 seconds"),
+                        new TalentStatMeta("Duration", "9 seconds"),
+                        new TalentStatMeta("Cooldown", "16 seconds")
+                    }
+                },
+                new ElementalBurst()
+                {
+                    Name = "Spirit Soother", Icon = Resource.Drawable.character_hu_tao_talent_3, Type = "Elemental Burst",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Commands a blazing spirit to attack, dealing Pyro DMG in a large AoE." },
+                        new SimpleText(){ Text = "Upon striking the opponent, regenerates a percentage of Hu Tao's Max HP. This effect can be triggered up to 5 times, based on the number of opponents hit." },
+                        new SimpleText(){ Text = "If Hu Tao's HP is below or equal to 50% when the opponent is hit, both the Pyro DMG and HP Regeneration are increased." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/3/37/Talent_Spirit_Soother.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Skill DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 303.27f),
+                        new TalentAttribute("Low HP Skill DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 379.09f),
+                        new TalentAttribute("Skill HP Regeneration (Max HP)", TalentMultiplier.Elemental_2, TypeOfValue.Percentage, 6.26f),
+                        new TalentAttribute("Low HP Skill Regeneration (Max HP)", TalentMultiplier.Elemental_2, TypeOfValue.Percentage, 8.35f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Cooldown", "15 seconds"),
+                        new TalentStatMeta("Energy Cost", "60 Energy")
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Flutter By", Icon = Resource.Drawable.character_hu_tao_talent_s1, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When a Paramita Papilio state activated by Guide to Afterlife ends, all allies in the party (excluding Hu Tao herself) will have their CRIT Rate increased by 12% for 8s." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Sanguine Rouge", Icon = Resource.Drawable.character_hu_tao_talent_s2, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When Hu Tao's HP is equal to or less than 50%, her Pyro DMG Bonus is increased by 33%." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "The More the Merrier", Icon = Resource.Drawable.character_hu_tao_talent_s3, Type = "Utility",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When Hu Tao cooks a dish perfectly, she has an 18% chance to receive an additional \"Suspicious\" dish of the same type." }
+                    }
+                }
+            });
+            #endregion
+            #region [Arataki Itto]
+            data.Add(App.GetResources().GetString(Resource.String.character_itto), new List<Talent>()
+            {
+                new NormalAttack()
+                {
+                    Name = "Fight Club Legend", Icon = Resource.Drawable.character_itto_talent_1, Type = "Normal Attack",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new TitleBulletText(){ Title = "Normal Attack", Text = "Performs up to 4 consecutive strikes. When the 2nd and 4th strikes hit opponents, Itto will gain 1 and 2 stacks of Superlative Superstrength, respectively. Max 5 stacks. Triggering this effect will refresh the current duration of any existing stacks. Additionally, Itto's Normal Attack combo does not immediately reset after sprinting or using his Elemental Skill, \"Masatsu Zetsugi: Akaushi Burst!\"" },
+                        new TitleBulletText(){ Title = "Charged Attack", Text = "When holding to perform a Charged Attack, Itto unleashes a series of Arataki Kesagiri slashes without consuming Stamina. Instead, each Arataki Kesagiri slash consumes 1 stack of Superlative Superstrength. When the final stack is consumed, Itto delivers a powerful final slash. If no stacks of Superlative Superstrength are available, Itto will perform a single Saichimonji Slash." },
+                        new TitleBulletText(){ Title = "Plunging Attack", Text = "Plunges from mid-air to strike the ground below, damaging opponents along the path and dealing AoE DMG upon impact." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/a/ac/Talent_Fight_Club_Legend.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("1-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 79.23f),
+                        new TalentAttribute("2-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 76.37f),
+                        new TalentAttribute("3-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 91.64f),
+                        new TalentAttribute("4-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 117.22f),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Arataki Kesagiri Combo Slash DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 91.16f),
+                        new TalentAttribute("Arataki Kesagiri Final Slash DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 190.92f),
+                        new TalentAttribute("Saichimonji Slash DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 90.47f),
+                        new TalentStatMeta("Superlative Superstrength Duration", "60 seconds"),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 81.83f),
+                        new TalentAttribute("Low Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 163.63f),
+                        new TalentAttribute("High Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 204.39f)
+                    }
+                },
+                new ElementalSkill()
+                {
+                    Name = "Masatsu Zetsugi: Akaushi Burst!", Icon = Resource.Drawable.character_itto_talent_2, Type = "Elemental Skill",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Hurls Ushi, the young akaushi bull and auxiliary member of the Arataki Gang, dealing Geo DMG to opponents on hit. When Ushi hits opponents, Arataki Itto gains 1 stack of Superlative Superstrength." },
+                        new TitleBulletList()
+                        {
+                            Title = "Ushi", Texts = new string[]
+                            {
+                                "Taunts surrounding opponents and draws their attacks.",
+                                "Inherits HP based on a percentage of Arataki Itto's Max HP.",
+                                "When Ushi takes DMG, Arataki Itto gains 1 stack of Superlative Superstrength. Only 1 stack can be gained in this way every 2s.",
+                                "Ushi will flee when its HP reaches 0 or its duration ends. It will grant Arataki Itto 1 stack of Superlative Superstrength when it leaves."
+                            }
+                        },
+                        new TitleBulletText(){ Title = "Hold", Text = "Adjusts the throwing direction of Ushi." },
+                        new SimpleText(){ Text = "Ushi is considered a Geo construct. Arataki Itto can only deploy 1 Ushi on the field at any one time." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/3/38/Talent_Masatsu_Zetsugi_Akaushi_Burst%21.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Skill DMG (DEF)", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 307.2f),
+                        new TalentAttribute("Inherited HP", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 100.0f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Duration", "6 seconds"),
+                        new TalentStatMeta("Cooldown", "10 seconds")
+                    }
+                },
+                new ElementalBurst()
+                {
+                    Name = "Royal Descent: Behold, Itto the Evil!", Icon = Resource.Drawable.character_itto_talent_3, Type = "Elemental Burst",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Time to show 'em the might of the Arataki Gang! For a time, Itto lets out his inner Raging Oni King, wielding his Oni King's Kanabou in battle." },
+                        new TitleBulletList()
+                        {
+                            Title = "Raging Oni King", Texts = new string[]
+                            {
+                                "Converts Itto's Normal, Charged, and Plunging Attacks to Geo DMG. This cannot be overridden.",
+                                "Itto's Normal Attack SPD is increased. Also increases his ATK based on his DEF.",
+                                "On hit, the 1st and 3rd strikes of his attack combo will each grant Arataki Itto 1 stack of Superlative Superstrength.",
+                                "Decreases Itto's Elemental and Physical RES by 20%.",
+                                "The Raging Oni King state will be cleared when Itto leaves the field."
+                            }
+                        }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/a/a6/Talent_Royal_Descent_Behold%2C_Itto_the_Evil%21.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("ATK Bonus (DEF)", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 57.6f),
+                        new TalentStatMeta("ATK SPD Bonus", "10%"),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Duration", "11 seconds"),
+                        new TalentStatMeta("Cooldown", "18 seconds"),
+                        new TalentStatMeta("Energy Cost", "70 Energy")
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Arataki Ichiban", Icon = Resource.Drawable.character_itto_talent_s1, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When Arataki Itto uses consecutive Arataki Kesagiri, he obtains the following effects:" },
+                        new BulletText(){ Text = "Each slash increases the ATK SPD of the next slash by 10%. Max ATK SPD increase is 30%." },
+                        new BulletText(){ Text = "Increases his resistance to interruption." },
+                        new SimpleText(){ Text = "These effects will be cleared once he stops performing consecutive slashes." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Bloodline of the Crimson Oni", Icon = Resource.Drawable.character_itto_talent_s2, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Arataki Kesagiri DMG is increased by 35% of Arataki Itto's DEF." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Woodchuckers' Pact", Icon = Resource.Drawable.character_itto_talent_s3, Type = "Utility",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When a party member uproots a tree, they have a 25% chance to obtain an additional log of wood." }
+                    }
+                }
+            });
+            #endregion
+            #region [Jean]
+            data.Add(App.GetResources().GetString(Resource.String.character_jean), new List<Talent>()
+            {
+                new NormalAttack()
+                {
+                    Name = "Favonius Bladework", Icon = Resource.Drawable.character_jean_talent_1, Type = "Normal Attack",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new TitleBulletText(){ Title = "Normal Attack", Text = "Performs up to 5 rapid strikes." },
+                        new TitleBulletText(){ Title = "Charged Attack", Text = "Consumes a certain amount of Stamina to launch an opponent using the power of wind. Launched opponents will slowly fall to the ground." },
+                        new TitleBulletText(){ Title = "Plunging Attack", Text = "Plunges from mid-air to strike the ground below, damaging opponents along the path and dealing AoE DMG upon impact." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/7/7b/Talent_Favonius_Bladework.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("1-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 48.33f),
+                        new TalentAttribute("2-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 45.58f),
+                        new TalentAttribute("3-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 60.29f),
+                        new TalentAttribute("4-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 65.88f),
+                        new TalentAttribute("5-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 79.21f),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Charged ATK DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 162.02f),
+                        new TalentStatMeta("Charged ATK Stamina Cost", "20"),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 63.93f),
+                        new TalentAttribute("Low Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 127.84f),
+                        new TalentAttribute("High Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 159.68f)
+                    }
+                },
+                new ElementalSkill()
+                {
+                    Name = "Gale Blade", Icon = Resource.Drawable.character_jean_talent_2, Type = "Elemental Skill",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Focusing the might of the formless wind around her blade, Jean releases a miniature storm, launching opponents in the direction she aims at, dealing massive Anemo DMG." },
+                        new TitleBulletText(){ Title = "Hold", Text = "At the cost of continued stamina consumption, Jean can command the whirlwind to pull surrounding opponents and objects towards her front. Direction can be adjusted. Character is immobile during skill duration." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/1/1d/Talent_Gale_Blade.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Skill DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 292.0f),
+                        new TalentStatMeta("Stamina Consumption", "20/s"),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Max Duration", "5 seconds"),
+                        new TalentStatMeta("Cooldown", "6 seconds")
+                    }
+                },
+                new ElementalBurst()
+                {
+                    Name = "Dandelion Breeze", Icon = Resource.Drawable.character_jean_talent_3, Type = "Elemental Burst",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Calling upon the wind's protection, Jean creates a swirling Dandelion Field, launching surrounding opponents and causing Anemo DMG." },
+                        new SimpleText(){ Text = "At the same time, she instantly regenerates a large amount of HP for all party members. The amount of HP restored scales off Jean's ATK." },
+                        new TitleBulletList()
+                        {
+                            Title = "Dandelion Field", Texts = new string[]
+                            {
+                                "Continuously regenerates HP of characters within the AoE and continuously imbues them with Anemo.",
+                                "Deals Anemo DMG to opponents entering or exiting the Field."
+                            }
+                        }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/2/22/Talent_Dandelion_Breeze.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Burst DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 424.8f),
+                        new TalentAttribute("Field Entering/Exiting DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 78.4f),
+                        new TalentAttributeAddition("Field Activation Healing (ATK)", TalentMultiplier.Elemental_1, TalentMultiplier.EffectFlat, TypeOfValue.Percentage, TypeOfValue.Flat, "+", 251.2f, 1540.0f),
+                        new TalentAttributeAddition("Continuous Regeneration (ATK)", TalentMultiplier.Elemental_1, TalentMultiplier.EffectFlat, TypeOfValue.Percentage, TypeOfValue.Flat, "+", 25.12f, 154.0f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Duration", "10 seconds"),
+                        new TalentStatMeta("Cooldown", "20 seconds"),
+                        new TalentStatMeta("Energy Cost", "80 Energy")
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Wind Companion", Icon = Resource.Drawable.character_jean_talent_s1, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Hits by Jean's Normal Attacks have a 50% chance to regenerate HP equal to 15% of Jean's ATK for all party members." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Let the Wind Lead", Icon = Resource.Drawable.character_jean_talent_s2, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Using Dandelion Breeze will regenerate 20% of its Energy." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Guiding Breeze", Icon = Resource.Drawable.character_jean_talent_s3, Type = "Utility",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When a Perfect Cooking is achieved on a dish with restorative effects, there is a 12% chance to obtain double the product." }
+                    }
+                }
+            });
+            #endregion
             #region [Shenhe]
             data.Add(App.GetResources().GetString(Resource.String.character_shenhe), new List<Talent>()
             {
