@@ -427,7 +427,7 @@ namespace StandIn
                 foreach (var dialog in Phone.DialogsOf(top))
                 {
                     var title = string.IsNullOrEmpty(dialog.Title) ? "" : " " + Quote(dialog.Title);
-                    screen.AppendLine($"== dialog {dialog.GetType().Name}{title} ==");
+                    screen.AppendLine($"== dialog {(dialog.Fragment?.GetType() ?? dialog.GetType()).Name}{title} ==");
                     Walk(dialog.Window.DecorView, 0, screen, new List<View>());
                 }
                 foreach (var popup in Phone.Popups)

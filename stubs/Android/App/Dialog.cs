@@ -26,6 +26,9 @@ namespace Android.App
 
         public Activity OwnerActivity { get; set; }
 
+        // The dialog fragment that shows this dialog, if any.
+        public AndroidX.Fragment.App.DialogFragment Fragment { get; internal set; }
+
         public Window Window => _window ??= new Window(Context);
 
         public string Title { get; private set; }

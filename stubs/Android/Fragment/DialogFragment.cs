@@ -64,6 +64,7 @@ namespace AndroidX.Fragment.App
         internal override void PerformCreateView(ViewGroup container)
         {
             Dialog = OnCreateDialog(null);
+            Dialog.Fragment = this;
             Dialog.SetCancelable(_cancelable);
             Dialog.Cancelled = d => OnCancel(d);
             Dialog.Dismissed = d => OnDismiss(d);
