@@ -2395,6 +2395,1660 @@ namespace GenshinAssistant.AppDatabase.Extra
                 }
             });
             #endregion
+            #region [Kaeya]
+            data.Add(App.GetResources().GetString(Resource.String.character_kaeya), new List<Talent>()
+            {
+                new NormalAttack()
+                {
+                    Name = "Ceremonial Bladework", Icon = Resource.Drawable.character_kaeya_talent_1, Type = "Normal Attack",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new TitleBulletText(){ Title = "Normal Attack", Text = "Performs up to 5 rapid strikes." },
+                        new TitleBulletText(){ Title = "Charged Attack", Text = "Consumes a certain amount of Stamina to unleash 2 rapid sword strikes." },
+                        new TitleBulletText(){ Title = "Plunging Attack", Text = "Plunges from mid-air to strike the ground below, damaging opponents along the path and dealing AoE DMG upon impact." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/2/27/Talent_Ceremonial_Bladework.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("1-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 53.75f),
+                        new TalentAttribute("2-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 51.69f),
+                        new TalentAttribute("3-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 65.1f),
+                        new TalentAttribute("4-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 70.68f),
+                        new TalentAttribute("5-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 88.0f),
+                        new TalentStatDivider(),
+                        new TalentAttributeAddition("Charged ATK DMG", TalentMultiplier.Physical_1, TalentMultiplier.Physical_1, TypeOfValue.Percentage, TypeOfValue.Percentage, "+", 55.04f, 73.1f),
+                        new TalentStatMeta("Charged ATK Stamina Cost", "20"),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 63.93f),
+                        new TalentAttribute("Low Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 127.84f),
+                        new TalentAttribute("High Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 159.68f)
+                    }
+                },
+                new ElementalSkill()
+                {
+                    Name = "Frostgnaw", Icon = Resource.Drawable.character_kaeya_talent_2, Type = "Elemental Skill",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Unleashes a frigid blast, dealing Cryo DMG to opponents in front of Kaeya." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/a/ad/Talent_Frostgnaw.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Skill DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 191.2f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Cooldown", "6 seconds")
+                    }
+                },
+                new ElementalBurst()
+                {
+                    Name = "Glacial Waltz", Icon = Resource.Drawable.character_kaeya_talent_3, Type = "Elemental Burst",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Coalescing the frost in the air, Kaeya summons 3 icicles that revolve around him." },
+                        new SimpleText(){ Text = "These icicles will follow the character around and deal Cryo DMG to opponents in their path for the ability's duration." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/2/2f/Talent_Glacial_Waltz.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Skill DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 77.6f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Duration", "8 seconds"),
+                        new TalentStatMeta("Cooldown", "15 seconds"),
+                        new TalentStatMeta("Energy Cost", "60 Energy")
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Cold-Blooded Strike", Icon = Resource.Drawable.character_kaeya_talent_s1, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Every hit with Frostgnaw regenerates HP for Kaeya equal to 15% of his ATK." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Glacial Heart", Icon = Resource.Drawable.character_kaeya_talent_s2, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Opponents Frozen by Frostgnaw will drop additional Elemental Particles. Frostgnaw may only produce a maximum of 2 additional Elemental Particles per use." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Hidden Strength", Icon = Resource.Drawable.character_kaeya_talent_s3, Type = "Utility",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Decreases sprinting Stamina consumption for your own party members by 20%. Not stackable with Passive Talents that provide the exact same effects." }
+                    }
+                }
+            });
+            #endregion
+            #region [Kaedehara Kazuha]
+            data.Add(App.GetResources().GetString(Resource.String.character_kazuha), new List<Talent>()
+            {
+                new NormalAttack()
+                {
+                    Name = "Garyuu Bladework", Icon = Resource.Drawable.character_kazuha_talent_1, Type = "Normal Attack",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new TitleBulletText(){ Title = "Normal Attack", Text = "Performs up to 5 rapid strikes." },
+                        new TitleBulletText(){ Title = "Charged Attack", Text = "Consumes a certain amount of Stamina to unleash 2 rapid sword strikes." },
+                        new TitleBulletText(){ Title = "Plunging Attack", Text = "Plunges from mid-air to strike the ground below, damaging opponents along the path and dealing AoE DMG upon impact." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/e/ed/Talent_Garyuu_Bladework.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("1-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 44.98f),
+                        new TalentAttribute("2-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 45.24f),
+                        new TalentAttributeAddition("3-Hit DMG", TalentMultiplier.Physical_1, TalentMultiplier.Physical_1, TypeOfValue.Percentage, TypeOfValue.Percentage, "+", 25.8f, 30.96f),
+                        new TalentAttribute("4-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 60.72f),
+                        new TalentAttributeMultiplication("5-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 18.78f, 18.78f, 18.78f),
+                        new TalentStatDivider(),
+                        new TalentAttributeAddition("Charged ATK DMG", TalentMultiplier.Physical_1, TalentMultiplier.Physical_1, TypeOfValue.Percentage, TypeOfValue.Percentage, "+", 43.0f, 74.65f),
+                        new TalentStatMeta("Charged ATK Stamina Cost", "20"),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 81.83f),
+                        new TalentAttribute("Low Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 163.63f),
+                        new TalentAttribute("High Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 204.39f)
+                    }
+                },
+                new ElementalSkill()
+                {
+                    Name = "Chihayaburu", Icon = Resource.Drawable.character_kazuha_talent_2, Type = "Elemental Skill",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Unleashes a secret technique as fierce as the rushing wind that pulls objects and opponents towards Kazuha's current position before launching opponents within the AoE, dealing Anemo DMG and lifting Kazuha into the air on a rushing gust of wind." },
+                        new SimpleText(){ Text = "Within 10s of remaining airborne after casting Chihayaburu, Kazuha can unleash a powerful Plunging Attack known as Midare Ranzan." },
+                        new TitleBulletText(){ Title = "Press", Text = "Can be used in mid-air." },
+                        new TitleBulletText(){ Title = "Hold", Text = "Charges up before unleashing greater Anemo DMG over a larger AoE than Press Mode." },
+                        new TitleBulletText(){ Title = "Plunge: Midare Ranzan", Text = "When a Plunging Attack is performed using the effects of the Elemental Skill Chihayaburu, Kazuha converts this Plunging Attack's DMG to Anemo DMG. On landing, it creates a small wind tunnel via a secret blade technique that pulls in nearby objects and opponents." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/4/47/Talent_Chihayaburu.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Press Skill DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 192.0f),
+                        new TalentAttribute("Hold Skill DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 260.8f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Cooldown (Press)", "6 seconds"),
+                        new TalentStatMeta("Cooldown (Hold)", "9 seconds")
+                    }
+                },
+                new ElementalBurst()
+                {
+                    Name = "Kazuha Slash", Icon = Resource.Drawable.character_kazuha_talent_3, Type = "Elemental Burst",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "The signature technique of Kazuha's self-styled bladework, a single slash that strikes with the force of the first winds of autumn, dealing AoE Anemo DMG." },
+                        new SimpleText(){ Text = "The blade's passage will leave behind a field named \"Autumn Whirlwind\" that periodically deals AoE Anemo DMG to opponents within its range." },
+                        new TitleBulletText(){ Title = "Elemental Absorption", Text = "If Autumn Whirlwind comes into contact with Hydro / Pyro / Cryo / Electro, it will deal additional elemental DMG of that type. Elemental Absorption may only occur once per use." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/9/95/Talent_Kazuha_Slash.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Slashing DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 262.4f),
+                        new TalentAttribute("DoT", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 120.0f),
+                        new TalentAttribute("Additional Elemental DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 36.0f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Duration", "8 seconds"),
+                        new TalentStatMeta("Cooldown", "15 seconds"),
+                        new TalentStatMeta("Energy Cost", "60 Energy")
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Soumon Swordsmanship", Icon = Resource.Drawable.character_kazuha_talent_s1, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "If Chihayaburu comes into contact with Hydro / Pyro / Cryo / Electro when cast, Chihayaburu will absorb that element and if Plunging Attack: Midare Ranzan is used before the effect expires, it will deal an additional 200% ATK of the absorbed elemental type as DMG. This will be considered Plunging Attack DMG." },
+                        new SimpleText(){ Text = "Elemental Absorption may only occur once per use of Chihayaburu." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Poetics of Fuubutsu", Icon = Resource.Drawable.character_kazuha_talent_s2, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Upon triggering a Swirl reaction, Kaedehara Kazuha will grant all party members a 0.04% Elemental DMG Bonus to the element absorbed by Swirl for every point of Elemental Mastery he has for 8s. Bonuses for different elements obtained through this method can co-exist." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Cloud Strider", Icon = Resource.Drawable.character_kazuha_talent_s3, Type = "Utility",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Decreases sprinting Stamina consumption for your own party members by 20%. Not stackable with Passive Talents that provide the exact same effects." }
+                    }
+                }
+            });
+            #endregion
+            #region [Keqing]
+            data.Add(App.GetResources().GetString(Resource.String.character_keqing), new List<Talent>()
+            {
+                new NormalAttack()
+                {
+                    Name = "Yunlai Swordsmanship", Icon = Resource.Drawable.character_keqing_talent_1, Type = "Normal Attack",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new TitleBulletText(){ Title = "Normal Attack", Text = "Performs up to 5 rapid strikes." },
+                        new TitleBulletText(){ Title = "Charged Attack", Text = "Consumes a certain amount of Stamina to unleash 2 rapid sword strikes." },
+                        new TitleBulletText(){ Title = "Plunging Attack", Text = "Plunges from mid-air to strike the ground below, damaging opponents along the path and dealing AoE DMG upon impact." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/2/2f/Talent_Yunlai_Swordsmanship.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("1-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 41.02f),
+                        new TalentAttribute("2-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 41.02f),
+                        new TalentAttribute("3-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 54.44f),
+                        new TalentAttributeAddition("4-Hit DMG", TalentMultiplier.Physical_1, TalentMultiplier.Physical_1, TypeOfValue.Percentage, TypeOfValue.Percentage, "+", 31.48f, 34.4f),
+                        new TalentAttribute("5-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 66.99f),
+                        new TalentStatDivider(),
+                        new TalentAttributeAddition("Charged ATK DMG", TalentMultiplier.Physical_1, TalentMultiplier.Physical_1, TypeOfValue.Percentage, TypeOfValue.Percentage, "+", 76.8f, 86.0f),
+                        new TalentStatMeta("Charged ATK Stamina Cost", "25"),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 63.93f),
+                        new TalentAttribute("Low Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 127.84f),
+                        new TalentAttribute("High Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 159.68f)
+                    }
+                },
+                new ElementalSkill()
+                {
+                    Name = "Stellar Restoration", Icon = Resource.Drawable.character_keqing_talent_2, Type = "Elemental Skill",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Hurls a Lightning Stiletto that annihilates her opponents like the swift thunder." },
+                        new SimpleText(){ Text = "When the Stiletto hits its target, it deals Electro DMG to opponents in a small AoE, and places a Stiletto Mark on the spot hit." },
+                        new TitleBulletText(){ Title = "Hold", Text = "Hold to adjust the direction in which the Stiletto shall be thrown. Stilettos thrown by the Hold attack mode can be suspended in mid-air, allowing Keqing to jump to them when using Stellar Restoration a second time." },
+                        new TitleBulletList()
+                        {
+                            Title = "Lightning Stiletto", Texts = new string[]
+                            {
+                                "If Keqing uses Stellar Restoration again or uses a Charged Attack while its duration lasts, it will clear the Lightning Stiletto and produce different effects.",
+                                "If she uses Stellar Restoration again, Keqing will blink to the location of the Stiletto and unleash a slashing attack that deals AoE Electro DMG. When blinking to a Stiletto that was thrown from a Holding attack, Keqing can leap across obstructing terrain.",
+                                "If Keqing uses a Charged Attack, she will ignite a series of thundering cuts at the Stiletto's location, dealing AoE Electro DMG."
+                            }
+                        }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/2/2b/Talent_Stellar_Restoration.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Lightning Stiletto DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 50.4f),
+                        new TalentAttribute("Slashing DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 168.0f),
+                        new TalentAttributeMultiplication("Thunderclap Slash DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 84.0f, 84.0f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Stiletto Duration", "5 seconds"),
+                        new TalentStatMeta("Cooldown", "7.5 seconds")
+                    }
+                },
+                new ElementalBurst()
+                {
+                    Name = "Starward Sword", Icon = Resource.Drawable.character_keqing_talent_3, Type = "Elemental Burst",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Keqing unleashes the power of lightning, dealing Electro DMG in an AoE." },
+                        new SimpleText(){ Text = "She then blends into the shadow of her blade, striking a series of thunderclap-blows to nearby opponents simultaneously that deal multiple instances of Electro DMG. The final attack deals massive AoE Electro DMG." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/8/89/Talent_Starward_Sword.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Skill DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 88.0f),
+                        new TalentAttributeMultiplication("Consecutive Slash DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 24.0f, 24.0f, 24.0f, 24.0f, 24.0f, 24.0f, 24.0f, 24.0f),
+                        new TalentAttribute("Last Attack DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 188.8f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Cooldown", "12 seconds"),
+                        new TalentStatMeta("Energy Cost", "40 Energy")
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Thundering Penance", Icon = Resource.Drawable.character_keqing_talent_s1, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "After recasting Stellar Restoration while a Lightning Stiletto is present, Keqing's weapon gains an Electro Infusion for 5s." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Aristocratic Dignity", Icon = Resource.Drawable.character_keqing_talent_s2, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When casting Starward Sword, Keqing's CRIT Rate is increased by 15%, and her Energy Recharge is increased by 15%. This effect lasts for 8s." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Land's Overseer", Icon = Resource.Drawable.character_keqing_talent_s3, Type = "Utility",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When dispatched on an expedition in Liyue, time consumed is reduced by 25%." }
+                    }
+                }
+            });
+            #endregion
+            #region [Klee]
+            data.Add(App.GetResources().GetString(Resource.String.character_klee), new List<Talent>()
+            {
+                new NormalAttack()
+                {
+                    Name = "Kaboom!", Icon = Resource.Drawable.character_klee_talent_1, Type = "Normal Attack",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new TitleBulletText(){ Title = "Normal Attack", Text = "Throws things that go boom when they hit things! Performs up to 3 attacks that deal Pyro DMG." },
+                        new TitleBulletText(){ Title = "Charged Attack", Text = "Consumes a certain amount of Stamina and deals AoE Pyro DMG to opponents after a short casting time." },
+                        new TitleBulletText(){ Title = "Plunging Attack", Text = "Gathering the power of Pyro, Klee plunges towards the ground from mid-air, damaging all opponents in her path. Deals AoE Pyro DMG upon impact with the ground." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/e/e0/Talent_Kaboom!.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("1-Hit DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 72.16f),
+                        new TalentAttribute("2-Hit DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 62.4f),
+                        new TalentAttribute("3-Hit DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 89.92f),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Charged ATK DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 157.36f),
+                        new TalentStatMeta("Charged ATK Stamina Cost", "50"),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 56.83f),
+                        new TalentAttribute("Low Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 113.63f),
+                        new TalentAttribute("High Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 141.93f)
+                    }
+                },
+                new ElementalSkill()
+                {
+                    Name = "Jumpy Dumpty", Icon = Resource.Drawable.character_klee_talent_2, Type = "Elemental Skill",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Jumpy Dumpty is tons of boom-bang-fun!" },
+                        new SimpleText(){ Text = "When thrown, Jumpy Dumpty bounces thrice, igniting and dealing AoE Pyro DMG with every bounce." },
+                        new SimpleText(){ Text = "On the third bounce, the bomb splits into many mines. The mines will explode upon contact with opponents, or after a short period of time, dealing AoE Pyro DMG." },
+                        new SimpleText(){ Text = "Starts with 2 charges." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/7/7f/Talent_Jumpy_Dumpty.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Jumpy Dumpty DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 95.2f),
+                        new TalentAttribute("Mine DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 32.8f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Mine Duration", "15 seconds"),
+                        new TalentStatMeta("Cooldown", "20 seconds")
+                    }
+                },
+                new ElementalBurst()
+                {
+                    Name = "Sparks 'n' Splash", Icon = Resource.Drawable.character_klee_talent_3, Type = "Elemental Burst",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Klee's Blazing Delight! For the duration of this ability, continuously summons Sparks 'n' Splash to attack nearby opponents, dealing AoE Pyro DMG." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/1/15/Talent_Sparks_%27n%27_Splash.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Sparks 'n' Splash DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 42.64f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Duration", "10 seconds"),
+                        new TalentStatMeta("Cooldown", "15 seconds"),
+                        new TalentStatMeta("Energy Cost", "60 Energy")
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Pounding Surprise", Icon = Resource.Drawable.character_klee_talent_s1, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When Jumpy Dumpty and Normal Attacks deal DMG, Klee has a 50% chance to obtain an Explosive Spark. This Explosive Spark is consumed by the next Charged Attack, which costs no Stamina and deals 50% increased DMG." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Sparkling Burst", Icon = Resource.Drawable.character_klee_talent_s2, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When Klee's Charged Attack results in a CRIT Hit, all party members gain 2 Elemental Energy." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "All Of My Treasures!", Icon = Resource.Drawable.character_klee_talent_s3, Type = "Utility",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Displays the location of nearby resources unique to Mondstadt on the mini-map." }
+                    }
+                }
+            });
+            #endregion
+            #region [Sangonomiya Kokomi]
+            data.Add(App.GetResources().GetString(Resource.String.character_kokomi), new List<Talent>()
+            {
+                new NormalAttack()
+                {
+                    Name = "The Shape of Water", Icon = Resource.Drawable.character_kokomi_talent_1, Type = "Normal Attack",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new TitleBulletText(){ Title = "Normal Attack", Text = "Performs up to 3 attacks that take the form of swimming fish, dealing Hydro DMG." },
+                        new TitleBulletText(){ Title = "Charged Attack", Text = "Consumes a certain amount of Stamina to deal AoE Hydro DMG after a short casting time." },
+                        new TitleBulletText(){ Title = "Plunging Attack", Text = "Gathering the might of Hydro, Kokomi plunges towards the ground from mid-air, damaging all opponents in her path. Deals AoE Hydro DMG upon impact with the ground." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/7/79/Talent_The_Shape_of_Water.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("1-Hit DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 68.38f),
+                        new TalentAttribute("2-Hit DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 61.54f),
+                        new TalentAttribute("3-Hit DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 94.31f),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Charged ATK DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 148.32f),
+                        new TalentStatMeta("Charged ATK Stamina Cost", "50"),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 56.83f),
+                        new TalentAttribute("Low Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 113.63f),
+                        new TalentAttribute("High Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 141.93f)
+                    }
+                },
+                new ElementalSkill()
+                {
+                    Name = "Kurage's Oath", Icon = Resource.Drawable.character_kokomi_talent_2, Type = "Elemental Skill",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Summons a \"bake-kurage\" created from water that can heal her allies." },
+                        new SimpleText(){ Text = "Using this skill will apply the Wet status to Sangonomiya Kokomi." },
+                        new TitleBulletText(){ Title = "Bake-Kurage", Text = "Deals Hydro DMG to surrounding opponents and heals nearby active characters at fixed intervals. This healing is based on Kokomi's Max HP." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/0/08/Talent_Kurage%27s_Oath.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttributeAddition("Regeneration (Max HP)", TalentMultiplier.Elemental_1, TalentMultiplier.EffectFlat, TypeOfValue.Percentage, TypeOfValue.Flat, "+", 4.4f, 424.0f),
+                        new TalentAttribute("Ripple DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 109.19f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Duration", "12 seconds"),
+                        new TalentStatMeta("Cooldown", "20 seconds")
+                    }
+                },
+                new ElementalBurst()
+                {
+                    Name = "Nereid's Ascension", Icon = Resource.Drawable.character_kokomi_talent_3, Type = "Elemental Burst",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Summons the might of Watatsumi, dealing Hydro DMG to surrounding opponents, before robing Kokomi in a Ceremonial Garment made from the flowing waters of Sangonomiya." },
+                        new TitleBulletList()
+                        {
+                            Title = "Ceremonial Garment", Texts = new string[]
+                            {
+                                "Sangonomiya Kokomi's Normal Attack, Charged Attack and Bake-Kurage DMG are increased based on her Max HP.",
+                                "When her Normal and Charged Attacks hit opponents, Kokomi will restore HP for all nearby party members, and the amount restored is based on her Max HP.",
+                                "Increases Sangonomiya Kokomi's resistance to interruption and allows her to walk on the water's surface."
+                            }
+                        },
+                        new SimpleText(){ Text = "These effects will be cleared once Sangonomiya Kokomi leaves the field." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/3/3b/Talent_Nereid%27s_Ascension.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttributeAddition("Skill DMG", TalentMultiplier.Elemental_1, TalentMultiplier.None, TypeOfValue.Percentage, TypeOfValue.Percentage, "Max HP", 10.42f),
+                        new TalentAttributeAddition("Normal Attack DMG Bonus", TalentMultiplier.Elemental_1, TalentMultiplier.None, TypeOfValue.Percentage, TypeOfValue.Percentage, "Max HP", 4.84f),
+                        new TalentAttributeAddition("Charged Attack DMG Bonus", TalentMultiplier.Elemental_1, TalentMultiplier.None, TypeOfValue.Percentage, TypeOfValue.Percentage, "Max HP", 6.78f),
+                        new TalentAttributeAddition("Bake-Kurage DMG Bonus", TalentMultiplier.Elemental_1, TalentMultiplier.None, TypeOfValue.Percentage, TypeOfValue.Percentage, "Max HP", 7.1f),
+                        new TalentAttributeAddition("HP Regeneration Per Hit (Max HP)", TalentMultiplier.Elemental_1, TalentMultiplier.EffectFlat, TypeOfValue.Percentage, TypeOfValue.Flat, "+", 0.81f, 77.0f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Duration", "10 seconds"),
+                        new TalentStatMeta("Cooldown", "18 seconds"),
+                        new TalentStatMeta("Energy Cost", "70 Energy")
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Tamakushi Casket", Icon = Resource.Drawable.character_kokomi_talent_s1, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "If Sangonomiya Kokomi's own Bake-Kurage is on the field when she uses Nereid's Ascension, the Bake-Kurage's duration will be refreshed." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Song of Pearls", Icon = Resource.Drawable.character_kokomi_talent_s2, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "While donning the Ceremonial Garment created by Nereid's Ascension, the Normal and Charged Attack DMG Bonus Sangonomiya Kokomi gains based on her Max HP will receive a further increase based on 15% of her Healing Bonus." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Princess of Watatsumi", Icon = Resource.Drawable.character_kokomi_talent_s3, Type = "Utility",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Decreases swimming Stamina consumption for your own party members by 20%. Not stackable with Passive Talents that provide the exact same effects." }
+                    }
+                }
+            });
+            #endregion
+            #region [Lisa]
+            data.Add(App.GetResources().GetString(Resource.String.character_lisa), new List<Talent>()
+            {
+                new NormalAttack()
+                {
+                    Name = "Lightning Touch", Icon = Resource.Drawable.character_lisa_talent_1, Type = "Normal Attack",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new TitleBulletText(){ Title = "Normal Attack", Text = "Performs up to 4 lightning attacks that deal Electro DMG." },
+                        new TitleBulletText(){ Title = "Charged Attack", Text = "Consumes a certain amount of Stamina to deal AoE Electro DMG after a short casting time." },
+                        new TitleBulletText(){ Title = "Plunging Attack", Text = "Gathering the might of Electro, Lisa plunges towards the ground from mid-air, damaging all opponents in her path. Deals AoE Electro DMG upon impact with the ground." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/9/97/Talent_Lightning_Touch.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("1-Hit DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 39.6f),
+                        new TalentAttribute("2-Hit DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 35.92f),
+                        new TalentAttribute("3-Hit DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 42.8f),
+                        new TalentAttribute("4-Hit DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 54.96f),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Charged ATK DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 177.6f),
+                        new TalentStatMeta("Charged ATK Stamina Cost", "50"),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 56.83f),
+                        new TalentAttribute("Low Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 113.63f),
+                        new TalentAttribute("High Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 141.93f)
+                    }
+                },
+                new ElementalSkill()
+                {
+                    Name = "Violet Arc", Icon = Resource.Drawable.character_lisa_talent_2, Type = "Elemental Skill",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Channels the power of lightning to sweep bothersome matters away." },
+                        new TitleBulletText(){ Title = "Press", Text = "Releases a homing Lightning Orb. On hit, it deals Electro DMG, and applies a stack of the Conductive status (max 3 stacks) to opponents in a small AoE." },
+                        new TitleBulletText(){ Title = "Hold", Text = "After an extended casting time, calls down lightning from the heavens, dealing massive Electro DMG to all nearby opponents. Deals great amounts of extra damage to opponents based on the number of Conductive stacks applied to them, and clears their Conductive status." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/2/24/Talent_Violet_Arc.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Press DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 80.0f),
+                        new TalentAttribute("Non-Conductive Hold DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 320.0f),
+                        new TalentAttribute("Stack 1 Conductive Hold DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 368.0f),
+                        new TalentAttribute("Stack 2 Conductive Hold DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 424.0f),
+                        new TalentAttribute("Stack 3 Conductive Hold DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 487.2f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Cooldown (Press)", "1 second"),
+                        new TalentStatMeta("Cooldown (Hold)", "16 seconds")
+                    }
+                },
+                new ElementalBurst()
+                {
+                    Name = "Lightning Rose", Icon = Resource.Drawable.character_lisa_talent_3, Type = "Elemental Burst",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Summons a Lightning Rose that unleashes powerful lightning bolts, launching surrounding opponents and dealing Electro DMG." },
+                        new SimpleText(){ Text = "The Lightning Rose will continuously emit lightning to knock back opponents and deal Electro DMG throughout the ability's duration." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/9/9b/Talent_Lightning_Rose.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Discharge DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 36.56f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Duration", "15 seconds"),
+                        new TalentStatMeta("Cooldown", "20 seconds"),
+                        new TalentStatMeta("Energy Cost", "80 Energy")
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Induced Aftershock", Icon = Resource.Drawable.character_lisa_talent_s1, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Hits by Charged Attacks apply Violet Arc's Conductive status to opponents." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Static Electricity Field", Icon = Resource.Drawable.character_lisa_talent_s2, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Opponents hit by Lightning Rose have their DEF decreased by 15% for 10s." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "General Pharmaceutics", Icon = Resource.Drawable.character_lisa_talent_s3, Type = "Utility",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When Lisa crafts a potion, she has a 20% chance to refund a portion of the crafting materials used." }
+                    }
+                }
+            });
+            #endregion
+            #region [Mona]
+            data.Add(App.GetResources().GetString(Resource.String.character_mona), new List<Talent>()
+            {
+                new NormalAttack()
+                {
+                    Name = "Ripple of Fate", Icon = Resource.Drawable.character_mona_talent_1, Type = "Normal Attack",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new TitleBulletText(){ Title = "Normal Attack", Text = "Performs up to 4 water splash attacks that deal Hydro DMG." },
+                        new TitleBulletText(){ Title = "Charged Attack", Text = "Consumes a certain amount of Stamina to deal AoE Hydro DMG after a short casting time." },
+                        new TitleBulletText(){ Title = "Plunging Attack", Text = "Gathering the might of Hydro, Mona plunges towards the ground from mid-air, damaging all opponents in her path. Deals AoE Hydro DMG upon impact with the ground." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/d/de/Talent_Ripple_of_Fate.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("1-Hit DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 37.6f),
+                        new TalentAttribute("2-Hit DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 36.0f),
+                        new TalentAttribute("3-Hit DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 44.8f),
+                        new TalentAttribute("4-Hit DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 56.16f),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Charged ATK DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 149.72f),
+                        new TalentStatMeta("Charged ATK Stamina Cost", "50"),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 56.83f),
+                        new TalentAttribute("Low Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 113.63f),
+                        new TalentAttribute("High Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 141.93f)
+                    }
+                },
+                new ElementalSkill()
+                {
+                    Name = "Mirror Reflection of Doom", Icon = Resource.Drawable.character_mona_talent_2, Type = "Elemental Skill",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Creates an illusory Phantom of Fate from coalesced waterspouts." },
+                        new TitleBulletList()
+                        {
+                            Title = "Phantom", Texts = new string[]
+                            {
+                                "Continuously taunts nearby opponents, attracting their fire.",
+                                "Continuously deals Hydro DMG to nearby opponents.",
+                                "When its duration expires, the Phantom explodes, dealing AoE Hydro DMG."
+                            }
+                        },
+                        new TitleBulletText(){ Title = "Hold", Text = "Utilizes waterspouts to move backwards swiftly before conjuring a Phantom." },
+                        new SimpleText(){ Text = "Only one Phantom created by Mirror Reflection of Doom can exist at any time." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/4/4e/Talent_Mirror_Reflection_of_Doom.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("DoT", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 32.0f),
+                        new TalentAttribute("Explosion DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 132.8f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Cooldown", "12 seconds")
+                    }
+                },
+                new ElementalBurst()
+                {
+                    Name = "Stellaris Phantasm", Icon = Resource.Drawable.character_mona_talent_3, Type = "Elemental Burst",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Mona summons the sparkling waves and creates a reflection of the starry sky, applying the Illusory Bubble status to opponents in a large AoE." },
+                        new TitleBulletText(){ Title = "Illusory Bubble", Text = "Traps opponents inside a pocket of destiny and also makes incoming DMG set them free. Opponents affected by this status take massive Hydro DMG when the bubble is popped, and are afflicted with Omen." },
+                        new TitleBulletText(){ Title = "Omen", Text = "During its duration, increases DMG taken by opponents. When an opponent affected by Omen takes DMG, the DMG is increased by a percentage." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/d/d2/Talent_Stellaris_Phantasm.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Illusory Bubble Explosion DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 442.4f),
+                        new TalentAttribute("DMG Bonus", TalentMultiplier.Mona_Burst, TypeOfValue.Percentage, 42.0f),
+                        new TalentAttributeAddition("Omen Duration", TalentMultiplier.Mona_Omen, TalentMultiplier.None, TypeOfValue.Float, TypeOfValue.Float, "seconds", 4.0f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Illusory Bubble Duration", "8 seconds"),
+                        new TalentStatMeta("Cooldown", "15 seconds"),
+                        new TalentStatMeta("Energy Cost", "60 Energy")
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Come 'n' Get Me, Hag!", Icon = Resource.Drawable.character_mona_talent_s1, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "After she has used Illusory Torrent for 2s, if there are any opponents nearby, Mona will automatically create a Phantom. A Phantom created in this manner lasts for 2s, and its explosion DMG is equal to 50% of Mirror Reflection of Doom." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Waterborne Destiny", Icon = Resource.Drawable.character_mona_talent_s2, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Increases Mona's Hydro DMG Bonus by a degree equivalent to 20% of her Energy Recharge rate." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Principium of Astrology", Icon = Resource.Drawable.character_mona_talent_s3, Type = "Utility",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When Mona crafts Weapon Ascension Materials, she has a 25% chance to refund one portion of the crafting material used." }
+                    }
+                }
+            });
+            #endregion
+            #region [Ningguang]
+            data.Add(App.GetResources().GetString(Resource.String.character_ningguang), new List<Talent>()
+            {
+                new NormalAttack()
+                {
+                    Name = "Sparkling Scatter", Icon = Resource.Drawable.character_ningguang_talent_1, Type = "Normal Attack",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new TitleBulletText(){ Title = "Normal Attack", Text = "Shoots gems that deal Geo DMG. Upon hit, this grants Ningguang 1 Star Jade." },
+                        new TitleBulletText(){ Title = "Charged Attack", Text = "Consumes a certain amount of Stamina to fire off a giant gem that deals Geo DMG. If Ningguang has any Star Jades, unleashing a Charged Attack will cause the Star Jades to be fired at the opponent as well, dealing additional DMG." },
+                        new TitleBulletText(){ Title = "Plunging Attack", Text = "Gathering the might of Geo, Ningguang plunges towards the ground from mid-air, damaging all opponents in her path. Deals AoE Geo DMG upon impact with the ground." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/2/26/Talent_Sparkling_Scatter.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Normal Attack DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 28.0f),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Charged ATK DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 174.08f),
+                        new TalentAttribute("DMG per Star Jade", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 49.6f),
+                        new TalentStatMeta("Charged ATK Stamina Cost", "50"),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 56.83f),
+                        new TalentAttribute("Low Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 113.63f),
+                        new TalentAttribute("High Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 141.93f)
+                    }
+                },
+                new ElementalSkill()
+                {
+                    Name = "Jade Screen", Icon = Resource.Drawable.character_ningguang_talent_2, Type = "Elemental Skill",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Ningguang creates a Jade Screen out of gold, obsidian and her great opulence, dealing AoE Geo DMG." },
+                        new TitleBulletList()
+                        {
+                            Title = "Jade Screen", Texts = new string[]
+                            {
+                                "Blocks opponents' projectiles.",
+                                "Endurance scales based on Ningguang's Max HP."
+                            }
+                        },
+                        new SimpleText(){ Text = "Jade Screen is considered a Geo Construct and can be used to block certain attacks, but cannot be climbed. Only one Jade Screen may exist at any one time." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/7/74/Talent_Jade_Screen.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Inherited HP", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 50.1f),
+                        new TalentAttribute("Skill DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 230.4f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Cooldown", "12 seconds")
+                    }
+                },
+                new ElementalBurst()
+                {
+                    Name = "Starshatter", Icon = Resource.Drawable.character_ningguang_talent_3, Type = "Elemental Burst",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Gathering a great number of gems, Ningguang scatters them all at once, sending homing projectiles at her opponents that deal massive Geo DMG." },
+                        new SimpleText(){ Text = "If Starshatter is cast when a Jade Screen is nearby, the Jade Screen will fire additional gem projectiles at the same time." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/1/19/Talent_Starshatter.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("DMG Per Gem", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 86.96f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Cooldown", "12 seconds"),
+                        new TalentStatMeta("Energy Cost", "40 Energy")
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Backup Plan", Icon = Resource.Drawable.character_ningguang_talent_s1, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When Ningguang is in possession of Star Jades, her Charged Attack does not consume Stamina." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Strategic Reserve", Icon = Resource.Drawable.character_ningguang_talent_s2, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "A character that passes through the Jade Screen will gain a 12% Geo DMG Bonus for 10s." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Trove of Marvelous Treasures", Icon = Resource.Drawable.character_ningguang_talent_s3, Type = "Utility",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Displays the location of nearby ore veins used in forging on the mini-map." }
+                    }
+                }
+            });
+            #endregion
+            #region [Noelle]
+            data.Add(App.GetResources().GetString(Resource.String.character_noelle), new List<Talent>()
+            {
+                new NormalAttack()
+                {
+                    Name = "Favonius Bladework - Maid", Icon = Resource.Drawable.character_noelle_talent_1, Type = "Normal Attack",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new TitleBulletText(){ Title = "Normal Attack", Text = "Performs up to 4 consecutive strikes." },
+                        new TitleBulletText(){ Title = "Charged Attack", Text = "Drains Stamina over time to perform continuous spinning attacks against all nearby opponents. At the end of the sequence, performs a more powerful slash." },
+                        new TitleBulletText(){ Title = "Plunging Attack", Text = "Plunges from mid-air to strike the ground below, damaging opponents along the path and dealing AoE DMG upon impact." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/7/7d/Talent_Favonius_Bladework_-_Maid.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("1-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 79.12f),
+                        new TalentAttribute("2-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 73.36f),
+                        new TalentAttribute("3-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 86.26f),
+                        new TalentAttribute("4-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 113.43f),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Charged ATK Spinning DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 50.74f),
+                        new TalentAttribute("Charged ATK Final DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 90.47f),
+                        new TalentStatMeta("Charged ATK Stamina Cost", "40/s"),
+                        new TalentStatMeta("Max Duration", "5 seconds"),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 74.59f),
+                        new TalentAttribute("Low Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 149.14f),
+                        new TalentAttribute("High Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 186.29f)
+                    }
+                },
+                new ElementalSkill()
+                {
+                    Name = "Breastplate", Icon = Resource.Drawable.character_noelle_talent_2, Type = "Elemental Skill",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Summons protective stone armor, dealing Geo DMG to surrounding opponents and creating a shield. The shield's DMG Absorption scales based on Noelle's DEF." },
+                        new TitleBulletList()
+                        {
+                            Title = "The shield has the following properties", Texts = new string[]
+                            {
+                                "When Noelle's Normal and Charged Attacks hit a target, they have a certain chance to regenerate HP for all characters.",
+                                "Possesses 150% DMG Absorption efficiency against all Elemental and Physical DMG."
+                            }
+                        },
+                        new SimpleText(){ Text = "The amount of HP healed when regeneration is triggered scales based on Noelle's DEF." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/1/16/Talent_Breastplate.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttributeAddition("Skill DMG", TalentMultiplier.Elemental_1, TalentMultiplier.None, TypeOfValue.Percentage, TypeOfValue.Percentage, "DEF", 120.0f),
+                        new TalentAttributeAddition("DMG Absorption (DEF)", TalentMultiplier.Elemental_1, TalentMultiplier.EffectFlat, TypeOfValue.Percentage, TypeOfValue.Flat, "+", 160.0f, 770.0f),
+                        new TalentAttributeAddition("Healing (DEF)", TalentMultiplier.Elemental_1, TalentMultiplier.EffectFlat, TypeOfValue.Percentage, TypeOfValue.Flat, "+", 21.28f, 103.0f),
+                        new TalentAttribute("Healing Trigger Chance", TalentMultiplier.Plus_One_Strategy, TypeOfValue.Percentage, 50.0f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Duration", "12 seconds"),
+                        new TalentStatMeta("Cooldown", "24 seconds")
+                    }
+                },
+                new ElementalBurst()
+                {
+                    Name = "Sweeping Time", Icon = Resource.Drawable.character_noelle_talent_3, Type = "Elemental Burst",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Gathering her strength, Noelle twirls her weapon, dealing Geo DMG to surrounding opponents, then strikes with it." },
+                        new TitleBulletList()
+                        {
+                            Title = "For the ability's duration", Texts = new string[]
+                            {
+                                "AoE and attack range are increased.",
+                                "Attacks are converted to Geo DMG that cannot be overridden by any other elemental infusion.",
+                                "Noelle gains an ATK Bonus that scales based on her DEF."
+                            }
+                        }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/5/5a/Talent_Sweeping_Time.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Burst DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 67.2f),
+                        new TalentAttribute("Skill DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 92.8f),
+                        new TalentAttributeAddition("ATK Bonus", TalentMultiplier.Elemental_1, TalentMultiplier.None, TypeOfValue.Percentage, TypeOfValue.Percentage, "DEF", 40.0f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Duration", "15 seconds"),
+                        new TalentStatMeta("Cooldown", "15 seconds"),
+                        new TalentStatMeta("Energy Cost", "60 Energy")
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Devotion", Icon = Resource.Drawable.character_noelle_talent_s1, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When Noelle is in the party but not on the field, this ability triggers automatically when your active character's HP falls below 30%: Creates a shield for your active character that lasts for 20s and absorbs DMG equal to 400% of Noelle's DEF." },
+                        new SimpleText(){ Text = "The shield has a 150% DMG Absorption effectiveness against all Elemental and Physical DMG. This effect can only occur once every 60s." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Nice and Clean", Icon = Resource.Drawable.character_noelle_talent_s2, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Every 4 Normal or Charged Attack hits will decrease the CD of Breastplate by 1s. Hitting multiple opponents with a single attack is only counted as 1 hit." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Maid's Knighthood", Icon = Resource.Drawable.character_noelle_talent_s3, Type = "Utility",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When a Perfect Cooking is achieved on a DEF-boosting dish, Noelle has a 12% chance to obtain double the product." }
+                    }
+                }
+            });
+            #endregion
+            #region [Qiqi]
+            data.Add(App.GetResources().GetString(Resource.String.character_qiqi), new List<Talent>()
+            {
+                new NormalAttack()
+                {
+                    Name = "Ancient Sword Art", Icon = Resource.Drawable.character_qiqi_talent_1, Type = "Normal Attack",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new TitleBulletText(){ Title = "Normal Attack", Text = "Performs up to 5 rapid strikes." },
+                        new TitleBulletText(){ Title = "Charged Attack", Text = "Consumes a certain amount of Stamina to unleash 2 rapid sword strikes." },
+                        new TitleBulletText(){ Title = "Plunging Attack", Text = "Plunges from mid-air to strike the ground below, damaging opponents along the path and dealing AoE DMG upon impact." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/8/8b/Talent_Ancient_Sword_Art.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("1-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 37.75f),
+                        new TalentAttribute("2-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 38.87f),
+                        new TalentAttributeMultiplication("3-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 24.17f, 24.17f),
+                        new TalentAttributeMultiplication("4-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 24.68f, 24.68f),
+                        new TalentAttribute("5-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 63.04f),
+                        new TalentStatDivider(),
+                        new TalentAttributeMultiplication("Charged ATK DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 64.33f, 64.33f),
+                        new TalentStatMeta("Charged ATK Stamina Cost", "20"),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 63.93f),
+                        new TalentAttribute("Low Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 127.84f),
+                        new TalentAttribute("High Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 159.68f)
+                    }
+                },
+                new ElementalSkill()
+                {
+                    Name = "Adeptus Art: Herald of Frost", Icon = Resource.Drawable.character_qiqi_talent_2, Type = "Elemental Skill",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Using the Icevein Talisman, Qiqi brings forth the Herald of Frost, dealing Cryo DMG to nearby opponents." },
+                        new TitleBulletList()
+                        {
+                            Title = "Herald of Frost", Texts = new string[]
+                            {
+                                "When Qiqi's Normal and Charged Attacks hit, she regenerates HP for all party members and nearby allies. HP restored scales based on Qiqi's ATK.",
+                                "Periodically regenerates the active character's HP.",
+                                "Follows the character around, dealing Cryo DMG to opponents in its path."
+                            }
+                        }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/b/bd/Talent_Adeptus_Art_Herald_of_Frost.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Skill DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 96.0f),
+                        new TalentAttributeAddition("Regeneration on Hit (ATK)", TalentMultiplier.Elemental_1, TalentMultiplier.EffectFlat, TypeOfValue.Percentage, TypeOfValue.Flat, "+", 10.56f, 67.0f),
+                        new TalentAttributeAddition("Continuous Regeneration (ATK)", TalentMultiplier.Elemental_1, TalentMultiplier.EffectFlat, TypeOfValue.Percentage, TypeOfValue.Flat, "+", 69.6f, 451.0f),
+                        new TalentAttribute("Herald of Frost DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 36.0f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Duration", "15 seconds"),
+                        new TalentStatMeta("Cooldown", "30 seconds")
+                    }
+                },
+                new ElementalBurst()
+                {
+                    Name = "Adeptus Art: Preserver of Fortune", Icon = Resource.Drawable.character_qiqi_talent_3, Type = "Elemental Burst",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Qiqi releases the adeptus power sealed within her body, marking nearby opponents with a Fortune-Preserving Talisman that deals Cryo DMG." },
+                        new TitleBulletText(){ Title = "Fortune-Preserving Talisman", Text = "When opponents affected by this Talisman take DMG, the character that dealt this DMG regenerates HP." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/e/e7/Talent_Adeptus_Art_Preserver_of_Fortune.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Skill DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 228.0f),
+                        new TalentAttributeAddition("Healing (ATK)", TalentMultiplier.Elemental_1, TalentMultiplier.EffectFlat, TypeOfValue.Percentage, TypeOfValue.Flat, "+", 90.0f, 577.0f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Duration", "15 seconds"),
+                        new TalentStatMeta("Cooldown", "20 seconds"),
+                        new TalentStatMeta("Energy Cost", "80 Energy")
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Life-Prolonging Methods", Icon = Resource.Drawable.character_qiqi_talent_s1, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When a character under the effects of Adeptus Art: Herald of Frost triggers an Elemental Reaction, their Incoming Healing Bonus is increased by 20% for 8s." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "A Glimpse into Arcanum", Icon = Resource.Drawable.character_qiqi_talent_s2, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When Qiqi hits opponents with her Normal and Charged Attacks, she has a 50% chance to apply a Fortune-Preserving Talisman to them for 6s. This effect can only occur once every 30s." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Former Life Memories", Icon = Resource.Drawable.character_qiqi_talent_s3, Type = "Utility",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Displays the location of nearby resources unique to Liyue on the mini-map." }
+                    }
+                }
+            });
+            #endregion
+            #region [Raiden Shogun]
+            data.Add(App.GetResources().GetString(Resource.String.character_raiden), new List<Talent>()
+            {
+                new NormalAttack()
+                {
+                    Name = "Origin", Icon = Resource.Drawable.character_raiden_talent_1, Type = "Normal Attack",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new TitleBulletText(){ Title = "Normal Attack", Text = "Performs up to 5 consecutive strikes." },
+                        new TitleBulletText(){ Title = "Charged Attack", Text = "Consumes a certain amount of Stamina to perform an upward slash." },
+                        new TitleBulletText(){ Title = "Plunging Attack", Text = "Plunges from mid-air to strike the ground below, damaging opponents along the path and dealing AoE DMG upon impact." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/f/fe/Talent_Origin.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("1-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 39.65f),
+                        new TalentAttribute("2-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 39.73f),
+                        new TalentAttribute("3-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 49.88f),
+                        new TalentAttributeMultiplication("4-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 28.98f, 28.98f),
+                        new TalentAttribute("5-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 65.45f),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Charged ATK DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 99.59f),
+                        new TalentStatMeta("Charged ATK Stamina Cost", "25"),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 63.93f),
+                        new TalentAttribute("Low Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 127.84f),
+                        new TalentAttribute("High Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 159.68f)
+                    }
+                },
+                new ElementalSkill()
+                {
+                    Name = "Transcendence: Baleful Omen", Icon = Resource.Drawable.character_raiden_talent_2, Type = "Elemental Skill",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "The Raiden Shogun unveils a shard of her Euthymia, dealing Electro DMG to nearby opponents, and granting nearby party members the Eye of Stormy Judgment." },
+                        new TitleBulletList()
+                        {
+                            Title = "Eye of Stormy Judgment", Texts = new string[]
+                            {
+                                "When characters with this buff attack and deal DMG to opponents, the Eye will unleash a coordinated attack, dealing AoE Electro DMG at the opponent's position.",
+                                "Characters who gain the Eye of Stormy Judgment will have their Elemental Burst DMG increased based on the Energy Cost of the Elemental Burst during the Eye's duration.",
+                                "The Eye can initiate one coordinated attack every 0.9s per party.",
+                                "Coordinated attacks generated by characters not controlled by you deal 20% of the normal DMG."
+                            }
+                        }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/4/45/Talent_Transcendence_Baleful_Omen.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Skill DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 117.2f),
+                        new TalentAttribute("Coordinated ATK DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 42.0f),
+                        new TalentAttributeAddition("Elemental Burst DMG Bonus", TalentMultiplier.Raiden_Skill, TalentMultiplier.None, TypeOfValue.Percentage, TypeOfValue.Percentage, "per Energy", 0.22f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Eye of Stormy Judgment Duration", "25 seconds"),
+                        new TalentStatMeta("Cooldown", "10 seconds")
+                    }
+                },
+                new ElementalBurst()
+                {
+                    Name = "Secret Art: Musou Shinsetsu", Icon = Resource.Drawable.character_raiden_talent_3, Type = "Elemental Burst",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Gathering truths unnumbered and wishes uncounted, the Raiden Shogun unleashes the Musou no Hitotachi and deals AoE Electro DMG, using Musou Isshin in combat for a certain duration afterward. The DMG dealt by Musou no Hitotachi and Musou Isshin's attacks will be increased based on the number of Chakra Desiderata's Resolve stacks consumed when this skill is used." },
+                        new TitleBulletList()
+                        {
+                            Title = "Musou Isshin", Texts = new string[]
+                            {
+                                "The Raiden Shogun's Normal, Charged, and Plunging Attacks will deal Electro DMG, which cannot be overridden by any other elemental infusion.",
+                                "When such attacks hit opponents, she will regenerate Energy for all nearby party members. Energy can be restored this way once every 1s, and this effect can be triggered 5 times throughout this skill's duration.",
+                                "Increases her resistance to interruption, and makes her immune to Electro-Charged reaction DMG."
+                            }
+                        },
+                        new TitleBulletText(){ Title = "Chakra Desiderata", Text = "When nearby party members (excluding the Raiden Shogun herself) use their Elemental Bursts, the Raiden Shogun will build up Resolve stacks based on the Energy Cost of these Elemental Bursts. The maximum number of Resolve stacks is 60. The Resolve gained by Chakra Desiderata will be cleared 300s after the Raiden Shogun leaves the field." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/9/9a/Talent_Secret_Art_Musou_Shinsetsu.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Musou Shinsetsu Base DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 400.8f),
+                        new TalentAttributeAddition("Resolve Bonus (Initial DMG)", TalentMultiplier.Elemental_1, TalentMultiplier.None, TypeOfValue.Percentage, TypeOfValue.Percentage, "per stack", 3.89f),
+                        new TalentAttributeAddition("Resolve Bonus (ATK DMG)", TalentMultiplier.Elemental_1, TalentMultiplier.None, TypeOfValue.Percentage, TypeOfValue.Percentage, "per stack", 0.73f),
+                        new TalentAttributeAddition("Resolve Gained", TalentMultiplier.Raiden_Burst, TalentMultiplier.None, TypeOfValue.Float, TypeOfValue.Float, "per Energy", 0.15f),
+                        new TalentStatDivider(),
+                        new TalentAttribute("1-Hit DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 44.74f),
+                        new TalentAttribute("2-Hit DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 43.96f),
+                        new TalentAttribute("3-Hit DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 53.82f),
+                        new TalentAttributeAddition("4-Hit DMG", TalentMultiplier.Elemental_1, TalentMultiplier.Elemental_1, TypeOfValue.Percentage, TypeOfValue.Percentage, "+", 30.89f, 30.98f),
+                        new TalentAttribute("5-Hit DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 73.94f),
+                        new TalentAttributeAddition("Charged ATK DMG", TalentMultiplier.Elemental_1, TalentMultiplier.Elemental_1, TypeOfValue.Percentage, TypeOfValue.Percentage, "+", 61.6f, 74.36f),
+                        new TalentStatMeta("Charged ATK Stamina Cost", "20"),
+                        new TalentAttributeAddition("Energy Restoration", TalentMultiplier.Plus_Point_One_Strategy, TalentMultiplier.None, TypeOfValue.Float, TypeOfValue.Float, "Energy", 1.6f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Duration", "7 seconds"),
+                        new TalentStatMeta("Cooldown", "18 seconds"),
+                        new TalentStatMeta("Energy Cost", "90 Energy")
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Wishes Unnumbered", Icon = Resource.Drawable.character_raiden_talent_s1, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When nearby party members gain Elemental Orbs or Particles, Chakra Desiderata gains 2 Resolve stacks. This effect can occur once every 3s." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Enlightened One", Icon = Resource.Drawable.character_raiden_talent_s2, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Each 1% above 100% Energy Recharge that the Raiden Shogun possesses grants her:" },
+                        new BulletText(){ Text = "0.6% greater Energy restoration from Musou Isshin." },
+                        new BulletText(){ Text = "0.4% Electro DMG Bonus." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "All-Preserver", Icon = Resource.Drawable.character_raiden_talent_s3, Type = "Utility",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Gains 25% more rewards when dispatched on an Inazuma Expedition for 20 hours." }
+                    }
+                }
+            });
+            #endregion
+            #region [Razor]
+            data.Add(App.GetResources().GetString(Resource.String.character_razor), new List<Talent>()
+            {
+                new NormalAttack()
+                {
+                    Name = "Steel Fang", Icon = Resource.Drawable.character_razor_talent_1, Type = "Normal Attack",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new TitleBulletText(){ Title = "Normal Attack", Text = "Performs up to 4 consecutive strikes." },
+                        new TitleBulletText(){ Title = "Charged Attack", Text = "Drains Stamina over time to perform continuous spinning attacks against all nearby opponents. At the end of the sequence, performs a more powerful slash." },
+                        new TitleBulletText(){ Title = "Plunging Attack", Text = "Plunges from mid-air to strike the ground below, damaging opponents along the path and dealing AoE DMG upon impact." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/0/0f/Talent_Steel_Fang.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("1-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 95.92f),
+                        new TalentAttribute("2-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 82.63f),
+                        new TalentAttribute("3-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 103.31f),
+                        new TalentAttribute("4-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 136.01f),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Charged ATK Spinning DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 62.54f),
+                        new TalentAttribute("Charged ATK Final DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 113.09f),
+                        new TalentStatMeta("Charged ATK Stamina Cost", "40/s"),
+                        new TalentStatMeta("Max Duration", "5 seconds"),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 82.05f),
+                        new TalentAttribute("Low Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 164.06f),
+                        new TalentAttribute("High Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 204.92f)
+                    }
+                },
+                new ElementalSkill()
+                {
+                    Name = "Claw and Thunder", Icon = Resource.Drawable.character_razor_talent_2, Type = "Elemental Skill",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Hunts his prey using the techniques taught to him by his master and his lupical." },
+                        new TitleBulletText(){ Title = "Press", Text = "Swings the Thunder Wolf Claw, dealing Electro DMG to all opponents in front of Razor. Upon striking an opponent, Razor will gain an Electro Sigil, which increases his Energy Recharge. Razor can have up to 3 Electro Sigils simultaneously, and gaining a new Electro Sigil refreshes their duration." },
+                        new TitleBulletText(){ Title = "Hold", Text = "Gathers Electro energy to unleash a lightning storm over a small AoE, causing massive Electro DMG, and clears all of Razor's Electro Sigils. Each Electro Sigil cleared in this manner will be converted into Energy for Razor." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/4/4b/Talent_Claw_and_Thunder.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Press Skill DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 199.2f),
+                        new TalentAttribute("Hold Skill DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 295.2f),
+                        new TalentStatMeta("Energy Recharge Bonus", "20% per Electro Sigil"),
+                        new TalentStatMeta("Energy Regenerated", "5 per Electro Sigil Absorbed"),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Electro Sigil Duration", "18 seconds"),
+                        new TalentStatMeta("Cooldown (Press)", "6 seconds"),
+                        new TalentStatMeta("Cooldown (Hold)", "10 seconds")
+                    }
+                },
+                new ElementalBurst()
+                {
+                    Name = "Lightning Fang", Icon = Resource.Drawable.character_razor_talent_3, Type = "Elemental Burst",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Summons the Wolf Within, which deals Electro DMG to all nearby opponents. This clears all of Razor's Electro Sigils, which will be converted into Elemental Energy for him." },
+                        new TitleBulletList()
+                        {
+                            Title = "The Wolf Within will fight alongside Razor for the skill's duration", Texts = new string[]
+                            {
+                                "Deals Electro DMG alongside Razor's attacks.",
+                                "Increases Razor's Normal ATK SPD, Electro RES, and Physical RES.",
+                                "Grants Razor immunity to Electro-Charged DMG.",
+                                "Disables Razor's Charged Attacks.",
+                                "Increases Razor's resistance to interruption."
+                            }
+                        },
+                        new SimpleText(){ Text = "These effects end when Razor leaves the battlefield. When Razor leaves the field, a maximum of 10 Energy will be returned to him based off the duration remaining on this skill." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/f/fa/Talent_Lightning_Fang.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Burst DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 160.0f),
+                        new TalentAttributeAddition("Soul Companion DMG", TalentMultiplier.Elemental_1, TalentMultiplier.None, TypeOfValue.Percentage, TypeOfValue.Percentage, "Normal Attack DMG", 24.0f),
+                        new TalentAttribute("Normal ATK SPD Increase", TalentMultiplier.Razor_Burst, TypeOfValue.Percentage, 26.0f),
+                        new TalentStatMeta("Electro RES Bonus", "80%"),
+                        new TalentStatMeta("Physical RES Bonus", "80%"),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Duration", "15 seconds"),
+                        new TalentStatMeta("Cooldown", "20 seconds"),
+                        new TalentStatMeta("Energy Cost", "80 Energy")
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Awakening", Icon = Resource.Drawable.character_razor_talent_s1, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Decreases Claw and Thunder's CD by 18%. Using Lightning Fang resets the CD of Claw and Thunder." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Hunger", Icon = Resource.Drawable.character_razor_talent_s2, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When Razor's Energy is below 50%, increases Energy Recharge by 30%." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Wolvensprint", Icon = Resource.Drawable.character_razor_talent_s3, Type = "Utility",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Decreases sprinting Stamina consumption for your own party members by 20%. Not stackable with Passive Talents that provide the exact same effects." }
+                    }
+                }
+            });
+            #endregion
+            #region [Rosaria]
+            data.Add(App.GetResources().GetString(Resource.String.character_rosaria), new List<Talent>()
+            {
+                new NormalAttack()
+                {
+                    Name = "Spear of the Church", Icon = Resource.Drawable.character_rosaria_talent_1, Type = "Normal Attack",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new TitleBulletText(){ Title = "Normal Attack", Text = "Performs up to 5 consecutive spear strikes." },
+                        new TitleBulletText(){ Title = "Charged Attack", Text = "Consumes a certain amount of Stamina to lunge forward, dealing damage to opponents along the way." },
+                        new TitleBulletText(){ Title = "Plunging Attack", Text = "Plunges from mid-air to strike the ground below, damaging opponents along the path and dealing AoE DMG upon impact." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/f/fd/Talent_Spear_of_the_Church.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("1-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 52.46f),
+                        new TalentAttribute("2-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 51.6f),
+                        new TalentAttributeMultiplication("3-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 31.82f, 31.82f),
+                        new TalentAttribute("4-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 69.66f),
+                        new TalentAttributeAddition("5-Hit DMG", TalentMultiplier.Physical_1, TalentMultiplier.Physical_1, TypeOfValue.Percentage, TypeOfValue.Percentage, "+", 41.62f, 43.0f),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Charged ATK DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 136.88f),
+                        new TalentStatMeta("Charged ATK Stamina Cost", "25"),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 63.93f),
+                        new TalentAttribute("Low Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 127.84f),
+                        new TalentAttribute("High Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 159.68f)
+                    }
+                },
+                new ElementalSkill()
+                {
+                    Name = "Ravaging Confession", Icon = Resource.Drawable.character_rosaria_talent_2, Type = "Elemental Skill",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Rosaria swiftly shifts her position to appear behind her opponent, then stabs and slashes them with her polearm, dealing Cryo DMG." },
+                        new SimpleText(){ Text = "This ability cannot be used to travel behind opponents of a larger build." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/9/9c/Talent_Ravaging_Confession.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttributeAddition("Skill DMG", TalentMultiplier.Elemental_1, TalentMultiplier.Elemental_1, TypeOfValue.Percentage, TypeOfValue.Percentage, "+", 58.4f, 136.0f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Cooldown", "6 seconds")
+                    }
+                },
+                new ElementalBurst()
+                {
+                    Name = "Rites of Termination", Icon = Resource.Drawable.character_rosaria_talent_3, Type = "Elemental Burst",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Rosaria swings her weapon to slash surrounding opponents, then she summons a frigid Ice Lance that strikes the ground. Both actions deal Cryo DMG." },
+                        new SimpleText(){ Text = "While active, the Ice Lance periodically releases a blast of cold air, dealing Cryo DMG to surrounding opponents." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/2/2f/Talent_Rites_of_Termination.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttributeAddition("Skill DMG", TalentMultiplier.Elemental_1, TalentMultiplier.Elemental_1, TypeOfValue.Percentage, TypeOfValue.Percentage, "+", 104.0f, 152.0f),
+                        new TalentAttribute("Ice Lance DoT", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 132.0f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Duration", "8 seconds"),
+                        new TalentStatMeta("Cooldown", "15 seconds"),
+                        new TalentStatMeta("Energy Cost", "60 Energy")
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Regina Probationum", Icon = Resource.Drawable.character_rosaria_talent_s1, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When Rosaria strikes an opponent from behind using Ravaging Confession, Rosaria's CRIT Rate increases by 12% for 5s." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Shadow Samaritan", Icon = Resource.Drawable.character_rosaria_talent_s2, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Casting Rites of Termination increases CRIT Rate of all nearby party members (except Rosaria herself) by 15% of Rosaria's CRIT Rate for 10s. CRIT Rate Bonus gained this way cannot exceed 15%." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Night Walk", Icon = Resource.Drawable.character_rosaria_talent_s3, Type = "Utility",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "At night (18:00 - 6:00), increases the Movement SPD of your own party members by 10%." },
+                        new SimpleText(){ Text = "Does not take effect in Domains, Trounce Domains and the Spiral Abyss. Not stackable with Passive Talents that provide the exact same effects." }
+                    }
+                }
+            });
+            #endregion
+            #region [Kujou Sara]
+            data.Add(App.GetResources().GetString(Resource.String.character_sara), new List<Talent>()
+            {
+                new NormalAttack()
+                {
+                    Name = "Tengu Bowmanship", Icon = Resource.Drawable.character_sara_talent_1, Type = "Normal Attack",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new TitleBulletText(){ Title = "Normal Attack", Text = "Performs up to 5 consecutive shots with a bow." },
+                        new TitleBulletText(){ Title = "Charged Attack", Text = "Performs a more precise Aimed Shot with increased DMG. While aiming, crackling lightning will accumulate on the arrowhead. An arrow fully charged with the storm's might will deal Electro DMG. When in the Crowfeather Cover state, a fully-charged arrow will leave a Crowfeather behind after it hits." },
+                        new TitleBulletText(){ Title = "Plunging Attack", Text = "Fires off a shower of arrows in mid-air before falling and striking the ground, dealing AoE DMG upon impact." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/4/44/Talent_Tengu_Bowmanship.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("1-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 36.89f),
+                        new TalentAttribute("2-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 38.7f),
+                        new TalentAttribute("3-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 48.5f),
+                        new TalentAttribute("4-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 50.4f),
+                        new TalentAttribute("5-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 58.05f),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Aimed Shot", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 43.86f),
+                        new TalentAttribute("Fully-Charged Aimed Shot", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 124.0f),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 56.83f),
+                        new TalentAttribute("Low Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 113.63f),
+                        new TalentAttribute("High Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 141.93f)
+                    }
+                },
+                new ElementalSkill()
+                {
+                    Name = "Tengu Stormcall", Icon = Resource.Drawable.character_sara_talent_2, Type = "Elemental Skill",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Retreats rapidly with the speed of a tengu, summoning the protection of the Crowfeather." },
+                        new SimpleText(){ Text = "Gains Crowfeather Cover for 18s, and when Kujou Sara fires a fully-charged Aimed Shot, Crowfeather Cover will be consumed, and will leave a Crowfeather at the target location." },
+                        new SimpleText(){ Text = "Crowfeathers will trigger Tengu Juurai: Ambush after a short time, dealing Electro DMG and granting the active character within its AoE an ATK Bonus based on Kujou Sara's Base ATK." },
+                        new SimpleText(){ Text = "The ATK Bonuses from different Tengu Juurai will not stack, and their effects and duration will be determined by the last Tengu Juurai to take effect." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/3/3e/Talent_Tengu_Stormcall.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Tengu Juurai: Ambush DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 125.76f),
+                        new TalentAttributeAddition("ATK Bonus", TalentMultiplier.Elemental_1, TalentMultiplier.None, TypeOfValue.Percentage, TypeOfValue.Percentage, "Base ATK", 42.96f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("ATK Bonus Duration", "6 seconds"),
+                        new TalentStatMeta("Cooldown", "10 seconds")
+                    }
+                },
+                new ElementalBurst()
+                {
+                    Name = "Subjugation: Koukou Sendou", Icon = Resource.Drawable.character_sara_talent_3, Type = "Elemental Burst",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Casts down Tengu Juurai: Titanbreaker, dealing AoE Electro DMG. Afterwards, Tengu Juurai: Titanbreaker spreads out into 4 consecutive bouts of Tengu Juurai: Stormcluster, dealing AoE Electro DMG." },
+                        new SimpleText(){ Text = "Tengu Juurai: Titanbreaker and Tengu Juurai: Stormcluster can provide the active character within their AoE with the same ATK Bonus as given by the Elemental Skill, Tengu Stormcall." },
+                        new SimpleText(){ Text = "The ATK Bonus provided by various kinds of Tengu Juurai will not stack, and their effects and duration will be determined by the last Tengu Juurai to take effect." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/b/b2/Talent_Subjugation_Koukou_Sendou.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Tengu Juurai: Titanbreaker DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 409.6f),
+                        new TalentAttribute("Tengu Juurai: Stormcluster DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 34.1f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Cooldown", "20 seconds"),
+                        new TalentStatMeta("Energy Cost", "80 Energy")
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Immovable Will", Icon = Resource.Drawable.character_sara_talent_s1, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "While in the Crowfeather Cover state provided by Tengu Stormcall, Aimed Shot charge times are decreased by 60%." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Decorum", Icon = Resource.Drawable.character_sara_talent_s2, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When Tengu Juurai: Ambush hits opponents, Kujou Sara will restore 1.2 Energy to all party members for every 100% Energy Recharge she has. This effect can be triggered once every 3s." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Land Survey", Icon = Resource.Drawable.character_sara_talent_s3, Type = "Utility",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When dispatched on an expedition in Inazuma, time consumed is reduced by 25%." }
+                    }
+                }
+            });
+            #endregion
+            #region [Sayu]
+            data.Add(App.GetResources().GetString(Resource.String.character_sayu), new List<Talent>()
+            {
+                new NormalAttack()
+                {
+                    Name = "Shuumatsuban Ninja Blade", Icon = Resource.Drawable.character_sayu_talent_1, Type = "Normal Attack",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new TitleBulletText(){ Title = "Normal Attack", Text = "Performs up to 4 consecutive strikes." },
+                        new TitleBulletText(){ Title = "Charged Attack", Text = "Drains Stamina over time to perform continuous spinning attacks against all nearby opponents. At the end of the sequence, performs a more powerful slash." },
+                        new TitleBulletText(){ Title = "Plunging Attack", Text = "Plunges from mid-air to strike the ground below, damaging opponents along the path and dealing AoE DMG upon impact." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/3/3a/Talent_Shuumatsuban_Ninja_Blade.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("1-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 72.24f),
+                        new TalentAttribute("2-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 71.38f),
+                        new TalentAttributeMultiplication("3-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 43.43f, 43.43f),
+                        new TalentAttribute("4-Hit DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 98.13f),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Charged ATK Spinning DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 62.55f),
+                        new TalentAttribute("Charged ATK Final DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 113.09f),
+                        new TalentStatMeta("Charged ATK Stamina Cost", "40/s"),
+                        new TalentStatMeta("Max Duration", "5 seconds"),
+                        new TalentStatDivider(),
+                        new TalentAttribute("Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 74.59f),
+                        new TalentAttribute("Low Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 149.14f),
+                        new TalentAttribute("High Plunge DMG", TalentMultiplier.Physical_1, TypeOfValue.Percentage, 186.29f)
+                    }
+                },
+                new ElementalSkill()
+                {
+                    Name = "Yoohoo Art: Fuuin Dash", Icon = Resource.Drawable.character_sayu_talent_2, Type = "Elemental Skill",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Concentrating Anemo energy into a Fuufuu Windwheel, Sayu begins rolling forward and deals Anemo DMG to opponents along the way." },
+                        new TitleBulletText(){ Title = "Press", Text = "Rolls forward briefly, then uses a Fuufuu Whirlwind Kick to deal AoE Anemo DMG." },
+                        new TitleBulletText(){ Title = "Hold", Text = "Rolls continuously, during which Sayu's resistance to interruption is increased. She can control her rolling direction and use the skill again to end the roll early with a Fuufuu Whirlwind Kick. Sayu can roll for up to 10s, and the CD depends on how long she rolled." },
+                        new TitleBulletText(){ Title = "Elemental Absorption", Text = "If Sayu comes into contact with Hydro / Pyro / Cryo / Electro while rolling, the skill will deal additional elemental DMG of that type. Elemental Absorption may only occur once per use." }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/c/c7/Talent_Yoohoo_Art_Fuuin_Dash.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Fuufuu Windwheel DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 36.0f),
+                        new TalentAttribute("Fuufuu Whirlwind Kick Press DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 158.4f),
+                        new TalentAttribute("Fuufuu Whirlwind Kick Hold DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 217.6f),
+                        new TalentAttribute("Fuufuu Windwheel Elemental DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 16.8f),
+                        new TalentAttribute("Fuufuu Whirlwind Kick Elemental DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 76.16f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Max Roll Duration", "10 seconds"),
+                        new TalentStatMeta("Cooldown (Press)", "6 seconds"),
+                        new TalentStatMeta("Cooldown (Hold)", "6 - 11 seconds")
+                    }
+                },
+                new ElementalBurst()
+                {
+                    Name = "Yoohoo Art: Mujina Flurry", Icon = Resource.Drawable.character_sayu_talent_3, Type = "Elemental Burst",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "Sayu summons a Muji-Muji Daruma that deals AoE Anemo DMG and heals all party members. The amount of HP restored scales off Sayu's ATK." },
+                        new TitleBulletList()
+                        {
+                            Title = "Muji-Muji Daruma", Texts = new string[]
+                            {
+                                "At intervals, the Daruma will take one of the following actions based on the situation around it.",
+                                "If the HP of all characters nearby is above 70%, it will attack a nearby opponent, dealing Anemo DMG.",
+                                "If the active character's HP is at or below 70%, it will heal the character with the lowest remaining HP percentage.",
+                                "If there are no opponents nearby, it will heal characters nearby even if they all have HP above 70%."
+                            }
+                        }
+                    },
+                    PreviewGIFs = new List<string>()
+                    {
+                        "https://static.wikia.nocookie.net/gensin-impact/images/b/b5/Talent_Yoohoo_Art_Mujina_Flurry.gif"
+                    },
+                    Stats = new List<TalentAttribute>()
+                    {
+                        new TalentAttribute("Activation DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 116.8f),
+                        new TalentAttributeAddition("Activation Healing (ATK)", TalentMultiplier.Elemental_1, TalentMultiplier.EffectFlat, TypeOfValue.Percentage, TypeOfValue.Flat, "+", 92.16f, 577.0f),
+                        new TalentAttribute("Muji-Muji Daruma DMG", TalentMultiplier.Elemental_1, TypeOfValue.Percentage, 52.0f),
+                        new TalentAttributeAddition("Muji-Muji Daruma Healing (ATK)", TalentMultiplier.Elemental_1, TalentMultiplier.EffectFlat, TypeOfValue.Percentage, TypeOfValue.Flat, "+", 79.87f, 500.0f),
+                        new TalentStatDivider(),
+                        new TalentStatMeta("Duration", "12 seconds"),
+                        new TalentStatMeta("Cooldown", "20 seconds"),
+                        new TalentStatMeta("Energy Cost", "80 Energy")
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Someone More Capable", Icon = Resource.Drawable.character_sayu_talent_s1, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When Sayu triggers a Swirl reaction while active, she heals all your characters and nearby allies for 300 HP. She will also heal an additional 1.2 HP for every point of Elemental Mastery she has. This effect can be triggered once every 2s." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "No Work Today!", Icon = Resource.Drawable.character_sayu_talent_s2, Type = "Passive",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "The Muji-Muji Daruma created by Yoohoo Art: Mujina Flurry gains the following effects:" },
+                        new BulletText(){ Text = "When healing a character, it will also heal characters near the healed character for 20% the amount of HP." },
+                        new BulletText(){ Text = "Increases the AoE of its attack against opponents." }
+                    }
+                },
+                new Talent()
+                {
+                    Name = "Skiving: New and Improved", Icon = Resource.Drawable.character_sayu_talent_s3, Type = "Utility",
+                    Descriptions = new List<IFormattedText>()
+                    {
+                        new SimpleText(){ Text = "When a party member uses attacks to obtain wood from a tree, they have a 25% chance to get an additional log of wood." }
+                    }
+                }
+            });
+            #endregion
             #region [Shenhe]
             data.Add(App.GetResources().GetString(Resource.String.character_shenhe), new List<Talent>()
             {
