@@ -161,6 +161,18 @@ namespace GenshinAssistant.Tests
         }
 
         [Fact]
+        public void EveryCharacterOpensWithItsMaterialsAndTalents()
+        {
+            using var phone = new Phone();
+            var names = Names(phone.Run("menu nav_main_browse_characters"));
+            var output = phone.Run(names.SelectMany(name => new[] { "menu nav_main_browse_characters", $"tap \"{name}\"", "tap \"View\"", "tab tab_layout 1", "tab tab_layout 2", "back", "back" }).ToArray());
+
+            Assert.Equal(48, names.Count);
+            Assert.DoesNotContain("crash:", output);
+            Assert.Equal(names.Count, output.Split("\n> tab tab_layout 2\n").Skip(1).Count(screen => screen.Split("\n> ")[0].Contains("#talent_name \"")));
+        }
+
+        [Fact]
         public void CharacterGoesIntoTheInventoryComesBackOnUndoAndShowsOwnedOnly()
         {
             using var phone = new Phone();
