@@ -9,19 +9,6 @@ namespace GenshinAssistant.Tests
 {
     public class DatabaseTests
     {
-        // The screen printed after the n-th (from 0) time the command was given.
-        private static string Screen(string output, string command, int n = 0)
-        {
-            var start = -1;
-            for (var i = 0; i <= n; i++)
-            {
-                start = output.IndexOf("\n> " + command + "\n", start + 1, StringComparison.Ordinal);
-                Assert.True(start >= 0, $"no screen after '{command}' #{n}");
-            }
-            var end = output.IndexOf("\n> ", start + 3, StringComparison.Ordinal);
-            return end < 0 ? output[start..] : output[start..end];
-        }
-
         // The names a database list shows, in order.
         private static List<string> Names(string screen) =>
             screen.Split('\n').Where(x => x.Contains("#TextView_Name \"")).Select(x => x.Split('"')[1]).ToList();

@@ -15,19 +15,6 @@ namespace GenshinAssistant.Tests
             "menu nav_main_game_tracker", "tap button_adventure_rank", "pick numberpicker 45", "tap button_confirm", "tap toolbar_exit"
         };
 
-        // The screen printed after the n-th (from 0) time the command was given.
-        private static string Screen(string output, string command, int n = 0)
-        {
-            var start = -1;
-            for (var i = 0; i <= n; i++)
-            {
-                start = output.IndexOf("\n> " + command + "\n", start + 1, StringComparison.Ordinal);
-                Assert.True(start >= 0, $"no screen after '{command}' #{n}");
-            }
-            var end = output.IndexOf("\n> ", start + 3, StringComparison.Ordinal);
-            return end < 0 ? output[start..] : output[start..end];
-        }
-
         // The game's day on a server: it turns at 04:00 server time (EU is UTC+1, NA UTC-5, AS UTC+8).
         private static DayOfWeek ServerDay(int utcOffset) => DateTime.UtcNow.AddHours(utcOffset - 4).DayOfWeek;
 

@@ -25,6 +25,19 @@ namespace GenshinAssistant.Tests
             return output;
         }
 
+        // The screen printed after the n-th (from 0) time the command was given.
+        public static string Screen(string output, string command, int n = 0)
+        {
+            var start = -1;
+            for (var i = 0; i <= n; i++)
+            {
+                start = output.IndexOf("\n> " + command + "\n", start + 1, StringComparison.Ordinal);
+                Assert.True(start >= 0, $"no screen after '{command}' #{n}");
+            }
+            var end = output.IndexOf("\n> ", start + 3, StringComparison.Ordinal);
+            return end < 0 ? output[start..] : output[start..end];
+        }
+
         // The screen printed after the last command.
         public static string Last(string output) => output[(output.LastIndexOf("\n> ", StringComparison.Ordinal) + 1)..];
 

@@ -10,19 +10,6 @@ namespace GenshinAssistant.Tests
     {
         private const string CheckInPage = "webview: https://webstatic-sea.mihoyo.com/ys/event/signin-sea/index.html?act_id=e202102251931481&lang=en-us";
 
-        // The screen printed after the n-th (from 0) time the command was given.
-        private static string Screen(string output, string command, int n = 0)
-        {
-            var start = -1;
-            for (var i = 0; i <= n; i++)
-            {
-                start = output.IndexOf("\n> " + command + "\n", start + 1, StringComparison.Ordinal);
-                Assert.True(start >= 0, $"no screen after '{command}' #{n}");
-            }
-            var end = output.IndexOf("\n> ", start + 3, StringComparison.Ordinal);
-            return end < 0 ? output[start..] : output[start..end];
-        }
-
         // The time of the alarm the device fired after the n-th "alarm" command.
         private static DateTime AlarmTime(string output, int n = 0)
         {

@@ -9,19 +9,6 @@ namespace GenshinAssistant.Tests
         private const string MapPage = "https://webstatic-sea.hoyoverse.com/app/ys-map-sea/index.html?bbs_presentation_style=no_header&ts=123#/map/";
         private const string BlankMap = MapPage + "2?shown_types=&center=-3.00,2.00&zoom=-2.00";
 
-        // The screen printed after the n-th (from 0) time the command was given.
-        private static string Screen(string output, string command, int n = 0)
-        {
-            var start = -1;
-            for (var i = 0; i <= n; i++)
-            {
-                start = output.IndexOf("\n> " + command + "\n", start + 1, StringComparison.Ordinal);
-                Assert.True(start >= 0, $"no screen after '{command}' #{n}");
-            }
-            var end = output.IndexOf("\n> ", start + 3, StringComparison.Ordinal);
-            return end < 0 ? output[start..] : output[start..end];
-        }
-
         [Fact]
         public void WishesOnABannerCountPityUndoResetAndAreKeptAfterARestart()
         {
