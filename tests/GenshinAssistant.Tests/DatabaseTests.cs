@@ -29,6 +29,9 @@ namespace GenshinAssistant.Tests
 
             var list = Screen(output, $"menu {drawer}");
             Assert.Contains($"== EntityDatabaseActivity \"{title}\" ==", list);
+            var owned = title is "Characters" or "Weapons" ? ", toggleInventory \"Show Inventory\"" : "";
+            Assert.Equal($"menu options: home \"Navigate up\", toggleSearch \"Search\", toggleLayout \"Toggle Layout\"{owned}",
+                list.Split('\n').Single(x => x.StartsWith("menu options:")));
             Assert.Contains(found, Names(list));
             Assert.Contains(gone, Names(list));
             var narrowed = Names(Screen(output, $"type search_src_text {search}"));
@@ -133,7 +136,7 @@ namespace GenshinAssistant.Tests
         {
             using var phone = new Phone();
             var output = phone.Run("menu nav_main_browse_characters", $"tap \"{name}\"", "tap \"View\"", "tap layout_speaker_textview_phase5",
-                "tab tab_layout 1", "tap button_total_materials@0", "tab tab_layout 2", "tap button_preview", "tap button_exit", "tab tab_layout 3", "tab tab_layout 4");
+                "tab tab_layout 1", "tap button_total_materials@0", "tap button_total_materials@1", "tab tab_layout 2", "tap button_preview", "tap button_exit", "tab tab_layout 3", "tab tab_layout 4");
 
             var profile = Screen(output, "tap \"View\"");
             Assert.Contains($"#textView_characterName \"{name}\"", profile);
@@ -141,6 +144,7 @@ namespace GenshinAssistant.Tests
             Assert.Contains("#layout_speaker_textview_minlevel \"80\"", Screen(output, "tap layout_speaker_textview_phase5"));
             Assert.Contains("#textview_phase_to \"1\"", Screen(output, "tab tab_layout 1"));
             Assert.Contains("#textview_phase_from \"Total\"", Screen(output, "tap button_total_materials@0"));
+            Assert.Contains("#textview_phase_from \"Total for 1 Talent\"", Screen(output, "tap button_total_materials@1"));
             Assert.Contains(talent, Screen(output, "tab tab_layout 2"));
             Assert.Contains("webview: https://", Screen(output, "tap button_preview"));
             Assert.Contains(constellation, Screen(output, "tab tab_layout 3"));

@@ -33,6 +33,8 @@ namespace GenshinAssistant.Tests
                 "tab tabLayout 2", "menu menu_search", "type search_src_text slime", "tap \"Slime Condensate\"", "tap \"Amount\"",
                 "pick numberpicker 25", "tap button_confirm", "back", "menu menu_filter");
 
+            Assert.Equal("menu options: home \"Navigate up\", toggleSearch \"Search\", toggleLayout \"Toggle Layout\", menu_action_selected \"Show Selected\"",
+                Screen(output, "tap fab_inventory").Split('\n').Single(x => x.StartsWith("menu options:")));
             var characters = Screen(output, "back");
             Assert.Contains("#TextView_Name \"Diluc\"", characters);
             Assert.Contains("#TextView_Name \"Fischl\"", characters);

@@ -227,6 +227,7 @@ namespace GenshinAssistant.Tests
             Assert.Contains("#tvTitle \"Claim rewards\"", list);
             Assert.Contains("#tvMessage \"Spend resin before reset\"", list);
             Assert.Contains("#timebutton \"00:00\"", list);
+            Assert.Contains("#tvTitle \"Claim rewards\"", Phone.Last(phone.Run("menu nav_notifications")));
         }
     }
 }

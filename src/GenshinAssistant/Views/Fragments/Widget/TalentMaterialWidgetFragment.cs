@@ -263,7 +263,7 @@ namespace GenshinAssistant.Views.Fragments.Widget
                     await SetMaterials();
                     break;
 
-                case Resource.Id.icon_total:
+                case Resource.Id.button_total_materials:
                     SetPhaseToTotal("Total for 1 Talent");
                     _ascensionPhaseGroup.ClearExpandView();
                     _currentLevel = 0;

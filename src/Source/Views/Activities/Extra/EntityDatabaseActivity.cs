@@ -14,7 +14,7 @@ namespace GenshinAssistant.Views.Activities
     {
         protected override bool OnCreatedOptionsMenu(IMenu menu)
         {
-            var filterItem = menu.FindItem(Resource.Id.menu_filter);
+            var filterItem = menu.FindItem(Resource.Id.toggleInventory);
             var type = Intent.GetStringExtra("Type Of Entity");
 
             if (type != "Character" && type != "Weapon") filterItem.SetVisible(false);

@@ -137,6 +137,7 @@ namespace GenshinAssistant.Views.Fragments.Navigation
             {
                 dialog.InvokeOnExit();
                 ReminderManager.AddCustomNotification(customNotification);
+                ReminderManager.SaveChanges();
                 _adapter.NotifyDataSetChanged();
             }
 
