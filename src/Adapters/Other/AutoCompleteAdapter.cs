@@ -26,6 +26,7 @@ namespace GenshinAssistant.Adapters.Other
         private class AutoCompleteFilter : Filter
         {
             private readonly AutoCompleteAdapter _adapter;
+            private volatile List<string> _pending;
 
             public AutoCompleteFilter(AutoCompleteAdapter adapter) => _adapter = adapter;
             protected override FilterResults PerformFiltering(ICharSequence constraint)
@@ -36,21 +37,25 @@ namespace GenshinAssistant.Adapters.Other
                 {
                     string criteria = constraint.ToString();
                     filtered.AddRange(_adapter._items.Where(x => x.Contains(criteria, StringComparison.OrdinalIgnoreCase)));
-                    _adapter._filteredItems.Clear();
-                    _adapter._filteredItems.AddRange(filtered);
                     result.Values = true;
                 }
                 else
                 {
-                    _adapter._filteredItems.Clear();
-                    _adapter._filteredItems.AddRange(_adapter._items);
+                    filtered.AddRange(_adapter._items);
                 }
-                result.Count = _adapter._filteredItems.Count;
+                result.Count = filtered.Count;
+                _pending = filtered;
 
                 return result;
             }
             protected override void PublishResults(ICharSequence constraint, FilterResults results)
             {
+                List<string> pending = _pending;
+                if (pending != null)
+                {
+                    _adapter._filteredItems.Clear();
+                    _adapter._filteredItems.AddRange(pending);
+                }
                 _ = bool.TryParse(results.Values.ToString(), out bool success);
                 if (success) _adapter.NotifyDataSetChanged();
                 else _adapter.NotifyDataSetInvalidated();
