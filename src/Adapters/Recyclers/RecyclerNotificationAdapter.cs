@@ -54,7 +54,7 @@ namespace GenshinAssistant.Adapters.Recyclers
                 TextView_Title.SetText(notification.Title);
                 TextView_Message.SetText(notification.Message);
                 ImageView_Icon.SetImageResized(notification.IconHolder.Icon, Resource.Dimension.abalance_icon_small_size);
-                DateTimeOffset date = DateTimeOffset.FromUnixTimeMilliseconds(notification.AlarmTimeUnix);
+                DateTimeOffset date = DateTimeOffset.FromUnixTimeMilliseconds(notification.AlarmTimeUnix).ToLocalTime();
                 Button_Time.SetText($"{date.Hour:00}:{date.Minute:00}");
                 Switch_Enabled.SetChecked(notification.IsEnabled);
             }
