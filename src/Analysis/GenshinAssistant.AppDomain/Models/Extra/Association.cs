@@ -34,7 +34,7 @@ internal class Association {
     }
     public void SetArtifact(ArtifactSet artifact, int index) {
         if (ArtifactSets.Count < index + 1) {
-            ArtifactSets.Add(artifact.TypeOfArtifact);
+            if (artifact != null) ArtifactSets.Add(artifact.TypeOfArtifact);
             return;
         }
         if (artifact != null) {
