@@ -114,7 +114,7 @@ namespace GenshinAssistant
 
         public void UncaughtException(Thread t, Java.Lang.Throwable e)
         {
-            if (e?.InnerException is {} exception)
+            if ((e?.InnerException ?? e) is {} exception)
             {
                 SetExceptionIntentAndExit(exception, nameof(UncaughtException));
             }
