@@ -267,6 +267,10 @@ internal abstract class BaseEntityListActivity : BaseActivity
         {
             _predicates!.Clear();
             _predicates.AddRange(predicates);
+            if (_inventoryFilter)
+            {
+                _predicates.Add(_inventoryPredicate!);
+            }
             _sorting = sorting;
             
             int total = OnFilterAdapter(_predicates, _sorting);
