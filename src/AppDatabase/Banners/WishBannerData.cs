@@ -114,8 +114,8 @@ namespace GenshinAssistant.AppDatabase.Banners
                 Type = "Standard",
                 Icon = 2131232552,
                 FiveStarBaseDropRate = 0.6f,
-                FourStarBaseDropRate = 4.1f,
-                ThreeStarBaseDropRate = 95.3f,
+                FourStarBaseDropRate = 5.1f,
+                ThreeStarBaseDropRate = 100.0f - 0.6f - 5.1f,
                 CharacterPool = new List<string>()
                 {
                     "Diluc",
