@@ -215,7 +215,7 @@ namespace GenshinAssistant.AppDatabase.Extra
                 {
                     new(){AscensionPhase = Phase.Zero, BaseATK = 23, BaseDEF = 63, BaseHP = 1039, MaxATK = 60, MaxDEF = 163, MaxHP = 2695},
                     new(){AscensionPhase = Phase.One, BaseATK = 80, BaseDEF = 217, BaseHP = 3586, MaxATK = 119, MaxDEF = 324, MaxHP = 5366},
-                    new(){AscensionPhase = Phase.Two, BaseATK = 133, BaseDEF = 363, BaseHP = 5999, MaxATK = 153, MaxDEF = 468, MaxHP = 5902, Stat = 29},
+                    new(){AscensionPhase = Phase.Two, BaseATK = 133, BaseDEF = 363, BaseHP = 5999, MaxATK = 153, MaxDEF = 418, MaxHP = 6902, Stat = 29},
                     new(){AscensionPhase = Phase.Three, BaseATK = 172, BaseDEF = 468, BaseHP = 7747, MaxATK = 192, MaxDEF = 523, MaxHP = 8659, Stat = 58},
                     new(){AscensionPhase = Phase.Four, BaseATK = 206, BaseDEF = 562, BaseHP = 9292, MaxATK = 227, MaxDEF = 617, MaxHP = 10213, Stat = 58},
                     new(){AscensionPhase = Phase.Five, BaseATK = 241, BaseDEF = 656, BaseHP = 10846, MaxATK = 262, MaxDEF = 712, MaxHP = 11777, Stat = 86},
@@ -477,7 +477,7 @@ namespace GenshinAssistant.AppDatabase.Extra
                     new(){AscensionPhase = Phase.One, BaseATK = 53, BaseDEF = 204, BaseHP = 2963, MaxATK = 80, MaxDEF = 306, MaxHP = 4438},
                     new(){AscensionPhase = Phase.Two, BaseATK = 88, BaseDEF = 339, BaseHP = 4913, MaxATK = 101, MaxDEF = 389, MaxHP = 5651, Stat = 6.7f},
                     new(){AscensionPhase = Phase.Three, BaseATK = 113, BaseDEF = 433, BaseHP = 6283, MaxATK = 126, MaxDEF = 484, MaxHP = 7021, Stat = 13.3f},
-                    new(){AscensionPhase = Phase.Four, BaseATK = 134, BaseDEF = 517, BaseHP = 7495, MaxATK = 148, MaxDEF = 567, MaxHP = 8233, Stat = 20},
+                    new(){AscensionPhase = Phase.Four, BaseATK = 134, BaseDEF = 517, BaseHP = 7495, MaxATK = 148, MaxDEF = 567, MaxHP = 8233, Stat = 13.3f},
                     new(){AscensionPhase = Phase.Five, BaseATK = 156, BaseDEF = 600, BaseHP = 8707, MaxATK = 169, MaxDEF = 651, MaxHP = 9445, Stat = 20},
                     new(){AscensionPhase = Phase.Six, BaseATK = 178, BaseDEF = 684, BaseHP = 9919, MaxATK = 191, MaxDEF = 734, MaxHP = 10657, Stat = 26.7f},
                 }},
