@@ -395,7 +395,7 @@ internal class Vision : GIEntity
 
         foreach (var list in temp)
         {
-            if (list.Count == 2)
+            if (list.Count >= 2)
             {
                 results.Add(GetElementalResonance(list.First()));
             }
