@@ -209,12 +209,12 @@ namespace GenshinAssistant.Views.Activities
             // BUILD: MAIN STATS
             FindViewById<TextView>(Resource.Id.textview_builds_artifacts_main_stats).ToFont();
             var mainStatsContainer = FindViewById<ViewGroup>(Resource.Id.flexbox_builds_artifacts_main_stats);
-            _build.ArtifactMainStats.ForEach(async (x) => await CreateTextCard(mainStatsContainer, x.Text, x.Icon));
+            foreach (var x in _build.ArtifactMainStats) await CreateTextCard(mainStatsContainer, x.Text, x.Icon);
 
             // BUILD: SUB STATS
             FindViewById<TextView>(Resource.Id.textview_builds_artifacts_sub_stats).ToFont();
             var subStatsContainer = FindViewById<ViewGroup>(Resource.Id.flexbox_builds_artifacts_sub_stats);
-            _build.ArtifactSubStats.ForEach(async (x) => await CreateTextCard(subStatsContainer, x));
+            foreach (var x in _build.ArtifactSubStats) await CreateTextCard(subStatsContainer, x);
 
             #endregion
         }
