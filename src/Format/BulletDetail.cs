@@ -19,8 +19,8 @@ namespace GenshinAssistant.Format
             View layout = LayoutInflater.From(container.Context).Inflate(Resource.Layout.item_text_with_hint, container, false);
 
             // bind
-            FormatHTML(layout.FindViewById<TextView>(Resource.Id.item_bulleted_text).ToFont(), Text);
-            FormatHTML(layout.FindViewById<TextView>(Resource.Id.item_description).ToFont(), Detail);
+            FormatHTML(layout.FindViewById<TextView>(Resource.Id.item_bulleted_text).ToFont(), Text ?? string.Empty);
+            FormatHTML(layout.FindViewById<TextView>(Resource.Id.item_description).ToFont(), Detail ?? string.Empty);
 
             // add
             container.AddView(layout);
@@ -32,8 +32,8 @@ namespace GenshinAssistant.Format
             View layout = LayoutInflater.From(container.Context).Inflate(Resource.Layout.item_text_with_hint, container, false);
 
             // bind
-            await FormatHTMLAsync(layout.FindViewById<TextView>(Resource.Id.item_bulleted_text).ToFont(), Text);
-            await FormatHTMLAsync(layout.FindViewById<TextView>(Resource.Id.item_description).ToFont(), Detail);
+            await FormatHTMLAsync(layout.FindViewById<TextView>(Resource.Id.item_bulleted_text).ToFont(), Text ?? string.Empty);
+            await FormatHTMLAsync(layout.FindViewById<TextView>(Resource.Id.item_description).ToFont(), Detail ?? string.Empty);
 
             // add
             container.AddView(layout);
