@@ -20,7 +20,7 @@ namespace GenshinAssistant.Format
             View layout = LayoutInflater.From(container.Context).Inflate(Resource.Layout.list_hanged_text, container, false);
 
             // bind
-            FormatHTML(layout.FindViewById<TextView>(Resource.Id.item_bulleted_text).ToFont(), Text);
+            FormatHTML(layout.FindViewById<TextView>(Resource.Id.item_bulleted_text).ToFont(), Text ?? string.Empty);
 
             // add
             container.AddView(layout);
@@ -32,7 +32,7 @@ namespace GenshinAssistant.Format
             View layout = LayoutInflater.From(container.Context).Inflate(Resource.Layout.list_hanged_text, container, false);
 
             // bind
-            await FormatHTMLAsync(layout.FindViewById<TextView>(Resource.Id.item_bulleted_text).ToFont(), Text);
+            await FormatHTMLAsync(layout.FindViewById<TextView>(Resource.Id.item_bulleted_text).ToFont(), Text ?? string.Empty);
 
             // add
             container.AddView(layout);
