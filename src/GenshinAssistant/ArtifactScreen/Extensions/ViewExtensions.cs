@@ -299,7 +299,7 @@ namespace GenshinAssistant.Extensions
         }
         public static T SetPadding<T>(this View view, Padding padding) where T : View
         {
-            view.SetPadding(padding.PaddingLeft, padding.PaddingTop, padding.PaddingTop, padding.PaddingBottom);
+            view.SetPadding(padding.PaddingLeft, padding.PaddingTop, padding.PaddingRight, padding.PaddingBottom);
             return (T)view;
         }
         public static View SetMargin(this View view, int left, int right, int bottom) => view.SetMargin(left, 0, right, bottom);
