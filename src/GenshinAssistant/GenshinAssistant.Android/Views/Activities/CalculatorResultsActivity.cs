@@ -414,6 +414,7 @@ namespace GenshinAssistant.Views.Activities
                 var minRun = 0;
                 if (range.Length == 1) minRun = range[0];
                 if (range.Length == 2) minRun = range[1];
+                if (minRun > 0) minRun = (amount + minRun - 1) / minRun;
 
                 if (dictionary.ContainsKey(domain))
                 {
@@ -448,6 +449,7 @@ namespace GenshinAssistant.Views.Activities
                 var minRun = 0;
                 if (range.Length == 1) minRun = range[0];
                 if (range.Length == 2) minRun = range[1];
+                if (minRun > 0) minRun = (amount + minRun - 1) / minRun;
 
                 if (dictionary.ContainsKey(domain))
                 {
