@@ -30,7 +30,7 @@ namespace GenshinAssistant.AppDomain.Models.Materials
 
         public override string GetItemType()
         {
-            return WEEKLY_DOMAIN_MATERIAL;
+            return TALENT_DOMAIN_MATERIAL;
         }
 
         public override Enum GetEnum()

@@ -22,7 +22,7 @@ internal class WeaponAscensionMaterial : Material, IWeaponAscensionMaterial, IMa
         PurposeOfMaterial = Resources.GetString(Resource.String.material_of_awakening_purpose);
     }
 
-    public override string GetItemType() => WEEKLY_DOMAIN_MATERIAL;
+    public override string GetItemType() => WEAPON_DOMAIN_MATERIAL;
 
     public override Enum GetEnum() => TypeOfWeaponAscensionMaterial;
 
