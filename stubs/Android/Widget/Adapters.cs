@@ -85,6 +85,8 @@ namespace Android.Widget
 
         internal object ItemAt(int position) => _objects[position];
 
+        internal int IndexOf(object item) => _objects.IndexOf(item);
+
         public override Java.Lang.Object GetItem(int position)
         {
             return ItemAt(position) switch
@@ -168,6 +170,8 @@ namespace Android.Widget
         {
             return (T)ItemAt(position);
         }
+
+        public int GetPosition(T item) => IndexOf(item);
 
         public void Add(T @object)
         {

@@ -70,7 +70,7 @@ namespace GenshinAssistant.Adapters.Spinners
 
         public int GetItemPosition(string item)
         {
-            var position = _items.IndexOf(item);
+            var position = this.GetPosition(item);
             return position >= 0 ? position : 0;
         }
 
