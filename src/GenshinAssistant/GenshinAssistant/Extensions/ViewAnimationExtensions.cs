@@ -79,21 +79,21 @@ namespace GenshinAssistant.Extensions
         private static TaskCompletionSource<bool> SlideCompetionSource { get; set; }
         public static Task SlideUpAsync(this View view, Android.Content.Context context, long duration = 300, long delay = 0)
         {
-            SlideCompetionSource = new TaskCompletionSource<bool>();
+            var source = SlideCompetionSource = new TaskCompletionSource<bool>();
             Animation animation = AnimationUtils.LoadAnimation(context, Resource.Animation.from_bottom_cubic);
             animation.StartOffset = delay;
             animation.Duration = duration;
-            animation.AnimationEnd += Slide_AnimationEnd;
+            animation.AnimationEnd += (s, e) => source.TrySetResult(true);
             view.StartAnimation(animation);
             return SlideCompetionSource.Task;
         }
         public static Task SlideDownAsync(this View view, Android.Content.Context context, long duration = 300, long delay = 0)
         {
-            SlideCompetionSource = new TaskCompletionSource<bool>();
+            var source = SlideCompetionSource = new TaskCompletionSource<bool>();
             Animation animation = AnimationUtils.LoadAnimation(context, Resource.Animation.to_bottom_cubic);
             animation.StartOffset = delay;
             animation.Duration = duration;
-            animation.AnimationEnd += Slide_AnimationEnd;
+            animation.AnimationEnd += (s, e) => source.TrySetResult(true);
             view.StartAnimation(animation);
             return SlideCompetionSource.Task;
         }
@@ -158,8 +158,8 @@ namespace GenshinAssistant.Extensions
             if (view != null)
             {
                 view.Animate()
-                .ScaleXBy(value)
-                .ScaleYBy(value)
+                .ScaleX(1f + value)
+                .ScaleY(1f + value)
                 .SetDuration(100)
                 .Start();
             }
