@@ -827,7 +827,7 @@ internal class GIDatabase : Singleton<GIDatabase>
                 {
                     var birthday = new DateTime(DateTime.Now.Year, monthDay.Month, monthDay.Day);
 
-                    if (birthday < DateTime.Now)
+                    if (birthday < DateTime.Today)
                     {
                         birthday = birthday.AddYears(1);
                     }
@@ -841,7 +841,7 @@ internal class GIDatabase : Singleton<GIDatabase>
 
             foreach (var item in result)
             {
-                if (item.Value > DateTime.Now)
+                if (item.Value >= DateTime.Today)
                 {
                     System.Console.WriteLine($"Next Birthday: {item.Key} @ {item.Value.ToLongDateString()}");
                     break;
