@@ -115,6 +115,7 @@ namespace GenshinAssistant.Singletons
 
             Elapsed = state.Elapsed + (int)timeDifference.TotalSeconds;
             TimeRemaining = state.TimeRemaining - timeDifference;
+            TimeAtCompletion = DateTime.Now.Add(TimeRemaining);
             Resin = RESIN_CAP - (int)Math.Ceiling(TimeRemaining.TotalMinutes / ResinRegenRate);
             Counter = _counterResetTime - (int)TimeRemaining.TotalSeconds % _counterResetTime;
 
@@ -144,6 +145,7 @@ namespace GenshinAssistant.Singletons
 
                 Elapsed = state.Elapsed;
                 TimeRemaining = state.TimeRemaining;
+                TimeAtCompletion = DateTime.Now.Add(TimeRemaining);
                 Counter = state.Counter;
 
                 state.Delete();
