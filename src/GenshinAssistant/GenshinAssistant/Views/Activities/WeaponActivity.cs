@@ -225,7 +225,16 @@ namespace GenshinAssistant.Views.Activities
                 _textviewStatsStatMin.SetText($"{FormatStatString(_stats[phase].BaseStat):N0}");
                 _textviewStatsStatMax.SetText($"{FormatStatString(_stats[phase].MaxStat):N0}");
             }
-            else _layoutStats.SetVisible(false);
+            else
+            {
+                _textviewStatsPhase.SetText($"{phase}");
+                _textviewStatsMinLevel.SetText(string.Empty);
+                _textviewStatsMaxLevel.SetText(string.Empty);
+                _textviewStatsAtkMin.SetText(string.Empty);
+                _textviewStatsAtkMax.SetText(string.Empty);
+                _textviewStatsStatMin.SetText(string.Empty);
+                _textviewStatsStatMax.SetText(string.Empty);
+            }
         }
 
         private void ButtonCharacterBuilds_OnClick()
