@@ -125,7 +125,15 @@ namespace GenshinAssistant.Models.Trackers
             }
 
             if(materialType is TypeOfEliteEnemyMaterial)
-                return AscensionPhase >= 1 && AscensionPhase <= 5;
+            {
+                return material.Rarity switch
+                {
+                    2 => AscensionPhase >= 0 && AscensionPhase <= 1,
+                    3 => AscensionPhase >= 2 && AscensionPhase <= 3,
+                    4 => AscensionPhase >= 4 && AscensionPhase <= 5,
+                    _ => false,
+                };
+            }
 
             if (materialType is TypeOfCommonEnemyMaterial)
             {
@@ -458,9 +466,9 @@ namespace GenshinAssistant.Models.Trackers
                 if (level == target) return false;
                 return material.Rarity switch
                 {
-                    2 => level == 1,
-                    3 => level >= 2 && level <= 5,
-                    4 => level >= 6 && level <= 9,
+                    1 => level == 1,
+                    2 => level >= 2 && level <= 5,
+                    3 => level >= 6 && level <= 9,
                     _ => false,
                 };
             }
