@@ -30,6 +30,7 @@ namespace GenshinAssistant.Singletons
         private IServerTimeUpdate _serverUpdateCallback;
         private IServerResetCallback _serverResetCallback;
         private Dictionary<string, IServerChangedCallback> _serverChangedCallbacks;
+        private DateTime _nextDailyReset;
 
         public Server CurrentServer => Singleton<AppSettings>.Instance.GetServer();
 
@@ -101,7 +102,23 @@ namespace GenshinAssistant.Singletons
         public DateTime GetDailyReset(Server server)
         {
             var serverTime = GetServerTime(server);
-            return GetDailyReset(serverTime);
+            var reset = GetDailyReset(serverTime);
+
+            if (reset > _nextDailyReset)
+            {
+                bool passedReset = _nextDailyReset != default;
+                _nextDailyReset = reset;
+
+                if (passedReset)
+                {
+                    _serverResetCallback?.ServerManager_OnDailyReset();
+
+                    if (reset.DayOfWeek == DayOfWeek.Monday)
+                        _serverResetCallback?.ServerManager_OnWeeklyReset();
+                }
+            }
+
+            return reset;
         }
 
         public DateTime GetDailyReset(DateTime serverTime)
@@ -111,11 +128,6 @@ namespace GenshinAssistant.Singletons
             if(serverTime > reset)
             {
                 reset = reset.AddDays(1);
-
-                _serverResetCallback?.ServerManager_OnDailyReset();
-
-                if (reset.DayOfWeek == DayOfWeek.Monday)
-                    _serverResetCallback?.ServerManager_OnWeeklyReset();
             }
 
             return reset;
