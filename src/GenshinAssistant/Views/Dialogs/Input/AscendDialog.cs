@@ -144,12 +144,28 @@ namespace GenshinAssistant.Views.Dialogs.Input
 
         private void UpdateEntityCardViews()
         {
+            List<bool> checks = new List<bool>();
             _entityCardViews.ForEach(entityCardView =>
             {
                 Material material = entityCardView.GetEntity<Material>();
                 int available = InventorySystem.GetAmount(material);
+                int required = _requiredMaterials.GetAmountRemaining(_level, _max, material);
+                checks.Add(available >= required);
                 entityCardView.SetLabel(string.Format("{0}", available));
+                entityCardView.SetAmountAndRequired(available, required);
             });
+
+            TextView label = this.View?.FindViewById<TextView>(Resource.Id.label_dialog_input_ascend_insufficient_materials);
+            if (checks.All(x => x == true))
+            {
+                label?.SetVisible(false);
+                _buttonAscend?.SetEnabled(true);
+            }
+            else
+            {
+                label?.SetVisible(true).ToFont().SetTextColor(Android.Graphics.Color.IndianRed);
+                _buttonAscend?.SetEnabled(false);
+            }
         }
 
         public void OnClick(View view)
