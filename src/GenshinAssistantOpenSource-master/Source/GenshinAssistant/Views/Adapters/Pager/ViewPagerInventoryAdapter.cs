@@ -33,7 +33,11 @@ namespace GenshinAssistant.Adapters.Pager
         public override Fragment CreateFragment(int position)
         {
             InventoryFragment inventory = InventoryFragment.CreateInstance(_bundles[position]);
-            _inventories.Add(inventory);
+            while (_inventories.Count <= position)
+            {
+                _inventories.Add(null);
+            }
+            _inventories[position] = inventory;
             return inventory;
         }
 
