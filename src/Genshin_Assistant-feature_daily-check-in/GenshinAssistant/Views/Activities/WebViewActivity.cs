@@ -181,8 +181,10 @@ namespace GenshinAssistant.Views.Activities
             if (_initialized)
                 return;
 
-            if (successful)
-                _webview.FadeIn(500, 0, ViewStates.Gone);
+            if (!successful)
+                return;
+
+            _webview.FadeIn(500, 0, ViewStates.Gone);
 
             _initialized = true;
         }
