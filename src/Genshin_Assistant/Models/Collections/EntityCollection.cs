@@ -91,7 +91,7 @@ namespace GenshinAssistant.Models.Collections
         public bool RequiresMaterial(TypeOfCommonEnemyMaterial material) => 
             (EntityFarmingFilter.CommonAscension 
             && TryGetCharacter(out Character character) && character.TypeOfCommonEnemyMaterial.HasFlag(material)) 
-            || (TryGetWeapon(out Weapon weapon) && weapon.TypeOfCommonEnemyMaterial.HasFlag(material));
+            || (EntityFarmingFilter.WeaponAscension && TryGetWeapon(out Weapon weapon) && weapon.TypeOfCommonEnemyMaterial.HasFlag(material));
 
         public bool RequiresMaterial(TypeOfTalentBookMaterial material) => 
             EntityFarmingFilter.CharacterTalent 
