@@ -37,6 +37,11 @@ namespace GenshinAssistant.Network
         public override void OnReceivedError(WebView? view, IWebResourceRequest? request, WebResourceError? error)
         {
             Console.WriteLine("Webview Received Error: " + error.Description);
+            if (request?.IsForMainFrame == false)
+            {
+                base.OnReceivedError(view, request, error);
+                return;
+            }
             _isErrored = true;
 
             Error?.Invoke(error switch

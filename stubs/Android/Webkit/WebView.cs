@@ -44,6 +44,7 @@ namespace Android.Webkit
     public interface IWebResourceRequest
     {
         Android.Net.Uri Url { get; }
+        bool IsForMainFrame { get; }
     }
 
     internal class WebResourceRequest : Java.Lang.Object, IWebResourceRequest
@@ -54,6 +55,7 @@ namespace Android.Webkit
         }
 
         public Android.Net.Uri Url { get; }
+        public bool IsForMainFrame => true;
     }
 
     public class WebResourceError : Java.Lang.Object
