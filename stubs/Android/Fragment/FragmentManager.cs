@@ -40,6 +40,8 @@ namespace AndroidX.Fragment.App
 
         public Fragment FindFragmentByTag(string tag) => _added.LastOrDefault(f => f.Tag == tag);
 
+        public IList<Fragment> Fragments => _added.ToList();
+
         public bool ExecutePendingTransactions()
         {
             var any = false;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Android.App;
 using Android.Content.PM;
 using Android.Graphics;
@@ -189,6 +190,9 @@ class CharacterTrackerActivity : BaseActivity, View.IOnClickListener, IMenuItemO
             fragment = CreateFragment(progress);
             if (fragment is null) return;
             SupportFragmentManager.BeginTransaction().Replace(view.Id, fragment, tag).CommitAllowingStateLoss();
+
+            if (fragment is RequiredMaterialsFragment)
+                SupportFragmentManager.SetFragmentResultListener("Commit Materials", this, this);
         }
         if (fragment is not null) AddFragment();
     }
@@ -213,7 +217,7 @@ class CharacterTrackerActivity : BaseActivity, View.IOnClickListener, IMenuItemO
         void RemoveFragment()
         {
             //unregister the listener
-            if (fragment is RequiredMaterialsFragment)
+            if (fragment is RequiredMaterialsFragment && SupportFragmentManager.Fragments.Count(x => x is RequiredMaterialsFragment) <= 1)
                 SupportFragmentManager.SetFragmentResultListener("Commit Materials", this, null);
 
             SupportFragmentManager.BeginTransaction().Remove(fragment!).CommitAllowingStateLoss();
@@ -425,6 +429,8 @@ class CharacterTrackerActivity : BaseActivity, View.IOnClickListener, IMenuItemO
         _buttonElectro?.SetOnClickListener(null);
 
         _buttonSettings.SetOnClickListener(null);
+
+        InventorySystem.MaterialsChanged -= InventorySystem_MaterialsChanged;
     }
     private void InventorySystem_MaterialsChanged()
     {
