@@ -78,6 +78,10 @@ namespace GenshinAssistant.Views.Fragments.Navigation
         {
             base.OnViewCreated(view, savedInstanceState);        
             await RunTaskAsync("Create Farming Guide Navigation Fragment", CreateViewAsync(view));
+            if (View == null)
+            {
+                return;
+            }
             ShowContentContainer(true, 500);
             HideProgressSpinner(false);
             RegisterEvents();
@@ -400,6 +404,20 @@ namespace GenshinAssistant.Views.Fragments.Navigation
             dialog.Exit += onExit;
 
             dialog.Show((BaseActivity)this.Activity);
+        }
+
+        public override void OnDestroyView()
+        {
+            try
+            {
+                UnregisterEvents();
+            }
+            catch (Exception ex)
+            {
+                ExceptionManager.HandleException<FarmingGuideFragment>("UnregisterEvents", ex);
+            }
+
+            base.OnDestroyView();
         }
 
         public override void OnDestroy()
