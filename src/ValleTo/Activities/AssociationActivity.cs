@@ -67,6 +67,7 @@ namespace GenshinAssistant.Views.Activities
                 InitializeViews();
                 RegisterEvents();
                 CreateContentView();
+                RegisterClickables();
             }
             else Finish();
         }
