@@ -144,7 +144,7 @@ namespace GenshinAssistant.Views.Activities.Abstract
         }
         protected void HideContentContainer(bool fade = true)
         {
-            if (fade) FadeOut(this.ContentContainer);
+            if (fade) FadeOut(this.ContentContainer, 500, () => { this.ContentContainer.SetVisible(false); this.ContentContainer.Alpha = 1.0f; });
             else HideView(this.ContentContainer);
         }
         protected void ShowView(View view, bool fade, long duration = 500, Action? endAction = null)

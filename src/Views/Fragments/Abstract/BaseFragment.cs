@@ -189,7 +189,7 @@ namespace GenshinAssistant.Views.Fragments.Abstract
         {
             if (fade)
             {
-                this.FadeOut (this.ContentContainer);
+                this.FadeOut (this.ContentContainer, 500, () => { this.HideView (this.ContentContainer); this.ContentContainer.Alpha = 1; });
             }
             else
             {

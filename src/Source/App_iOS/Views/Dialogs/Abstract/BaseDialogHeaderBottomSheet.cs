@@ -204,7 +204,7 @@ namespace GenshinAssistant.Views.Dialogs.Abstract
         protected void HideContentContainer(bool fade = true)
         {
             if(fade)
-                FadeOut(ContentContainer);
+                FadeOut(ContentContainer, 500, () => { HideView(ContentContainer); ContentContainer.Alpha = 1; });
             else
                 HideView(ContentContainer);
         }
