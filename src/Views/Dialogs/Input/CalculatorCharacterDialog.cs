@@ -373,6 +373,7 @@ namespace GenshinAssistant.Views.Dialogs.Input
             TrackerSystem.SetTargetLevelForCalculator(_character, ProgressTracker.ElementalBurst, TrackerSystem.GetTargetLevel(_character, ProgressTracker.ElementalBurst));
 
             _updates.ForEach(x => x?.Invoke());
+            TrackerSystem.SaveCalculatorChanges();
         }
 
         public override void OnDestroyView()
