@@ -258,6 +258,7 @@ namespace GenshinAssistant.Views.Dialogs.Input
             TrackerSystem.SetTargetLevelForCalculator(_weapon, 0, ProgressTracker.Ascension, TrackerSystem.GetTargetLevel(_weapon, 0, ProgressTracker.Ascension));
 
             _updates.ForEach(x => x?.Invoke());
+            TrackerSystem.SaveCalculatorChanges();
         }
 
         public override void OnDestroyView()
