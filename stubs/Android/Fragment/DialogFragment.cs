@@ -38,6 +38,8 @@ namespace AndroidX.Fragment.App
             manager.BeginTransaction().Add(this, tag).Commit();
         }
 
+        public void Dismiss() => DismissInternal();
+
         public void DismissAllowingStateLoss() => DismissInternal();
 
         private void DismissInternal()

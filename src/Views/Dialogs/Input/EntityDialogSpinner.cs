@@ -46,6 +46,12 @@ namespace GenshinAssistant.Views.Dialogs.Input
             _spinner = view.FindViewById<Spinner>(Resource.Id.spinner);
             _buttonConfirm = view.FindViewById<MaterialButton>(Resource.Id.button_confirm).ToFont();
 
+            if (_entities == null)
+            {
+                Dismiss();
+                return;
+            }
+
             _spinner.Adapter = new SpinnerSimpleAdapter(Context, _entities.Select(x => x.Name).ToList(), x => true);
             _spinner.SetSelection(Math.Max(_entities.IndexOf(_selected), 0));
 
