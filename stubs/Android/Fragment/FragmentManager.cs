@@ -40,6 +40,8 @@ namespace AndroidX.Fragment.App
 
         public Fragment FindFragmentByTag(string tag) => _added.LastOrDefault(f => f.Tag == tag);
 
+        public Fragment FindFragmentById(int id) => _added.LastOrDefault(f => f.ContainerId == id);
+
         public IList<Fragment> Fragments => _added.ToList();
 
         public bool ExecutePendingTransactions()

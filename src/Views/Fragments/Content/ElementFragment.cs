@@ -50,7 +50,9 @@ namespace GenshinAssistant.Views.Fragments.Content {
             base.OnViewCreated(view, savedInstanceState);
             if (_vision.Element == Element.Unknown) 
             {
-                Activity.SupportFragmentManager.BeginTransaction().Replace(Resource.Id.frame_fragmentArea, null).Commit();
+                var areaFragment = Activity.SupportFragmentManager.FindFragmentById(Resource.Id.frame_fragmentArea);
+                if (areaFragment != null)
+                    Activity.SupportFragmentManager.BeginTransaction().Remove(areaFragment).Commit();
 
                 return;
             }
