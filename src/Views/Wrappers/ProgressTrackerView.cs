@@ -98,6 +98,7 @@ internal class ProgressTrackerView
         Max += 3;
         Progressbar.Max += 3;
         Progressbar.SetProgressCompat(Progressbar.Progress += 3);
+        TextView_Amount.SetText($"{Progressbar.Progress} / {Max}");
         ConstellationAffect = true;
 
         UpdateView();
@@ -109,6 +110,7 @@ internal class ProgressTrackerView
         Max -= 3;
         Progressbar.Max -= 3;
         Progressbar.SetProgressCompat(Progressbar.Progress -= 3);
+        TextView_Amount.SetText($"{Progressbar.Progress} / {Max}");
         ConstellationAffect = false;
 
         UpdateView();
