@@ -169,13 +169,14 @@ namespace GenshinAssistant.Tests
             using var phone = new Phone();
             var output = phone.Run("menu nav_main_browse_characters", "tap \"Diluc\"", "tap \"View\"", "tap button_options", "menu add_remove",
                 "tap button_options", "menu add_remove", "tap \"Undo\"", "tap button_options", "back", "back", "back", "menu toggleInventory",
-                "menu toggleLayout");
+                "menu toggleLayout", "tap fab_filter", "tap button_vision_pyro");
 
             Assert.Contains("snackbar: Diluc was added to your Inventory.", Screen(output, "menu add_remove"));
             Assert.Contains("snackbar: Diluc was removed from your Inventory.", Screen(output, "menu add_remove", 1));
             Assert.Contains("add_remove \"Remove from Inventory\"", Screen(output, "tap button_options", 2));
             Assert.Equal(new[] { "Diluc" }, Names(Screen(output, "menu toggleInventory")));
-            Assert.Contains("#Background [image:banner_rarity_5]", Phone.Last(output));
+            Assert.Contains("#Background [image:banner_rarity_5]", Screen(output, "menu toggleLayout"));
+            Assert.Equal(new[] { "Diluc" }, Names(Phone.Last(output)));
 
             var restarted = phone.Run("menu nav_main_browse_characters");
             Assert.Contains("#Background [image:banner_rarity_5]", Phone.Last(restarted));

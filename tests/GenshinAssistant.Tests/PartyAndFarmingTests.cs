@@ -10,7 +10,7 @@ namespace GenshinAssistant.Tests
     // Parties and farming: daily domain drops (the home screen), party manager, equipment editor, farming guides.
     public class PartyAndFarmingTests
     {
-        private static readonly string[] SetAdventureRank45 =
+        internal static readonly string[] SetAdventureRank45 =
         {
             "menu nav_main_game_tracker", "tap button_adventure_rank", "pick numberpicker 45", "tap button_confirm", "tap toolbar_exit"
         };
@@ -185,7 +185,7 @@ namespace GenshinAssistant.Tests
                 "tap button_gear_weapon", "tap \"Favonius Sword\"",
                 "tap button_gear_artifact_0", "tap \"Noblesse Oblige\"", "tap \"Gladiator's Finale\"", "tap \"Crimson Witch of Flames\"", "back");
 
-            var output = phone.Run("menu nav_main_browse_characters", "tap \"Bennett\"", "tap \"EQ\"", "back", "back",
+            var output = phone.Run("menu nav_main_browse_characters", "tap \"Bennett\"", "tap \"EQ\"", "tap \"Favonius Sword\"", "back", "back", "back",
                 "tap \"Kaeya\"", "tap \"EQ\"", "tap button_options", "menu context_action_copy", "tap textviewNote",
                 "tap button_options", "menu context_action_delete");
 
@@ -195,6 +195,7 @@ namespace GenshinAssistant.Tests
             Assert.Contains("#textview_name \"Noblesse Oblige\"", kept);
             Assert.Contains("#textview_name \"Gladiator's Finale\"", kept);
             Assert.Contains("#textview_name \"Crimson Witch of Flames\"", kept);
+            Assert.Contains("== WeaponActivity", Screen(output, "tap \"Favonius Sword\""));
             Assert.Contains("context_action_delete \"Delete\" [disabled]", Screen(output, "tap button_options"));
             var copied = Screen(output, "tap textviewNote");
             Assert.Contains("== AssociationActivity \"Kaeya EQ\"", copied);

@@ -131,7 +131,7 @@ namespace GenshinAssistant.Tests
         public void CalculatorAddsUpCharactersAndAWeaponAgainstTheInventory()
         {
             using var phone = new Phone();
-            var commands = Owning(("lamp", "Small Lamp Grass", 12))
+            var commands = Owning(("lamp", "Small Lamp Grass", 12)).Concat(PartyAndFarmingTests.SetAdventureRank45)
                 .Concat(new[] { "menu nav_main_calculator", "tap button_add_characters", "tap \"Diluc\"", "tap \"Fischl\"", "back",
                     "tap button_add_weapons", "tap \"Skyward Harp\"", "back", "check switch_characters", "check switch_weapons", "tap \"Diluc\"" })
                 .Concat(Track("layout_calculator_level", 20, 80))
@@ -146,7 +146,7 @@ namespace GenshinAssistant.Tests
 
             var copied = Screen(output, "tap \"Copy Tracker\"");
             Assert.Contains("#layout_progress_tracker_normal_value \"40\"\n    TextView #layout_progress_tracker_normal_value_remaining \"70\"", copied);
-            Assert.Contains("#view_trackable_exp_text \"EXP 120,000\"", Screen(output, "tap button_confirm", 1));
+            Assert.Contains("#view_trackable_exp_text \"EXP 120,000\"", Screen(output, "tap button_confirm", 2));
             var results = Phone.Last(output);
             Assert.Contains("== CalculatorResultsActivity", results);
             Assert.Contains("#progress_item_title \"Adventure Rank\"", results);
@@ -154,11 +154,16 @@ namespace GenshinAssistant.Tests
             Assert.Contains("#label_txt \"12/228\"\n      TextView #empty_txt \"Small Lamp Grass\"", results);
             Assert.Contains("#empty_txt \"Guide to Ballad\"", results);
             Assert.Contains("#label_txt \"0/347\"\n      TextView #empty_txt \"Mystic Enhancement Ore\"", results);
-            Assert.Contains("#txt_heading \"Forsaken Rift\"\n      TextView #txt_crew \"Minimum Runs", results);
+            Assert.Contains("#txt_heading \"Forsaken Rift\"\n      TextView #txt_crew \"Minimum Runs 114\"", results);
             Assert.Contains("#txt_heading \"Cecilia Garden\"", results);
             Assert.Contains("#txt_amount \"Character Ascension\"\n    TextView #txt_mora \"600,000\"", results);
             Assert.Contains("#txt_amount \"Character Enhancement\"\n    TextView #txt_mora \"1,490,000\"", results);
             Assert.Contains("#txt_amount \"Weapon Enhancement\"\n    TextView #txt_mora \"347,800\"", results);
+
+            phone.Run(new[] { "menu nav_main_calculator", "tap \"Fischl\"", "tap layout_draggable_button_options", "tap \"Edit Tracker\"" }
+                .Concat(Track("constraint_layout_level", 50, 70)).Concat(new[] { "back", "tap \"Copy Tracker\"" }).ToArray());
+            var restarted = Phone.Last(phone.Run("menu nav_main_calculator", "tap \"Fischl\""));
+            Assert.Contains("#layout_progress_tracker_normal_value \"50\"\n    TextView #layout_progress_tracker_normal_value_remaining \"70\"", restarted);
         }
 
         [Fact]

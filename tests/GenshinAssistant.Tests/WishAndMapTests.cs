@@ -55,6 +55,9 @@ namespace GenshinAssistant.Tests
             using var phone = new Phone();
             var output = phone.Run("menu nav_main_banners", "tap button_standard_wish_banner", "tap \"Characters\"", "back", "tap \"Weapons\"");
 
+            var banner = Screen(output, "tap button_standard_wish_banner");
+            Assert.Contains("#txtview_x_star_pity_value_4star \"5.1%\"", banner);
+            Assert.Contains("#txtview_x_star_pity_value_3star \"94.3%\"", banner);
             var characters = Screen(output, "tap \"Characters\"");
             Assert.Contains("== EntityDatabaseActivity \"Character Pool\"", characters);
             Assert.Equal(28, Regex.Matches(characters, "#TextView_Name ").Count);
