@@ -18,7 +18,7 @@ namespace GenshinAssistant.Broadcasts
         public NotificationSystem NotificationSystem => Singleton<NotificationSystem>.Instance;
         public PartyManager PartyManager => Singleton<PartyManager>.Instance;
         public PityTracker PityTracker => Singleton<PityTracker>.Instance;
-        public Prefs PrefMananger => Singleton<Prefs>.Instance;
+        public Prefs PrefManager => Singleton<Prefs>.Instance;
         public ReminderManager ReminderManager => Singleton<ReminderManager>.Instance;
         public ResinTracker ResinTracker => Singleton<ResinTracker>.Instance;
         public StyleManager StyleManager => Singleton<StyleManager>.Instance;

@@ -48,11 +48,11 @@ namespace GenshinAssistant.Extensions
             return value;
         }
 
-        public static Dictionary<View, T> SetOnClickListner<T>(this Dictionary<View, T> dictionary, View.IOnClickListener listner)
+        public static Dictionary<View, T> SetOnClickListener<T>(this Dictionary<View, T> dictionary, View.IOnClickListener listener)
         {
             foreach (var item in dictionary)
             {
-                item.Key?.SetOnClickListener(listner);
+                item.Key?.SetOnClickListener(listener);
             }
 
             return dictionary;

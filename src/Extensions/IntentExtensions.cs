@@ -284,7 +284,7 @@ namespace GenshinAssistant.Extensions
             }
             return collection;
         }
-        public static Intent PutNotitification(this Intent intent, string feature, string title, string text, int smallIcon, int id)
+        public static Intent PutNotification(this Intent intent, string feature, string title, string text, int smallIcon, int id)
         {
             intent.PutExtra("Feature", feature);
             intent.PutExtra("Title", title);

@@ -139,13 +139,13 @@ namespace GenshinAssistant.Extensions
             return item != null;
         }
 
-        public static List<T> SetOnClickListner<T>(this List<T> list, Android.Views.View.IOnClickListener listner)
+        public static List<T> SetOnClickListener<T>(this List<T> list, Android.Views.View.IOnClickListener listener)
             where T : Android.Views.View
         {
             list.ForEach((x) =>
             {
                 if (x != null)
-                    x.SetOnClickListener(listner);
+                    x.SetOnClickListener(listener);
             });
 
             return list;

@@ -42,7 +42,7 @@ namespace GenshinAssistant.Extensions
             }
         }
 
-        public static bool TryJoin<T>(this IReadOnlyCollection<T> items, string seperator, out string value)
+        public static bool TryJoin<T>(this IReadOnlyCollection<T> items, string separator, out string value)
             where T : struct
         {
             value = string.Empty;
@@ -52,7 +52,7 @@ namespace GenshinAssistant.Extensions
 
             try
             {
-                value = string.Join(seperator, items);
+                value = string.Join(separator, items);
             }
             catch (Exception ex)
             {

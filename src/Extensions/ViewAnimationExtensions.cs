@@ -76,31 +76,31 @@ namespace GenshinAssistant.Extensions
             animation.Duration = duration;
             view.StartAnimation(animation);
         }
-        private static TaskCompletionSource<bool> SlideCompetionSource { get; set; }
+        private static TaskCompletionSource<bool> SlideCompletionSource { get; set; }
         public static Task SlideUpAsync(this View view, Android.Content.Context context, long duration = 300, long delay = 0)
         {
-            var source = SlideCompetionSource = new TaskCompletionSource<bool>();
+            var source = SlideCompletionSource = new TaskCompletionSource<bool>();
             Animation animation = AnimationUtils.LoadAnimation(context, Resource.Animation.from_bottom_cubic);
             animation.StartOffset = delay;
             animation.Duration = duration;
             animation.AnimationEnd += (s, e) => source.TrySetResult(true);
             view.StartAnimation(animation);
-            return SlideCompetionSource.Task;
+            return SlideCompletionSource.Task;
         }
         public static Task SlideDownAsync(this View view, Android.Content.Context context, long duration = 300, long delay = 0)
         {
-            var source = SlideCompetionSource = new TaskCompletionSource<bool>();
+            var source = SlideCompletionSource = new TaskCompletionSource<bool>();
             Animation animation = AnimationUtils.LoadAnimation(context, Resource.Animation.to_bottom_cubic);
             animation.StartOffset = delay;
             animation.Duration = duration;
             animation.AnimationEnd += (s, e) => source.TrySetResult(true);
             view.StartAnimation(animation);
-            return SlideCompetionSource.Task;
+            return SlideCompletionSource.Task;
         }
         private static void Slide_AnimationEnd(object sender, Animation.AnimationEndEventArgs e)
         {
             e.Animation.AnimationEnd -= Slide_AnimationEnd;
-            SlideCompetionSource?.SetResult(true);
+            SlideCompletionSource?.SetResult(true);
         }
         public static void SlideUpIf(this View view, Android.Content.Context context, bool predicate, long duration = 300, long delay = 0)
         {

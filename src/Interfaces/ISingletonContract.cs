@@ -16,7 +16,7 @@ namespace GenshinAssistant.Interfaces
         NotificationSystem NotificationSystem { get; }
         PartyManager PartyManager { get; }
         PityTracker PityTracker { get; }
-        Prefs PrefMananger { get; }
+        Prefs PrefManager { get; }
         ReminderManager ReminderManager { get; }
         ResinTracker ResinTracker { get; }
         StyleManager StyleManager { get; }

@@ -94,7 +94,7 @@ namespace GenshinAssistant.Logger
             public const string NOTIFICATION = "Notification";
             public const string SHUTDOWN_REBOOT = "Shutdown / Reboot";
             public const string UNKNOWN = "Unknown";
-            public const string SAVED_SNAPSHOP = "Saved Snapshot";
+            public const string SAVED_SNAPSHOT = "Saved Snapshot";
             public const string RESTORED_SNAPSHOT = "Restored Snapshot";
             public const string FULLSCREEN = "Fullscreen";
             public const string LAUNCHED_BROWSER = "Launched Browser";

@@ -373,12 +373,12 @@ internal class GIDatabase : Singleton<GIDatabase>
         return _provider.Constellations.TryGetValue(name, out constellations);
     }
 
-    public bool TryGetTravlerTalents(Element element, out List<Talent> talents)
+    public bool TryGetTravelerTalents(Element element, out List<Talent> talents)
     {
         return _provider.TravelerTalents.TryGetValue(element, out talents);
     }
 
-    public bool TryGetTravlerConstellations(Element element, out List<Constellation> constellations)
+    public bool TryGetTravelerConstellations(Element element, out List<Constellation> constellations)
     {
         return _provider.TravelerConstellations.TryGetValue(element, out constellations);
     }

@@ -19,7 +19,7 @@ namespace GenshinAssistant.Singletons
         public AlertChannel ChannelForAlerts { get; }
         public ResinTrackerChannel ChannelForResinTracker { get; }
 
-        public NotificationManagerCompat NotificationMananger { get; }
+        public NotificationManagerCompat NotificationManager { get; }
         public NotificationBuilder Builder { get; }
         public bool UsingNotificationChannels { get; }
 
@@ -27,7 +27,7 @@ namespace GenshinAssistant.Singletons
 
         public NotificationSystem()
         {
-            NotificationMananger = NotificationManagerCompat.From(App.Instance);
+            NotificationManager = NotificationManagerCompat.From(App.Instance);
 
             ChannelForAlerts = new AlertChannel();
             ChannelForResinTracker = new ResinTrackerChannel();
@@ -43,7 +43,7 @@ namespace GenshinAssistant.Singletons
             //  is only executed on API 26 or newer.
             if ((int)Build.VERSION.SdkInt >= 26)
             {
-                NotificationMananger.CreateNotificationChannels(new NotificationChannel[] {
+                NotificationManager.CreateNotificationChannels(new NotificationChannel[] {
                     ChannelForAlerts.CreateNotificationChannel(), ChannelForResinTracker.CreateNotificationChannel()
                 });
 
@@ -56,15 +56,15 @@ namespace GenshinAssistant.Singletons
         {
             if (typeof(T) == typeof(ForegroundNotification))
             {
-                ChannelForResinTracker.SendNotification(NotificationMananger, builder, notificationId);
+                ChannelForResinTracker.SendNotification(NotificationManager, builder, notificationId);
             }
             else if (typeof(T) == typeof(AlertNotification))
             {
-                ChannelForAlerts.SendNotification(NotificationMananger, builder, notificationId);
+                ChannelForAlerts.SendNotification(NotificationManager, builder, notificationId);
             }
         }
 
-        public void SendNotification(NotificationCompat.Builder builder, int notificationId) => NotificationMananger.Notify(notificationId, builder.Build());
+        public void SendNotification(NotificationCompat.Builder builder, int notificationId) => NotificationManager.Notify(notificationId, builder.Build());
 
         public bool GetNotificationId(string key, out int id) => NotificationIds.TryGetValue(key ?? string.Empty, out id);
 
@@ -77,7 +77,7 @@ namespace GenshinAssistant.Singletons
                 System.Console.WriteLine($"Activity: {activity.Activity} / Id: {value}");
 
                 var intent = new Intent(App.Instance, typeof(NotificationReceiver));
-                intent.PutNotitification("Activity Tracker", "An Activity has reset.", $"{activity.Activity} is available again.", Resource.Drawable.Gi_Settings_Tracker_ActivityTracker, value);
+                intent.PutNotification("Activity Tracker", "An Activity has reset.", $"{activity.Activity} is available again.", Resource.Drawable.Gi_Settings_Tracker_ActivityTracker, value);
                 intent.PutExtra("Identifier", activity.Identifier);
 
                 var pendingIntent = PendingIntent.GetBroadcast(App.Instance, value, intent, PendingIntentFlags.CancelCurrent);

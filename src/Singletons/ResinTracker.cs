@@ -200,7 +200,7 @@ namespace GenshinAssistant.Singletons
             {
                 TimeRemaining -= TimeSpan.FromSeconds(1);
                 IncrementCounter();
-                IncremementElapsed();
+                IncrementElapsed();
 
                 if (Counter >= _counterResetTime)
                 {
@@ -266,7 +266,7 @@ namespace GenshinAssistant.Singletons
             Counter++;
         }
 
-        private void IncremementElapsed()
+        private void IncrementElapsed()
         {
             Elapsed++;
         }

@@ -13,29 +13,29 @@ namespace GenshinAssistant.Singletons
 {
     class TrackerSystem : Singleton<TrackerSystem>, ServerManager.IServerChangedCallback
     {
-        private readonly List<ITrackerUpdatedListner> _trackerUpdatedCallbacks;
-        private IAdventureRankChangedListner? _adventureRankCallback;
-        private IWorldLevelChangedListner? _worldLevelCallback;
-        private ITrustRankChangedListner? _trustRankCallback;
+        private readonly List<ITrackerUpdatedListener> _trackerUpdatedCallbacks;
+        private IAdventureRankChangedListener? _adventureRankCallback;
+        private IWorldLevelChangedListener? _worldLevelCallback;
+        private ITrustRankChangedListener? _trustRankCallback;
 
-        public interface ITrackerUpdatedListner
+        public interface ITrackerUpdatedListener
         {
             void OnLevelChanged(GenshinAssistant.AppDomain.Models.Abstract.GIEntity entity, int level);
             void OnConstellationChanged(Character character, int constellation);
-            void OnRefinmentChanged(Weapon weapon, int refinement);
+            void OnRefinementChanged(Weapon weapon, int refinement);
         }
 
-        public interface IAdventureRankChangedListner
+        public interface IAdventureRankChangedListener
         {
             void OnAdventureRankChanged(int previous, int current);
         }
 
-        public interface IWorldLevelChangedListner
+        public interface IWorldLevelChangedListener
         {
             void OnWorldLevelChanged(int previous, int current);
         }
 
-        public interface ITrustRankChangedListner
+        public interface ITrustRankChangedListener
         {
             void OnTrustRankChanged(int previous, int current);
         }
@@ -47,7 +47,7 @@ namespace GenshinAssistant.Singletons
 
         public TrackerSystem() : base()
         {
-            _trackerUpdatedCallbacks = new List<ITrackerUpdatedListner>();
+            _trackerUpdatedCallbacks = new List<ITrackerUpdatedListener>();
             Trackers = FileSystem.Instance.Trackers;
             Calculator = FileSystem.Instance.Calculator;
 
@@ -106,7 +106,7 @@ namespace GenshinAssistant.Singletons
         public void SetWeaponTrackerRefinement(Weapon weapon, WeaponTracker tracker, int refinement)
         {
             tracker.RefinementLevel = refinement;
-            _trackerUpdatedCallbacks.ForEach(x => x.OnRefinmentChanged(weapon, refinement));
+            _trackerUpdatedCallbacks.ForEach(x => x.OnRefinementChanged(weapon, refinement));
         }
 
         public int GetTargetLevel(Character character, Enums.ProgressTracker progress)
@@ -325,13 +325,13 @@ namespace GenshinAssistant.Singletons
             _trustRankCallback?.OnTrustRankChanged(previous, current);
         }
 
-        public void RegisterTrackerUpdatedListner(ITrackerUpdatedListner callback)
+        public void RegisterTrackerUpdatedListener(ITrackerUpdatedListener callback)
         {
             if (_trackerUpdatedCallbacks.Contains(callback)) return;
             _trackerUpdatedCallbacks.Add(callback);
         }
 
-        public void UnregisterTrackerUpdatedListner(ITrackerUpdatedListner callback)
+        public void UnregisterTrackerUpdatedListener(ITrackerUpdatedListener callback)
         {
             if (_trackerUpdatedCallbacks.Contains(callback))
             {
@@ -339,17 +339,17 @@ namespace GenshinAssistant.Singletons
             }
         }
 
-        public void RegisterOnAdventureRankChangedListner(IAdventureRankChangedListner callback)
+        public void RegisterOnAdventureRankChangedListener(IAdventureRankChangedListener callback)
         {
             _adventureRankCallback = callback;
         }
 
-        public void RegisterOnWorldLevelChangedListner(IWorldLevelChangedListner callback)
+        public void RegisterOnWorldLevelChangedListener(IWorldLevelChangedListener callback)
         {
             _worldLevelCallback = callback;
         }
 
-        public void RegisterTrustRankChangedListner(ITrustRankChangedListner callback)
+        public void RegisterTrustRankChangedListener(ITrustRankChangedListener callback)
         {
             _trustRankCallback = callback;
         }

@@ -21,7 +21,7 @@ internal class AsyncInflater
 
         try
         {
-            _inflater.Inflate(layout, container, new AsyncLayoutInflaterOnInflateFinishedListner<T>(taskCompletionSource));
+            _inflater.Inflate(layout, container, new AsyncLayoutInflaterOnInflateFinishedListener<T>(taskCompletionSource));
         }
         catch (Exception e)
         {
@@ -31,14 +31,14 @@ internal class AsyncInflater
         return taskCompletionSource.Task;
     }
 
-    private class AsyncLayoutInflaterOnInflateFinishedListner<T> : Java.Lang.Object, AsyncLayoutInflater.IOnInflateFinishedListener
+    private class AsyncLayoutInflaterOnInflateFinishedListener<T> : Java.Lang.Object, AsyncLayoutInflater.IOnInflateFinishedListener
         where T : View
     {
         private readonly TaskCompletionSource<T> _taskCompletionSource;
 
-        public AsyncLayoutInflaterOnInflateFinishedListner(TaskCompletionSource<T> taskcompetionsource)
+        public AsyncLayoutInflaterOnInflateFinishedListener(TaskCompletionSource<T> taskCompletionSource)
         {
-            _taskCompletionSource = taskcompetionsource;
+            _taskCompletionSource = taskCompletionSource;
         }
 
         public void OnInflateFinished(View view, int resid, ViewGroup parent)

@@ -313,12 +313,12 @@ namespace GenshinAssistant.Models.Trackers
             ElementalBurstLevel = GIDatabase.Instance.ValidateTalentPhase(level);
         }
 
-        public virtual bool ConstellationIsAtleast3()
+        public virtual bool ConstellationIsAtLeast3()
         {
             return Constellation > 2;
         }
 
-        public virtual bool ConstellationIsAtleast5()
+        public virtual bool ConstellationIsAtLeast5()
         {
             return Constellation > 4;
         }
@@ -377,11 +377,11 @@ namespace GenshinAssistant.Models.Trackers
             switch (character.TalentAffectedByConstellation3)
             {
                 case "Elemental Skill":
-                    if (talent is ElementalSkill && ConstellationIsAtleast3())
+                    if (talent is ElementalSkill && ConstellationIsAtLeast3())
                         return true;
                     break;
                 case "Elemental Burst":
-                    if (talent is ElementalBurst && ConstellationIsAtleast3())
+                    if (talent is ElementalBurst && ConstellationIsAtLeast3())
                         return true;
                     break;
                 default: break;
@@ -391,11 +391,11 @@ namespace GenshinAssistant.Models.Trackers
             switch (character.TalentAffectedByConstellation5)
             {
                 case "Elemental Skill":
-                    if (talent is ElementalSkill && ConstellationIsAtleast5())
+                    if (talent is ElementalSkill && ConstellationIsAtLeast5())
                         return true;
                     break;
                 case "Elemental Burst":
-                    if (talent is ElementalBurst && ConstellationIsAtleast5())
+                    if (talent is ElementalBurst && ConstellationIsAtLeast5())
                         return true;
                     break;
                 default: break;

@@ -136,7 +136,7 @@ namespace GenshinAssistant.Models.Trackers
         /// Check if the constellation of <see cref="Traveler"/>'s level is atleast 3rd
         /// of its currently set element.
         /// </summary>
-        public override bool ConstellationIsAtleast3()
+        public override bool ConstellationIsAtLeast3()
         {
             Element element = GetElement();
 
@@ -147,7 +147,7 @@ namespace GenshinAssistant.Models.Trackers
         /// Check if the constellation of <see cref="Traveler"/>'s level is atleast 5th
         /// of its currently set element.
         /// </summary>
-        public override bool ConstellationIsAtleast5()
+        public override bool ConstellationIsAtLeast5()
         {
             Element element = GetElement();
 

@@ -245,7 +245,7 @@ namespace GenshinAssistant.Views.Activities
             // Content Panel
             var layout = this.LayoutInflater.Inflate<View>(Resource.Layout.panel_gear_display, _container);
 
-            void SetNoRefinmentInfo() => layout.FindViewById<TextView>(Resource.Id.textview_refinement_description)
+            void SetNoRefinementInfo() => layout.FindViewById<TextView>(Resource.Id.textview_refinement_description)
                                                 .SetText("No Refinement info.")
                                                 .ToFont();
 
@@ -275,9 +275,9 @@ namespace GenshinAssistant.Views.Activities
                     layout.FindViewById<TextView>(Resource.Id.textview_refinement_description)
                         .SetHtmlText(content.ColorElementalWords())
                         .ToFont();
-                else SetNoRefinmentInfo();
+                else SetNoRefinementInfo();
             }
-            else SetNoRefinmentInfo();
+            else SetNoRefinementInfo();
 
             _container.AddView(layout);
             _clickables.Add(layout, weapon);

@@ -183,11 +183,11 @@ namespace GenshinAssistant.Views.Activities
                         {
                             var min = AdventureEXP.AmountRequired(current);
                             var max = AdventureEXP.AmountRequired(current + 1);
-                            var aquired = _calculator.AdventureEXP;
+                            var acquired = _calculator.AdventureEXP;
 
-                            if (aquired < min.TotalAquired || aquired >= max.TotalAquired)
+                            if (acquired < min.TotalAcquired || acquired >= max.TotalAcquired)
                             {
-                                _calculator.AdventureEXP = min.TotalAquired;
+                                _calculator.AdventureEXP = min.TotalAcquired;
                             }
                         }
                         TrackerSystem.SetTargetLevelForCalculator(ProgressTracker.AdventureRank, target);
@@ -229,7 +229,7 @@ namespace GenshinAssistant.Views.Activities
         private void UpdateAdventureRankTrackable()
         {
             var current = _calculator.AdventureRank;
-            var aquired = _calculator.AdventureEXP;
+            var acquired = _calculator.AdventureEXP;
 
             if (current == 0)
             {
@@ -250,7 +250,7 @@ namespace GenshinAssistant.Views.Activities
 
             _trackableAdventureRank
                 .FindViewById<TextView>(Resource.Id.view_trackable_exp_text)
-                .SetText($"EXP {aquired:N0}")
+                .SetText($"EXP {acquired:N0}")
                 .ToFont();
         }
         private void AdapterCharacter_OnItemClick(int adapterPosition)

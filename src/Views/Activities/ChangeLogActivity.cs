@@ -43,13 +43,13 @@ namespace GenshinAssistant.Views.Activities
             HideContentContainer();
             ShowProgressSpinner();
 
-            await IntitializeViews();
+            await InitializeViews();
 
             ShowContentContainer();
             HideProgressSpinner();
         }
 
-        private async Task IntitializeViews()
+        private async Task InitializeViews()
         {
             if (_logs is null)
                 _logs = ChangeLogData.GetChangeLogs();

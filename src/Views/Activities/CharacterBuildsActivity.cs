@@ -36,9 +36,9 @@ namespace GenshinAssistant.Views.Activities
             return new RecyclerCharacterBuildsAdapter(Database.GetCharacters(buildCharacters),
                 _builds, StyleManager.GetRecyclerLayout(TypeOfRecycler.Database));
         }
-        protected override void Adapter_OnItemClick(int adapterPostion)
+        protected override void Adapter_OnItemClick(int adapterPosition)
         {
-            Character character = _adapter.GetItem<Character>(adapterPostion);
+            Character character = _adapter.GetItem<Character>(adapterPosition);
 
             if (_builds == null)
             {

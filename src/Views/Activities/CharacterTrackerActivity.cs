@@ -373,25 +373,25 @@ class CharacterTrackerActivity : BaseActivity, View.IOnClickListener, IMenuItemO
     protected override void RegisterEvents()
     {
         _levelProgressTrackerView.SetOnClickListener(this);
-        _levelProgressTrackerView.SetDetailsOnClickListner(this);
+        _levelProgressTrackerView.SetDetailsOnClickListener(this);
 
         _friendshipProgressTrackerView.SetOnClickListener(this);
-        _friendshipProgressTrackerView.SetDetailsOnClickListner(this);
+        _friendshipProgressTrackerView.SetDetailsOnClickListener(this);
 
         _ascensionProgressTrackerView.SetOnClickListener(this);
-        _ascensionProgressTrackerView.SetDetailsOnClickListner(this);
+        _ascensionProgressTrackerView.SetDetailsOnClickListener(this);
         
         _constellationProgressTrackerView.SetOnClickListener(this);
-        _constellationProgressTrackerView.SetDetailsOnClickListner(this);
+        _constellationProgressTrackerView.SetDetailsOnClickListener(this);
 
         _normalAttackProgressTrackerView.SetOnClickListener(this);
-        _normalAttackProgressTrackerView.SetDetailsOnClickListner(this);
+        _normalAttackProgressTrackerView.SetDetailsOnClickListener(this);
 
         _elementalSkillProgressTrackerView.SetOnClickListener(this);
-        _elementalSkillProgressTrackerView.SetDetailsOnClickListner(this);
+        _elementalSkillProgressTrackerView.SetDetailsOnClickListener(this);
 
         _elementalBurstProgressTrackerView.SetOnClickListener(this);
-        _elementalBurstProgressTrackerView.SetDetailsOnClickListner(this);
+        _elementalBurstProgressTrackerView.SetDetailsOnClickListener(this);
 
         _buttonAnemo?.SetOnClickListener(this);
         _buttonGeo?.SetOnClickListener(this);
@@ -404,25 +404,25 @@ class CharacterTrackerActivity : BaseActivity, View.IOnClickListener, IMenuItemO
     protected override void UnregisterEvents()
     {
         _levelProgressTrackerView.SetOnClickListener(null);
-        _levelProgressTrackerView.SetDetailsOnClickListner(null);
+        _levelProgressTrackerView.SetDetailsOnClickListener(null);
 
         _friendshipProgressTrackerView.SetOnClickListener(null);
-        _friendshipProgressTrackerView.SetDetailsOnClickListner(null);
+        _friendshipProgressTrackerView.SetDetailsOnClickListener(null);
 
         _ascensionProgressTrackerView.SetOnClickListener(null);
-        _ascensionProgressTrackerView.SetDetailsOnClickListner(null);
+        _ascensionProgressTrackerView.SetDetailsOnClickListener(null);
 
         _constellationProgressTrackerView.SetOnClickListener(null);
-        _constellationProgressTrackerView.SetDetailsOnClickListner(null);
+        _constellationProgressTrackerView.SetDetailsOnClickListener(null);
 
         _normalAttackProgressTrackerView.SetOnClickListener(null);
-        _normalAttackProgressTrackerView.SetDetailsOnClickListner(null);
+        _normalAttackProgressTrackerView.SetDetailsOnClickListener(null);
 
         _elementalSkillProgressTrackerView.SetOnClickListener(null);
-        _elementalSkillProgressTrackerView.SetDetailsOnClickListner(null);
+        _elementalSkillProgressTrackerView.SetDetailsOnClickListener(null);
 
         _elementalBurstProgressTrackerView.SetOnClickListener(null);
-        _elementalBurstProgressTrackerView.SetDetailsOnClickListner(null);
+        _elementalBurstProgressTrackerView.SetDetailsOnClickListener(null);
 
         _buttonAnemo?.SetOnClickListener(null);
         _buttonGeo?.SetOnClickListener(null);

@@ -91,11 +91,11 @@ namespace GenshinAssistant.Views.Activities {
         }
 
         protected override void RegisterEvents() {
-            _clickables.SetOnClickListner(this);
+            _clickables.SetOnClickListener(this);
         }
 
         protected override void UnregisterEvents() {
-            _clickables?.SetOnClickListner(null);
+            _clickables?.SetOnClickListener(null);
             _rarityCardViews?.ForEach(x => x?.Destroy());
         }
 

@@ -214,7 +214,7 @@ namespace GenshinAssistant.Views.Activities
             if (DialogManager.IsActive<InputDialog>(this))
                 return;
 
-            var dialog = InputDialog.CreateInstance(title: "Name your Party", text: _textviewPartyName.Text, hint: "Name", maxLenght: 20);
+            var dialog = InputDialog.CreateInstance(title: "Name your Party", text: _textviewPartyName.Text, hint: "Name", maxLength: 20);
             dialog.ConfirmText += Dialog_ConfirmText;
             dialog.Exit += Dialog_Exit;
             dialog.Show(this);

@@ -146,8 +146,8 @@ namespace GenshinAssistant.Views.Activities
 
         protected override void RegisterEvents()
         {
-            _refinementButtonGroup.SetOnClickListner(this);
-            _statsPhaseGroup.SetOnClickListner(this);
+            _refinementButtonGroup.SetOnClickListener(this);
+            _statsPhaseGroup.SetOnClickListener(this);
             _buttonBuilds.SetOnClickListener(this);
             _buttonTracker.SetOnClickListener(this);
         }
@@ -156,8 +156,8 @@ namespace GenshinAssistant.Views.Activities
         {
             _rarityCardViews.ForEach(x => x.Destroy());
             _rarityCardViews.Clear();
-            _refinementButtonGroup.SetOnClickListner(null).Clear();
-            _statsPhaseGroup.SetOnClickListner(null).Clear();
+            _refinementButtonGroup.SetOnClickListener(null).Clear();
+            _statsPhaseGroup.SetOnClickListener(null).Clear();
             _buttonBuilds.SetOnClickListener(null);
             _buttonTracker.SetOnClickListener(null);
         }

@@ -266,13 +266,13 @@ namespace GenshinAssistant.Views.Activities
         protected override void RegisterEvents()
         {
             _levelTrackerProgressView.SetOnClickListener(this);
-            _levelTrackerProgressView.SetDetailsOnClickListner(this);
+            _levelTrackerProgressView.SetDetailsOnClickListener(this);
 
             _ascensionTrackerProgressView.SetOnClickListener(this);
-            _ascensionTrackerProgressView.SetDetailsOnClickListner(this);
+            _ascensionTrackerProgressView.SetDetailsOnClickListener(this);
 
             _refinementTrackerProgressView.SetOnClickListener(this);
-            _refinementTrackerProgressView.SetDetailsOnClickListner(this);
+            _refinementTrackerProgressView.SetDetailsOnClickListener(this);
 
             _buttonSettings.SetOnClickListener(this);
 
@@ -282,13 +282,13 @@ namespace GenshinAssistant.Views.Activities
         protected override void UnregisterEvents()
         {
             _levelTrackerProgressView.SetOnClickListener(null);
-            _levelTrackerProgressView.SetDetailsOnClickListner(null);
+            _levelTrackerProgressView.SetDetailsOnClickListener(null);
 
             _ascensionTrackerProgressView.SetOnClickListener(null);
-            _ascensionTrackerProgressView.SetDetailsOnClickListner(null);
+            _ascensionTrackerProgressView.SetDetailsOnClickListener(null);
 
             _refinementTrackerProgressView.SetOnClickListener(null);
-            _refinementTrackerProgressView.SetDetailsOnClickListner(null);
+            _refinementTrackerProgressView.SetDetailsOnClickListener(null);
 
             _buttonSettings.SetOnClickListener(null);
 
@@ -406,9 +406,9 @@ namespace GenshinAssistant.Views.Activities
         {
             return progress switch
             {
-                ProgressTracker.Level => PrefMananger.GetInt($"{_weapon.Name} Target Level", 90),
-                ProgressTracker.Ascension => PrefMananger.GetInt($"{_weapon.Name} Target Ascension", 6),
-                ProgressTracker.Refinement => PrefMananger.GetInt($"{_weapon.Name} Target Refinement", 5),
+                ProgressTracker.Level => PrefManager.GetInt($"{_weapon.Name} Target Level", 90),
+                ProgressTracker.Ascension => PrefManager.GetInt($"{_weapon.Name} Target Ascension", 6),
+                ProgressTracker.Refinement => PrefManager.GetInt($"{_weapon.Name} Target Refinement", 5),
                 _ => 0
             };
         }
@@ -418,13 +418,13 @@ namespace GenshinAssistant.Views.Activities
             switch (progress)
             {
                 case ProgressTracker.Level:
-                    PrefMananger.StoreInt($"{_weapon.Name} Target Level", target);
+                    PrefManager.StoreInt($"{_weapon.Name} Target Level", target);
                     break;
                 case ProgressTracker.Ascension:
-                    PrefMananger.StoreInt($"{_weapon.Name} Target Ascension", target);
+                    PrefManager.StoreInt($"{_weapon.Name} Target Ascension", target);
                     break;
                 case ProgressTracker.Refinement:
-                    PrefMananger.StoreInt($"{_weapon.Name} Target Refinement", target);
+                    PrefManager.StoreInt($"{_weapon.Name} Target Refinement", target);
                     break;
             }
         }

@@ -86,10 +86,10 @@ internal class PaginatorView
     {
         _phase.SetPhase(phase);
     }
-    public void SetOnClickListner(View.IOnClickListener listner)
+    public void SetOnClickListener(View.IOnClickListener listener)
     {
-        _buttonNext.SetOnClickListener(listner);
-        _buttonPrevious.SetOnClickListener(listner);
-        _buttonOptions.SetOnClickListener(listner);
+        _buttonNext.SetOnClickListener(listener);
+        _buttonPrevious.SetOnClickListener(listener);
+        _buttonOptions.SetOnClickListener(listener);
     }
 }

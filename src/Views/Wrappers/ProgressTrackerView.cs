@@ -145,12 +145,12 @@ internal class ProgressTrackerView
 
         return this;
     }
-    public void SetOnClickListener(View.IOnClickListener listner)
+    public void SetOnClickListener(View.IOnClickListener listener)
     {
-        View.SetOnClickListener(listner);
+        View.SetOnClickListener(listener);
     }
-    public void SetDetailsOnClickListner(View.IOnClickListener listner)
+    public void SetDetailsOnClickListener(View.IOnClickListener listener)
     {
-        Button_Details.SetOnClickListener(listner);
+        Button_Details.SetOnClickListener(listener);
     }
 }

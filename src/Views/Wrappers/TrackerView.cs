@@ -37,9 +37,9 @@ namespace GenshinAssistant.Views.Wrappers
             FragmentContainer.Id = View.GenerateViewId();
         }
 
-        public void SetOnClickListener(View.IOnClickListener listner)
+        public void SetOnClickListener(View.IOnClickListener listener)
         {
-            View.SetOnClickListener(listner);
+            View.SetOnClickListener(listener);
         }
     }
 }

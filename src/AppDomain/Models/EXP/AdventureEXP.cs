@@ -11,8 +11,8 @@ internal class AdventureEXP : GIEntity {
         Icon = 2131231711;
     }
     public static int RemainingEXP(int level, int max) {
-        return AmountRequired(max).TotalAquired -
-            AmountRequired(level).TotalAquired;
+        return AmountRequired(max).TotalAcquired -
+            AmountRequired(level).TotalAcquired;
     }
     public static int LevelFromEXP(int exp) {
         return exp switch {

@@ -9,8 +9,8 @@ internal class CompanionshipEXP : GIEntity {
         Icon = 2131231749;
     }
     public static int RemainingEXP(int level, int max) {
-        return AmountRequired(max).TotalAquired -
-            AmountRequired(level).TotalAquired;
+        return AmountRequired(max).TotalAcquired -
+            AmountRequired(level).TotalAcquired;
     }
     public static Experience AmountRequired(int level) {
         return level switch {

@@ -129,8 +129,8 @@ namespace GenshinAssistant.AppDomain.Models.Entities
             _ => "Unknown",
         };
 
-        public override bool TryGetTalents(out List<Talent> talents) => Database.TryGetTravlerTalents(Element, out talents);
-        public override bool TryGetConstellations(out List<Constellation> constellations) => Database.TryGetTravlerConstellations(Element, out constellations);
+        public override bool TryGetTalents(out List<Talent> talents) => Database.TryGetTravelerTalents(Element, out talents);
+        public override bool TryGetConstellations(out List<Constellation> constellations) => Database.TryGetTravelerConstellations(Element, out constellations);
         public override bool TryGetStats(out List<CharacterStats> stats) => Database.TryGetCharacterStats(nameof(Traveler), out stats);
         public override bool TryGetBuilds(out List<CharacterBuild> builds) => Database.TryGetTravelerBuilds(Element, out builds);
 

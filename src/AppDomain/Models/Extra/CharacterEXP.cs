@@ -38,8 +38,8 @@ namespace GenshinAssistant.AppDomain.Models.Extra
                 _ => new RequiredExperienceItems()
             };
 
-        public static int RemainingEXP(int level, int max) => AmountRequired(max).TotalAquired - AmountRequired(level).TotalAquired;
-        public static int RemainingOrTotalEXP(int level, int max) => level == max ? AmountRequired(max).TotalAquired : RemainingEXP(level, max);
+        public static int RemainingEXP(int level, int max) => AmountRequired(max).TotalAcquired - AmountRequired(level).TotalAcquired;
+        public static int RemainingOrTotalEXP(int level, int max) => level == max ? AmountRequired(max).TotalAcquired : RemainingEXP(level, max);
 
         public static int PointsPerMora() => 5;
         public static int EXPBasedOnRarity(int rarity) =>
@@ -151,12 +151,12 @@ namespace GenshinAssistant.AppDomain.Models.Extra
     public struct Experience
     {
         public int Required { get; init; }
-        public int TotalAquired { get; init; }
+        public int TotalAcquired { get; init; }
 
-        public Experience(int required, int totalAquired)
+        public Experience(int required, int totalAcquired)
         {
             Required = required;
-            TotalAquired = totalAquired;
+            TotalAcquired = totalAcquired;
         }
     }
 

@@ -29,7 +29,7 @@ namespace GenshinAssistant.AppDomain.Models.Extra
             };
 
         public static int PointsPerMora() => 10;
-        public static int RemainingEXP(int rarity, int level, int max) => AmountRequired(rarity, max).TotalAquired - AmountRequired(rarity, level).TotalAquired;
+        public static int RemainingEXP(int rarity, int level, int max) => AmountRequired(rarity, max).TotalAcquired - AmountRequired(rarity, level).TotalAcquired;
 
         public static int AmountRequired(Enums.Phase phase, int rarity) =>
             rarity switch

@@ -54,7 +54,7 @@ namespace GenshinAssistant.AppDomain.Models.Talents
                 TalentMultiplier.Elemental_1_Alternative => Elemental_1_Alternative(baseValue, level),
                 TalentMultiplier.Elemental_2 => Elemental_2(baseValue, level),
                 TalentMultiplier.EffectFlat => Effect_Flat(baseValue, level),
-                TalentMultiplier.Beidou_DMG_Reduction => Beidou_DMG_Reducation(baseValue, level),
+                TalentMultiplier.Beidou_DMG_Reduction => Beidou_DMG_Reduction(baseValue, level),
                 TalentMultiplier.Zhongli_Burst => Zhongli_Elemental_Burst(baseValue, level),
                 TalentMultiplier.Xiao_Burst => Xiao_Elemental_Burst(baseValue, level),
                 TalentMultiplier.Xiao_LifeDrain => Xiao_Life_Drain(baseValue, level),
@@ -223,7 +223,7 @@ namespace GenshinAssistant.AppDomain.Models.Talents
                 _ => 0,
             };
 
-        private static float Beidou_DMG_Reducation(float baseValue, int talentLevel) =>
+        private static float Beidou_DMG_Reduction(float baseValue, int talentLevel) =>
             talentLevel switch
             {
                 1 => baseValue * 1,

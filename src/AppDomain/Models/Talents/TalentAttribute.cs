@@ -141,16 +141,16 @@ namespace GenshinAssistant.AppDomain.Models.Talents
     {
         public TalentMultiplier SubsequentMapping { get; init; }
         public TypeOfValue SubsequentTypeOfValue { get; init; }
-        public string Seperator { get; init; }
+        public string Separator { get; init; }
 
-        public TalentAttributeAddition(string stat, TalentMultiplier mappingFirst, TalentMultiplier mappingSubsequent, TypeOfValue firstValue, TypeOfValue subsequentValue, string seperator, params float[] baseValues)
+        public TalentAttributeAddition(string stat, TalentMultiplier mappingFirst, TalentMultiplier mappingSubsequent, TypeOfValue firstValue, TypeOfValue subsequentValue, string separator, params float[] baseValues)
         {
             Stat = stat;
             Mapping = mappingFirst;
             SubsequentMapping = mappingSubsequent;
             TypeOfValue = firstValue;
             SubsequentTypeOfValue = subsequentValue;
-            Seperator = seperator;
+            Separator = separator;
             BaseValues = baseValues;
         }
 
@@ -160,7 +160,7 @@ namespace GenshinAssistant.AppDomain.Models.Talents
             if (BaseValues.Length == 1)
             {
                 float value = Talent.TalentStatMultiplier(Mapping, BaseValues[0], level);
-                BindStat(row, Stat, FormatValue(value, TypeOfValue) + " " + Seperator);
+                BindStat(row, Stat, FormatValue(value, TypeOfValue) + " " + Separator);
             }
             else
             {
@@ -171,12 +171,12 @@ namespace GenshinAssistant.AppDomain.Models.Talents
                     if (i == 0)
                     {
                         builder.Append(FormatValue(Talent.TalentStatMultiplier(Mapping, baseValue, level), TypeOfValue));
-                        builder.Append(" " + Seperator + " ");
+                        builder.Append(" " + Separator + " ");
                     }
                     else if (i != BaseValues.Length - 1)
                     {
                         builder.Append(FormatValue(Talent.TalentStatMultiplier(SubsequentMapping, baseValue, level), SubsequentTypeOfValue));
-                        builder.Append(" " + Seperator + " ");
+                        builder.Append(" " + Separator + " ");
                     }
                     else
                     {
@@ -191,12 +191,12 @@ namespace GenshinAssistant.AppDomain.Models.Talents
 
     internal class TalentAttributeAdditionExtra : TalentAttributeAddition
     {
-        public string SubsequentSeperator { get; init; }
+        public string SubsequentSeparator { get; init; }
 
-        public TalentAttributeAdditionExtra(string stat, TalentMultiplier mappingFirst, TalentMultiplier mappingSubsequent, TypeOfValue firstValue, TypeOfValue subsequentValue, string seperator, string subsequentSeperator, params float[] baseValues)
-            : base(stat, mappingFirst, mappingSubsequent, firstValue, subsequentValue, seperator, baseValues)
+        public TalentAttributeAdditionExtra(string stat, TalentMultiplier mappingFirst, TalentMultiplier mappingSubsequent, TypeOfValue firstValue, TypeOfValue subsequentValue, string separator, string subsequentSeparator, params float[] baseValues)
+            : base(stat, mappingFirst, mappingSubsequent, firstValue, subsequentValue, separator, baseValues)
         {
-            SubsequentSeperator = subsequentSeperator;
+            SubsequentSeparator = subsequentSeparator;
         }
 
         public override void FormatStatToContainer(ViewGroup container, int level)
@@ -205,7 +205,7 @@ namespace GenshinAssistant.AppDomain.Models.Talents
             if (BaseValues.Length == 1)
             {
                 float value = Talent.TalentStatMultiplier(Mapping, BaseValues[0], level);
-                BindStat(row, Stat, FormatValue(value, TypeOfValue) + " " + Seperator);
+                BindStat(row, Stat, FormatValue(value, TypeOfValue) + " " + Separator);
             }
             else
             {
@@ -216,12 +216,12 @@ namespace GenshinAssistant.AppDomain.Models.Talents
                     if (i == 0)
                     {
                         builder.Append(FormatValue(Talent.TalentStatMultiplier(Mapping, baseValue, level), TypeOfValue));
-                        builder.Append(" " + Seperator + " ");
+                        builder.Append(" " + Separator + " ");
                     }
                     else
                     {
                         builder.Append(FormatValue(Talent.TalentStatMultiplier(SubsequentMapping, baseValue, level), SubsequentTypeOfValue));
-                        builder.Append(" " + SubsequentSeperator + " ");
+                        builder.Append(" " + SubsequentSeparator + " ");
                     }
                 }
                 BindStat(row, Stat, builder.ToString());

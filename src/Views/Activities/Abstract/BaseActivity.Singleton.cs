@@ -29,7 +29,7 @@ namespace GenshinAssistant.Views.Activities.Abstract
 
         public PityTracker PityTracker => Singleton<PityTracker>.Instance;
 
-        public Prefs PrefMananger => Singleton<Prefs>.Instance;
+        public Prefs PrefManager => Singleton<Prefs>.Instance;
 
         public ReminderManager ReminderManager => Singleton<ReminderManager>.Instance;
 

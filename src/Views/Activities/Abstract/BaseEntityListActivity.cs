@@ -41,7 +41,7 @@ internal abstract class BaseEntityListActivity : BaseActivity
     List<Func<GIEntity, bool>>? _inventoryPredicate;
     bool _inventoryFilter;
 
-    protected abstract void Adapter_OnItemClick(int adapterPostion);
+    protected abstract void Adapter_OnItemClick(int adapterPosition);
 
     protected abstract IRecyclerEntityAdapter CreateAdapter();
 

@@ -306,7 +306,7 @@ namespace GenshinAssistant.Views.Dialogs.Abstract
         public NotificationSystem NotificationSystem => NotificationSystem.Instance;
         public PartyManager PartyManager => PartyManager.Instance;
         public PityTracker PityTracker => PityTracker.Instance;
-        public Prefs PrefMananger => Prefs.Instance;
+        public Prefs PrefManager => Prefs.Instance;
         public ReminderManager ReminderManager => ReminderManager.Instance;
         public ResinTracker ResinTracker => ResinTracker.Instance;
         public StyleManager StyleManager => StyleManager.Instance;

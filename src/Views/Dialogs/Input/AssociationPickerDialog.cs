@@ -157,7 +157,7 @@ namespace GenshinAssistant.Views.Dialogs.Input
 
         public override void OnDestroyView()
         {
-            _clickables.SetOnClickListner(null);
+            _clickables.SetOnClickListener(null);
             base.OnDestroyView();
         }
     }

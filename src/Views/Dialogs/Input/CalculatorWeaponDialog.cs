@@ -187,14 +187,14 @@ namespace GenshinAssistant.Views.Dialogs.Input
         {
             _buttonTracker.SetOnClickListener(this);
 
-            _trackables.SetOnClickListner(this);
+            _trackables.SetOnClickListener(this);
         }
 
         private void UnregisterEvents()
         {
             _buttonTracker.SetOnClickListener(null);
 
-            _trackables.SetOnClickListner(null);
+            _trackables.SetOnClickListener(null);
         }
 
         public void OnClick(View view)

@@ -96,7 +96,7 @@ namespace GenshinAssistant.Views.Dialogs.Input
             try
             {
                 _buttonSend.HapticFeedback();
-                PrefMananger.StoreString(Key.Username, _edittextName.Text);
+                PrefManager.StoreString(Key.Username, _edittextName.Text);
                 App.CopyToClipboard("Feedback Message", _edittextFeedback.Text);
 
                 Intent emailIntent = new Intent(Intent.ActionSendto);

@@ -20,7 +20,7 @@ namespace GenshinAssistant.Views.Dialogs.Input
         public event Action<string> ConfirmText;
         public event Action<int> ConfirmValue;
 
-        public static InputDialog CreateInstance(string title, string text, string hint, int maxLenght)
+        public static InputDialog CreateInstance(string title, string text, string hint, int maxLength)
         {
             var dialog = new InputDialog();
             var arguments = new Bundle();
@@ -28,7 +28,7 @@ namespace GenshinAssistant.Views.Dialogs.Input
             arguments.PutString("Title", title);
             arguments.PutString("Text", text);
             arguments.PutString("Hint", hint);
-            arguments.PutInt("Max Length", maxLenght);
+            arguments.PutInt("Max Length", maxLength);
             dialog.Arguments = arguments;
             return dialog;
         }

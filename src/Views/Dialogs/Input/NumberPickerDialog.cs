@@ -135,12 +135,12 @@ namespace GenshinAssistant.Views.Dialogs.Input
 
         protected virtual void RegisterAdditionalEvents()
         {
-            _quickAdjustButtonGroup.SetOnClickListner(this);
+            _quickAdjustButtonGroup.SetOnClickListener(this);
         }
 
         protected virtual void UnregisterAdditionalEvents()
         {
-            _quickAdjustButtonGroup.SetOnClickListner(null);
+            _quickAdjustButtonGroup.SetOnClickListener(null);
         }
 
         void NumberPicker_OnValueChanged(object sender, NumberPicker.ValueChangeEventArgs e)

@@ -95,12 +95,12 @@ namespace GenshinAssistant.Views.Dialogs.Options
 
         private void RegisterEvents()
         {
-            _buttons.SetOnClickListner(this);
+            _buttons.SetOnClickListener(this);
         }
 
         private void UnregisterEvents()
         {
-            _buttons.SetOnClickListner(null);
+            _buttons.SetOnClickListener(null);
         }
 
         public void OnClick(View view)

@@ -85,12 +85,12 @@ namespace GenshinAssistant.Views.Dialogs.Tracker {
         }
 
         private void RegisterEvents() {
-            _progressTrackerGroup.SetOnClickListner(this);
+            _progressTrackerGroup.SetOnClickListener(this);
             _buttonProfile.SetOnClickListener(this);
         }
 
         private void UnregisterEvents() {
-            _progressTrackerGroup.SetOnClickListner(null);
+            _progressTrackerGroup.SetOnClickListener(null);
             _buttonProfile.SetOnClickListener(null);
         }
 

@@ -265,7 +265,7 @@ namespace GenshinAssistant.Views.Fragments.Abstract
         public NotificationSystem NotificationSystem => Singleton<NotificationSystem>.Instance;
         public PartyManager PartyManager => Singleton<PartyManager>.Instance;
         public PityTracker PityTracker => Singleton<PityTracker>.Instance;
-        public Prefs PrefMananger => Singleton<Prefs>.Instance;
+        public Prefs PrefManager => Singleton<Prefs>.Instance;
         public ReminderManager ReminderManager => Singleton<ReminderManager>.Instance;
         public ResinTracker ResinTracker => Singleton<ResinTracker>.Instance;
         public StyleManager StyleManager => Singleton<StyleManager>.Instance;

@@ -216,7 +216,7 @@ namespace GenshinAssistant.Views.Fragments.Content
                     break;
 
                 case Resource.Id.buttonExtend_tracker:
-                    ButtonTracker_OClick();
+                    ButtonTracker_OnClick();
                     break;
 
                 case Resource.Id.imageView_element:
@@ -228,7 +228,7 @@ namespace GenshinAssistant.Views.Fragments.Content
             }
         }
 
-        private void ButtonTracker_OClick()
+        private void ButtonTracker_OnClick()
         {
             Intent intent = new Intent(Activity, typeof(CharacterTrackerActivity))
                 .PutCharacter(_character);

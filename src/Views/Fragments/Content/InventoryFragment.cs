@@ -21,7 +21,7 @@ using System.Collections.Generic;
 
 namespace GenshinAssistant.Views.Fragments.Content
 {
-    class InventoryFragment : BaseFragment, ITrackerUpdatedListner
+    class InventoryFragment : BaseFragment, ITrackerUpdatedListener
     {
         #region Variables
 
@@ -112,12 +112,12 @@ namespace GenshinAssistant.Views.Fragments.Content
             {
                 case Type type when type == typeof(Character):
                     InventorySystem.CharactersChanged += InventorySystem_CharactersChanged;
-                    TrackerSystem.RegisterTrackerUpdatedListner(this);
+                    TrackerSystem.RegisterTrackerUpdatedListener(this);
                     break;
 
                 case Type type when type == typeof(Weapon):
                     InventorySystem.WeaponsChanged += InventorySystem_WeaponsChanged;
-                    TrackerSystem.RegisterTrackerUpdatedListner(this);
+                    TrackerSystem.RegisterTrackerUpdatedListener(this);
                     break;
 
                 case Type type when type == typeof(Material):
@@ -133,12 +133,12 @@ namespace GenshinAssistant.Views.Fragments.Content
             {
                 case Type type when type == typeof(Character):
                     InventorySystem.CharactersChanged -= InventorySystem_CharactersChanged;
-                    TrackerSystem.UnregisterTrackerUpdatedListner(this);
+                    TrackerSystem.UnregisterTrackerUpdatedListener(this);
                     break;
 
                 case Type type when type == typeof(Weapon):
                     InventorySystem.WeaponsChanged -= InventorySystem_WeaponsChanged;
-                    TrackerSystem.UnregisterTrackerUpdatedListner(this);
+                    TrackerSystem.UnregisterTrackerUpdatedListener(this);
                     break;
 
                 case Type type when type == typeof(Material):
@@ -303,7 +303,7 @@ namespace GenshinAssistant.Views.Fragments.Content
             }
         }
 
-        public void OnRefinmentChanged(Weapon weapon, int refinement)
+        public void OnRefinementChanged(Weapon weapon, int refinement)
         {
             int position = _adapter.GetItemPosition(weapon.Name);
             if (position != -1)

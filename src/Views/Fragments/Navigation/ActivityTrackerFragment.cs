@@ -113,14 +113,14 @@ namespace GenshinAssistant.Views.Fragments.Navigation
         #region Events
         private void RegisterEvents()
         {
-            _buttonFilterGroup.SetOnClickListner(this);
+            _buttonFilterGroup.SetOnClickListener(this);
             _buttonEditServer.SetOnClickListener(this);
             _adapter.ItemClick += Adapter_OnItemClick;
             Server.RegisterServerChangedCallback("ActivityTrackerFragment", this);
         }
         private void UnregisterEvents()
         {
-            _buttonFilterGroup.SetOnClickListner(null);
+            _buttonFilterGroup.SetOnClickListener(null);
             _buttonEditServer.SetOnClickListener(null);
             _adapter.ItemClick -= Adapter_OnItemClick;
             Server.RegisterServerChangedCallback("ActivityTrackerFragment", null);

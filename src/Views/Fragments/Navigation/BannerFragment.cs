@@ -95,7 +95,7 @@ namespace GenshinAssistant.Views.Fragments.Navigation
         }
         private void RegisterEvents()
         {
-            _buttonGroupFates.SetOnClickListner(this);
+            _buttonGroupFates.SetOnClickListener(this);
 
             foreach (var button in _buttonGroupCharacterBanner)
             {
@@ -108,7 +108,7 @@ namespace GenshinAssistant.Views.Fragments.Navigation
         }
         private void UnregisterEvents()
         {
-            _buttonGroupFates.SetOnClickListner(null);
+            _buttonGroupFates.SetOnClickListener(null);
 
             foreach (var button in _buttonGroupCharacterBanner)
             {
@@ -189,7 +189,7 @@ namespace GenshinAssistant.Views.Fragments.Navigation
             if (DialogManager.IsActive<MaterialDialog>((BaseActivity)Activity)) return;
             Database.GetIntertwinedFate().LaunchView(Activity);
         }
-        private void AcqauintFate_OnClick(object sender, EventArgs e)
+        private void AcquaintFate_OnClick(object sender, EventArgs e)
         {
             if (DialogManager.IsActive<MaterialDialog>((BaseActivity)Activity)) return;
             Database.GetAcquaintFate().LaunchView(Activity);

@@ -100,15 +100,15 @@ namespace GenshinAssistant.Views.Fragments.Navigation
 
         private void RegisterEvents()
         {
-            _buttonTravelerIconGroup.SetOnClickListner(this);
-            _buttonArtifactSetIconGroup.SetOnClickListner(this);
+            _buttonTravelerIconGroup.SetOnClickListener(this);
+            _buttonArtifactSetIconGroup.SetOnClickListener(this);
             _switchAlternativeOutfits.SetOnCheckedChangeListener(this);
         }
 
         private void UnregisterEvents()
         {
-            _buttonTravelerIconGroup.SetOnClickListner(null);
-            _buttonArtifactSetIconGroup.SetOnClickListner(null);
+            _buttonTravelerIconGroup.SetOnClickListener(null);
+            _buttonArtifactSetIconGroup.SetOnClickListener(null);
             _switchAlternativeOutfits.SetOnCheckedChangeListener(null);
         }
 
@@ -194,7 +194,7 @@ namespace GenshinAssistant.Views.Fragments.Navigation
                 case Resource.Id.button_icon_artifact_sands:
                 case Resource.Id.button_icon_artifact_goblet:
                 case Resource.Id.button_icon_artifact_circlet:
-                    ButtonArtifactSetIcon_Onclick(view.Id);
+                    ButtonArtifactSetIcon_OnClick(view.Id);
                     break;
                 default:
                     return;
@@ -226,7 +226,7 @@ namespace GenshinAssistant.Views.Fragments.Navigation
             _travelerSettings.Store();
         }
 
-        private void ButtonArtifactSetIcon_Onclick(int id)
+        private void ButtonArtifactSetIcon_OnClick(int id)
         {
             switch (id)
             {

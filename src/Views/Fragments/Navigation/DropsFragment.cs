@@ -29,7 +29,7 @@ namespace GenshinAssistant.Views.Fragments.Navigation
     internal class DropsFragment : BaseNavigationFragment, View.IOnClickListener,
         IFragmentResultListener, NestedScrollView.IOnScrollChangeListener, ServerManager.IServerTimeUpdate,
         ServerManager.IServerChangedCallback, ServerManager.IServerResetCallback,
-        TrackerSystem.IAdventureRankChangedListner, TrackerSystem.IWorldLevelChangedListner
+        TrackerSystem.IAdventureRankChangedListener, TrackerSystem.IWorldLevelChangedListener
     {
         private DayOfWeek _dayOfWeek;
         private DomainDropsFilter _filter;
@@ -77,15 +77,15 @@ namespace GenshinAssistant.Views.Fragments.Navigation
 
         private void RegisterEvents()
         {
-            _paginator.SetOnClickListner(this);
+            _paginator.SetOnClickListener(this);
             _scrollView.SetOnScrollChangeListener(this);
             _buttonAdjustFilter.SetOnClickListener(this);
             _fab.SetOnClickListener(this);
 
             Server.RegisterServerTimeUpdateCallback(this);
             Server.RegisterServerChangedCallback("DropsFragment", this);
-            TrackerSystem.RegisterOnAdventureRankChangedListner(this);
-            TrackerSystem.RegisterOnWorldLevelChangedListner(this);
+            TrackerSystem.RegisterOnAdventureRankChangedListener(this);
+            TrackerSystem.RegisterOnWorldLevelChangedListener(this);
 
             InventorySystem.InventoryChanged += InventorySystem_OnInventoryChanged;
             
@@ -94,15 +94,15 @@ namespace GenshinAssistant.Views.Fragments.Navigation
 
         private void UnregisterEvents()
         {
-            _paginator.SetOnClickListner(null);
+            _paginator.SetOnClickListener(null);
             _scrollView.SetOnScrollChangeListener(null);
             _buttonAdjustFilter.SetOnClickListener(null);
             _fab.SetOnClickListener(null);
 
             Server.RegisterServerTimeUpdateCallback(null);
             Server.RegisterServerChangedCallback(nameof(DropsFragment), null);
-            TrackerSystem.RegisterOnAdventureRankChangedListner(null);
-            TrackerSystem.RegisterOnWorldLevelChangedListner(null);
+            TrackerSystem.RegisterOnAdventureRankChangedListener(null);
+            TrackerSystem.RegisterOnWorldLevelChangedListener(null);
 
             InventorySystem.InventoryChanged -= InventorySystem_OnInventoryChanged;
             

@@ -244,7 +244,7 @@ namespace GenshinAssistant.Views.Fragments.Navigation
             _flexboxParty.SetVisible(visible: false, visibility: ViewStates.Invisible);
             _progressbarParty.SetVisible(visible: true, visibility: ViewStates.Gone);
             _flexboxParty.RemoveAllViews();
-            _rarityCardViews.CleanUp(PartyCharacter_Onclick, true);
+            _rarityCardViews.CleanUp(PartyCharacter_OnClick, true);
 
             List<Character> characters = PartyManager.Instance.Items;
             _noCharactersOnPreset.SetVisible(visible: characters.Count == 0, visibility: ViewStates.Invisible);
@@ -256,7 +256,7 @@ namespace GenshinAssistant.Views.Fragments.Navigation
                     RarityCardView rarityCardView = await character.ToRarityCardViewAsync(this.AsyncInflater, _flexboxParty);
                     rarityCardView.SetDescriptionVisibility(false);
                     rarityCardView.SetLabel(character.DisplayName);
-                    rarityCardView.ItemClick += PartyCharacter_Onclick;
+                    rarityCardView.ItemClick += PartyCharacter_OnClick;
 
                     _rarityCardViews.Add(rarityCardView);
                     _flexboxParty.AddView(rarityCardView.View);
@@ -378,7 +378,7 @@ namespace GenshinAssistant.Views.Fragments.Navigation
             }
         }
 
-        private void PartyCharacter_Onclick(RarityCardView rarityCardView)
+        private void PartyCharacter_OnClick(RarityCardView rarityCardView)
         {
             Character character = rarityCardView.GetEntity<Character>()!;
             LaunchEntityFilterDialog(character, "Party", PartyManager.SaveChanges);
