@@ -135,10 +135,10 @@ namespace GenshinAssistant
 
             if (DataStorage.GetFile<CrashReport>(Filename.CrashReport) is null)
             {
-                var exm = ex is AggregateException aEx ? aEx.InnerException?.GetType()?.Name ?? this.Resources.GetString(Resource.String.unknown_exception) : ex?.GetType().Name ?? this.Resources.GetString(Resource.String.unknown_exception);
-                var xm  = $"{exm.SpaceifyCamelCaseText(exm != this.Resources.GetString(Resource.String.unknown_exception))}";
-                var tep = new CrashReport { Exception = xm };
-                tep.Store();
+                var exceptionName = ex is AggregateException aEx ? aEx.InnerException?.GetType()?.Name ?? this.Resources.GetString(Resource.String.unknown_exception) : ex?.GetType().Name ?? this.Resources.GetString(Resource.String.unknown_exception);
+                var exceptionText  = $"{exceptionName.SpaceifyCamelCaseText(exceptionName != this.Resources.GetString(Resource.String.unknown_exception))}";
+                var report = new CrashReport { Exception = exceptionText };
+                report.Store();
 
                 var intent = new Intent(this, typeof(MainActivity));
 
@@ -317,7 +317,7 @@ namespace GenshinAssistant
             return new Color(AndroidX.Core.Content.ContextCompat.GetColor(Instance, resource));
         }
 
-        public static int ConvertToDP(float value)
+        public static int ConvertDpToPx(float value)
         {
             if (value == 0)
                 return (int) value;

@@ -68,7 +68,7 @@ namespace GenshinAssistant.AppDatabase
         private List<CharacterEnhancementMaterial> _characterEnhancementMaterials;
         private List<WeaponEnhancementMaterial> _weaponEnhancementMaterials;
         private Dictionary<string, List<Talent>> _talents;
-        private Dictionary<string, List<Constellation>> _constellation;
+        private Dictionary<string, List<Constellation>> _constellations;
         private Dictionary<Element, List<Talent>> _travelerTalents;
         private Dictionary<Element, List<Constellation>> _travelerConstellations;
         private Dictionary<string, CharacterStory> _characterStories;
@@ -198,7 +198,7 @@ namespace GenshinAssistant.AppDatabase
             _talents ??= new TalentData().GetData();
         
         public Dictionary<string, List<Constellation>> Constellations =>
-            _constellation ??= new ConstellationData().GetData();
+            _constellations ??= new ConstellationData().GetData();
         
         public Dictionary<Element, List<Talent>> TravelerTalents =>
             _travelerTalents ??= new TalentData().GetTravelerData();

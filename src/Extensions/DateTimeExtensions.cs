@@ -62,13 +62,13 @@ namespace GenshinAssistant.Extensions
         }
         public static string ToUniversalShortDateString(this DateTimeOffset datetime)
         {
-            return string.Format("{0} {1}", GetAbbreviatedDate(datetime.Month), datetime.Day);
+            return string.Format("{0} {1}", GetAbbreviatedMonth(datetime.Month), datetime.Day);
         }
         public static string ToUniversalShortDateString(this DateTime datetime)
         {
             return "";
         }
-        public static string GetAbbreviatedDate(this int month)
+        public static string GetAbbreviatedMonth(this int month)
         {
             return month switch
             {

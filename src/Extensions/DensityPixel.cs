@@ -11,8 +11,8 @@ namespace GenshinAssistant.Extensions
             _value = valueType switch
             {
                 ValueType.DP => value,
-                ValueType.Default => App.ConvertToDP(value),
-                _ => App.ConvertToDP(value),
+                ValueType.Default => App.ConvertDpToPx(value),
+                _ => App.ConvertDpToPx(value),
             };
         }
 

@@ -91,11 +91,11 @@ namespace GenshinAssistant.Extensions
 
         public static void SwapItems<T>(this List<T> list, int currentIndex, int desiredIndex)
         {
-            var thisIndex = list[currentIndex];
-            var thatIndex = list[desiredIndex];
+            var currentItem = list[currentIndex];
+            var desiredItem = list[desiredIndex];
 
-            list[currentIndex] = thatIndex;
-            list[desiredIndex] = thisIndex;
+            list[currentIndex] = desiredItem;
+            list[desiredIndex] = currentItem;
         }
 
         public static void CleanUp(this List<RarityCardView> items, Action<RarityCardView> handler, bool recycle = false)

@@ -40,9 +40,9 @@ namespace GenshinAssistant.Singletons
             Settings.ArtifactSetIcon = icon;
         }
 
-        public void SetServer(Server time)
+        public void SetServer(Server server)
         {
-            Settings.Server = time;
+            Settings.Server = server;
         }
 
 

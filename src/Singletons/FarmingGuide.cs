@@ -232,9 +232,9 @@ namespace GenshinAssistant.Singletons
             {
                 if (kvp.Value.IsAssociated && kvp.Value != previous)
                 {
-                    if (GIDatabase.Instance.TryGetCharacter(kvp.Key, out var _character))
+                    if (GIDatabase.Instance.TryGetCharacter(kvp.Key, out var copyable))
                     {
-                        if (_character.TypeOfWeapon == character.TypeOfWeapon)
+                        if (copyable.TypeOfWeapon == character.TypeOfWeapon)
                         {
                             associations.Add(new CharacterAssociation
                             {
@@ -260,9 +260,9 @@ namespace GenshinAssistant.Singletons
             {
                 if (kvp.Value.IsAssociated && kvp.Value != previous)
                 {
-                    if (GIDatabase.Instance.TryGetCharacter(kvp.Key, out var _character))
+                    if (GIDatabase.Instance.TryGetCharacter(kvp.Key, out var copyable))
                     {
-                        if (_character.TypeOfWeapon == character.TypeOfWeapon)
+                        if (copyable.TypeOfWeapon == character.TypeOfWeapon)
                         {
                             associations.Add(new CharacterAssociation
                             {

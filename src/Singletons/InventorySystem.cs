@@ -84,14 +84,14 @@ internal class InventorySystem : Singleton<InventorySystem>
     {
         if (Inventory.ItemAmounts.ContainsKey(material.Name))
         {
-            var temp = Inventory.ItemAmounts[material.Name] - amount;
+            var remaining = Inventory.ItemAmounts[material.Name] - amount;
             
-            if (temp < 0)
+            if (remaining < 0)
             {
-                temp = 0;
+                remaining = 0;
             }
 
-            Inventory.ItemAmounts[material.Name] = temp;
+            Inventory.ItemAmounts[material.Name] = remaining;
         }
         else
         {

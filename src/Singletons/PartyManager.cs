@@ -42,21 +42,21 @@ namespace GenshinAssistant.Singletons
 
                     if (association.ArtifactSets.Count == 1)
                     {
-                        if (GIDatabase.Instance.TryGetArtifact(association.ArtifactSets[0], out ArtifactSet als1))
+                        if (GIDatabase.Instance.TryGetArtifact(association.ArtifactSets[0], out ArtifactSet artifactSet))
                         {
-                            entityCollection.ArtifactSet_1 = als1.Name;
+                            entityCollection.ArtifactSet_1 = artifactSet.Name;
                         }
                     }
                     else if (association.ArtifactSets.Count == 2 || association.ArtifactSets.Count == 3)
                     {
-                        if (GIDatabase.Instance.TryGetArtifact(association.ArtifactSets[0], out ArtifactSet als2))
+                        if (GIDatabase.Instance.TryGetArtifact(association.ArtifactSets[0], out ArtifactSet firstArtifactSet))
                         {
-                            entityCollection.ArtifactSet_1 = als2.Name;
+                            entityCollection.ArtifactSet_1 = firstArtifactSet.Name;
                         }
 
-                        if (GIDatabase.Instance.TryGetArtifact(association.ArtifactSets[1], out ArtifactSet als3))
+                        if (GIDatabase.Instance.TryGetArtifact(association.ArtifactSets[1], out ArtifactSet secondArtifactSet))
                         {
-                            entityCollection.ArtifactSet_2 = als3.Name;
+                            entityCollection.ArtifactSet_2 = secondArtifactSet.Name;
                         }
                     }
 

@@ -173,8 +173,8 @@ namespace GenshinAssistant.Adapters.Recyclers
 
                 Background.SetRarityBackgroundSRC(material, RecyclerLayout);
 
-                var labelText = Singleton<InventorySystem>.Instance.GetAmount(material);
-                TextView_Label.SetText($"{labelText:N0}");
+                var amount = Singleton<InventorySystem>.Instance.GetAmount(material);
+                TextView_Label.SetText($"{amount:N0}");
             }
         }
     }

@@ -25,8 +25,8 @@ namespace GenshinAssistant.Adapters.Recyclers
 
         public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
         {
-            CustomNotification nTM = _items[position];
-            ((RecyclerViewHolder)holder).BindViewHolder(nTM);
+            CustomNotification notification = _items[position];
+            ((RecyclerViewHolder)holder).BindViewHolder(notification);
         }
 
         private class RecyclerViewHolder : Abstract.BaseViewHolder

@@ -12,9 +12,9 @@ namespace GenshinAssistant.AppDatabase.Entities
     {
         public List<ArtifactSet> GetData()
         {
-            List<ArtifactSet> secondSets = new List<ArtifactSet>();
+            List<ArtifactSet> artifactSets = new List<ArtifactSet>();
 
-            secondSets.Add(new ArtifactSet
+            artifactSets.Add(new ArtifactSet
             {
                 Rarity = 3,
                 Rarities = new int[] { 1, 2, 3 },
@@ -40,7 +40,7 @@ namespace GenshinAssistant.AppDatabase.Entities
                 TypeOfArtifact = TypeOfArtifact.Adventurer
             });
 
-            secondSets.Add(new ArtifactSet
+            artifactSets.Add(new ArtifactSet
             {
                 Rarity = 5,
                 Rarities = new int[] { 4, 5 },
@@ -66,7 +66,7 @@ namespace GenshinAssistant.AppDatabase.Entities
                 TypeOfArtifact = TypeOfArtifact.ArchaicPetra
             });
 
-            secondSets.Add(new ArtifactSet
+            artifactSets.Add(new ArtifactSet
             {
                 Rarity = 4,
                 Rarities = new int[] { 3, 4 },
@@ -92,7 +92,7 @@ namespace GenshinAssistant.AppDatabase.Entities
                 TypeOfArtifact = TypeOfArtifact.Berserker
             });
 
-            secondSets.Add(new ArtifactSet
+            artifactSets.Add(new ArtifactSet
             {
                 Rarity = 5,
                 Rarities = new int[] { 4, 5 },
@@ -118,7 +118,7 @@ namespace GenshinAssistant.AppDatabase.Entities
                 TypeOfArtifact = TypeOfArtifact.BlizzardStrayer
             });
 
-            secondSets.Add(new ArtifactSet
+            artifactSets.Add(new ArtifactSet
             {
                 Rarity = 5,
                 Rarities = new int[] { 4, 5 },
@@ -144,7 +144,7 @@ namespace GenshinAssistant.AppDatabase.Entities
                 TypeOfArtifact = TypeOfArtifact.BloodstainedChivalry
             });
 
-            secondSets.Add(new ArtifactSet
+            artifactSets.Add(new ArtifactSet
             {
                 Rarity = 4,
                 Rarities = new int[] { 3, 4 },
@@ -170,7 +170,7 @@ namespace GenshinAssistant.AppDatabase.Entities
                 TypeOfArtifact = TypeOfArtifact.BraveHeart
             });
 
-            secondSets.Add(new ArtifactSet
+            artifactSets.Add(new ArtifactSet
             {
                 Rarity = 5,
                 Rarities = new int[] { 4, 5 },
@@ -196,7 +196,7 @@ namespace GenshinAssistant.AppDatabase.Entities
                 TypeOfArtifact = TypeOfArtifact.CrimsonWitchOfFlames
             });
 
-            secondSets.Add(new ArtifactSet
+            artifactSets.Add(new ArtifactSet
             {
                 Rarity = 4,
                 Rarities = new int[] { 3, 4 },
@@ -222,7 +222,7 @@ namespace GenshinAssistant.AppDatabase.Entities
                 TypeOfArtifact = TypeOfArtifact.DefendersWill
             });
 
-            secondSets.Add(new ArtifactSet
+            artifactSets.Add(new ArtifactSet
             {
                 Rarity = 5,
                 Rarities = new int[] { 4, 5 },
@@ -248,7 +248,7 @@ namespace GenshinAssistant.AppDatabase.Entities
                 TypeOfArtifact = TypeOfArtifact.EchoesOfAnOffering
             });
 
-            secondSets.Add(new ArtifactSet
+            artifactSets.Add(new ArtifactSet
             {
                 New = true,
                 Rarity = 5,
@@ -274,7 +274,7 @@ namespace GenshinAssistant.AppDatabase.Entities
                 TypeOfArtifact = TypeOfArtifact.EmblemOfSeveredFate
             });
 
-            secondSets.Add(new ArtifactSet
+            artifactSets.Add(new ArtifactSet
             {
                 Rarity = 4,
                 Rarities = new int[] { 3, 4 },
@@ -300,7 +300,7 @@ namespace GenshinAssistant.AppDatabase.Entities
                 TypeOfArtifact = TypeOfArtifact.Gambler
             });
 
-            secondSets.Add(new ArtifactSet
+            artifactSets.Add(new ArtifactSet
             {
                 Rarity = 5,
                 Rarities = new int[] { 4, 5 },
@@ -326,7 +326,7 @@ namespace GenshinAssistant.AppDatabase.Entities
                 TypeOfArtifact = TypeOfArtifact.GladiatorsFinale
             });
 
-            secondSets.Add(new ArtifactSet
+            artifactSets.Add(new ArtifactSet
             {
                 Rarity = 5,
                 Rarities = new int[] { 4, 5 },
@@ -352,7 +352,7 @@ namespace GenshinAssistant.AppDatabase.Entities
                 TypeOfArtifact = TypeOfArtifact.HeartOfDepth
             });
 
-            secondSets.Add(new ArtifactSet
+            artifactSets.Add(new ArtifactSet
             {
                 Rarity = 5,
                 Rarities = new int[] { 4, 5 },
@@ -378,7 +378,7 @@ namespace GenshinAssistant.AppDatabase.Entities
                 TypeOfArtifact = TypeOfArtifact.HuskOfOpulentDreams
             });
 
-            secondSets.Add(new ArtifactSet
+            artifactSets.Add(new ArtifactSet
             {
                 Rarity = 4,
                 Rarities = new int[] { 3, 4 },
@@ -403,7 +403,7 @@ namespace GenshinAssistant.AppDatabase.Entities
                 TypeOfArtifact = TypeOfArtifact.Instructor
             });
 
-            secondSets.Add(new ArtifactSet
+            artifactSets.Add(new ArtifactSet
             {
                 Rarity = 5,
                 Rarities = new int[] { 4, 5 },
@@ -428,7 +428,7 @@ namespace GenshinAssistant.AppDatabase.Entities
                 TypeOfArtifact = TypeOfArtifact.Lavawalker
             });
 
-            secondSets.Add(new ArtifactSet
+            artifactSets.Add(new ArtifactSet
             {
                 Rarity = 3,
                 Rarities = new int[] { 1, 2, 3 },
@@ -453,7 +453,7 @@ namespace GenshinAssistant.AppDatabase.Entities
                 TypeOfArtifact = TypeOfArtifact.LuckyDog
             });
 
-            secondSets.Add(new ArtifactSet
+            artifactSets.Add(new ArtifactSet
             {
                 Rarity = 5,
                 Rarities = new int[] { 4, 5 },
@@ -478,7 +478,7 @@ namespace GenshinAssistant.AppDatabase.Entities
                 TypeOfArtifact = TypeOfArtifact.MaidenBeloved
             });
 
-            secondSets.Add(new ArtifactSet
+            artifactSets.Add(new ArtifactSet
             {
                 Rarity = 4,
                 Rarities = new int[] { 3, 4 },
@@ -503,7 +503,7 @@ namespace GenshinAssistant.AppDatabase.Entities
                 TypeOfArtifact = TypeOfArtifact.MartialArtist
             });
 
-            secondSets.Add(new ArtifactSet
+            artifactSets.Add(new ArtifactSet
             {
                 Rarity = 5,
                 Rarities = new int[] { 4, 5 },
@@ -528,7 +528,7 @@ namespace GenshinAssistant.AppDatabase.Entities
                 TypeOfArtifact = TypeOfArtifact.NoblesseOblige
             });
 
-            secondSets.Add(new ArtifactSet
+            artifactSets.Add(new ArtifactSet
             {
                 Rarity = 5,
                 Rarities = new int[] { 4, 5 },
@@ -553,7 +553,7 @@ namespace GenshinAssistant.AppDatabase.Entities
                 TypeOfArtifact = TypeOfArtifact.OceanHuedClam
             });
 
-            secondSets.Add(new ArtifactSet
+            artifactSets.Add(new ArtifactSet
             {
                 Rarity = 5,
                 Rarities = new int[] { 4, 5 },
@@ -579,7 +579,7 @@ namespace GenshinAssistant.AppDatabase.Entities
                 TypeOfArtifact = TypeOfArtifact.PaleFlame
             });
 
-            secondSets.Add(new ArtifactSet
+            artifactSets.Add(new ArtifactSet
             {
                 Rarity = 4,
                 Rarities = new int[] { 3, 4 },
@@ -599,7 +599,7 @@ namespace GenshinAssistant.AppDatabase.Entities
                 TypeOfArtifact = TypeOfArtifact.PrayersForDestiny
             });
 
-            secondSets.Add(new ArtifactSet
+            artifactSets.Add(new ArtifactSet
             {
                 Rarity = 4,
                 Rarities = new int[] { 3, 4 },
@@ -619,7 +619,7 @@ namespace GenshinAssistant.AppDatabase.Entities
                 TypeOfArtifact = TypeOfArtifact.PrayersForIllumination
             });
 
-            secondSets.Add(new ArtifactSet
+            artifactSets.Add(new ArtifactSet
             {
                 Rarity = 4,
                 Rarities = new int[] { 3, 4 },
@@ -639,7 +639,7 @@ namespace GenshinAssistant.AppDatabase.Entities
                 TypeOfArtifact = TypeOfArtifact.PrayersForWisdom
             });
 
-            secondSets.Add(new ArtifactSet
+            artifactSets.Add(new ArtifactSet
             {
                 Rarity = 4,
                 Rarities = new int[] { 3, 4 },
@@ -659,7 +659,7 @@ namespace GenshinAssistant.AppDatabase.Entities
                 TypeOfArtifact = TypeOfArtifact.PrayersToSpringtime
             });
 
-            secondSets.Add(new ArtifactSet
+            artifactSets.Add(new ArtifactSet
             {
                 Rarity = 4,
                 Rarities = new int[] { 3, 4 },
@@ -684,7 +684,7 @@ namespace GenshinAssistant.AppDatabase.Entities
                 TypeOfArtifact = TypeOfArtifact.ResolutionOfSojourner
             });
 
-            secondSets.Add(new ArtifactSet
+            artifactSets.Add(new ArtifactSet
             {
                 Rarity = 5,
                 Rarities = new int[] { 4, 5 },
@@ -709,7 +709,7 @@ namespace GenshinAssistant.AppDatabase.Entities
                 TypeOfArtifact = TypeOfArtifact.RetracingBolide
             });
 
-            secondSets.Add(new ArtifactSet
+            artifactSets.Add(new ArtifactSet
             {
                 Rarity = 4,
                 Rarities = new int[] { 3, 4 },
@@ -734,7 +734,7 @@ namespace GenshinAssistant.AppDatabase.Entities
                 TypeOfArtifact = TypeOfArtifact.Scholar
             });
 
-            secondSets.Add(new ArtifactSet
+            artifactSets.Add(new ArtifactSet
             {
                 Rarity = 5,
                 Rarities = new int[] { 4, 5 },
@@ -759,7 +759,7 @@ namespace GenshinAssistant.AppDatabase.Entities
                 TypeOfArtifact = TypeOfArtifact.ShimenawasReminiscence
             });
 
-            secondSets.Add(new ArtifactSet
+            artifactSets.Add(new ArtifactSet
             {
                 Rarity = 5,
                 Rarities = new int[] { 4, 5 },
@@ -784,7 +784,7 @@ namespace GenshinAssistant.AppDatabase.Entities
                 TypeOfArtifact = TypeOfArtifact.TenacityOfTheMillelith
             });
 
-            secondSets.Add(new ArtifactSet
+            artifactSets.Add(new ArtifactSet
             {
                 Rarity = 4,
                 Rarities = new int[] { 3, 4 },
@@ -809,7 +809,7 @@ namespace GenshinAssistant.AppDatabase.Entities
                 TypeOfArtifact = TypeOfArtifact.TheExile
             });
 
-            secondSets.Add(new ArtifactSet
+            artifactSets.Add(new ArtifactSet
             {
                 Rarity = 5,
                 Rarities = new int[] { 4, 5 },
@@ -834,7 +834,7 @@ namespace GenshinAssistant.AppDatabase.Entities
                 TypeOfArtifact = TypeOfArtifact.ThunderingFury
             });
 
-            secondSets.Add(new ArtifactSet
+            artifactSets.Add(new ArtifactSet
             {
                 Rarity = 5,
                 Rarities = new int[] { 4, 5 },
@@ -859,7 +859,7 @@ namespace GenshinAssistant.AppDatabase.Entities
                 TypeOfArtifact = TypeOfArtifact.Thundersoother
             });
 
-            secondSets.Add(new ArtifactSet
+            artifactSets.Add(new ArtifactSet
             {
                 Rarity = 4,
                 Rarities = new int[] { 3, 4 },
@@ -884,7 +884,7 @@ namespace GenshinAssistant.AppDatabase.Entities
                 TypeOfArtifact = TypeOfArtifact.TinyMiracle
             });
 
-            secondSets.Add(new ArtifactSet
+            artifactSets.Add(new ArtifactSet
             {
                 Rarity = 3,
                 Rarities = new int[] { 1, 2, 3 },
@@ -909,7 +909,7 @@ namespace GenshinAssistant.AppDatabase.Entities
                 TypeOfArtifact = TypeOfArtifact.TravelingDoctor
             });
 
-            secondSets.Add(new ArtifactSet
+            artifactSets.Add(new ArtifactSet
             {
                 Rarity = 5,
                 Rarities = new int[] { 4, 5 },
@@ -934,7 +934,7 @@ namespace GenshinAssistant.AppDatabase.Entities
                 TypeOfArtifact = TypeOfArtifact.VermillionHereafter
             });
 
-            secondSets.Add(new ArtifactSet
+            artifactSets.Add(new ArtifactSet
             {
                 Rarity = 5,
                 Rarities = new int[] { 4, 5 },
@@ -959,7 +959,7 @@ namespace GenshinAssistant.AppDatabase.Entities
                 TypeOfArtifact = TypeOfArtifact.ViridescentVenerer
             });
 
-            secondSets.Add(new ArtifactSet
+            artifactSets.Add(new ArtifactSet
             {
                 Rarity = 5,
                 Rarities = new int[] { 4, 5 },
@@ -984,7 +984,7 @@ namespace GenshinAssistant.AppDatabase.Entities
                 TypeOfArtifact = TypeOfArtifact.WanderersTroupe
             });
 
-            return secondSets;
+            return artifactSets;
         }
     }
 }

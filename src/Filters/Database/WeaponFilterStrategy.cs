@@ -75,8 +75,8 @@ namespace GenshinAssistant.Filters.Database
                 { _buttonRarity5 = view.FindViewById<MaterialCardView>(Resource.Id.btn_5star).SetVisible(), 5 },
             };
 
-            foreach (MaterialCardView rarityGroup in _rarityGroup.Keys)
-                rarityGroup.FindViewById<TextView>(Resource.Id.card_item_type_tv).ToFont();
+            foreach (MaterialCardView button in _rarityGroup.Keys)
+                button.FindViewById<TextView>(Resource.Id.card_item_type_tv).ToFont();
 
             _weaponGroup = new Dictionary<MaterialCardView, TypeOfWeapon>()
             {
@@ -87,8 +87,8 @@ namespace GenshinAssistant.Filters.Database
                 { _buttonBow = view.FindViewById<MaterialCardView>(Resource.Id.btn_bow), TypeOfWeapon.Bow },
             };
 
-            foreach (MaterialCardView weaponGroup in _weaponGroup.Keys)
-                weaponGroup.FindViewById<TextView>(Resource.Id.card_item_weapon_tv).ToFont();
+            foreach (MaterialCardView button in _weaponGroup.Keys)
+                button.FindViewById<TextView>(Resource.Id.card_item_weapon_tv).ToFont();
 
             _statGroup = new Dictionary<MaterialCardView, string>()
             {
@@ -102,8 +102,8 @@ namespace GenshinAssistant.Filters.Database
                 { _buttonEnergyRecharge = view.FindViewById<MaterialCardView>(Resource.Id.btn_energy_recharge), "Energy Recharge" },
             };
 
-            foreach (MaterialCardView statGroup in _statGroup.Keys)
-                statGroup.FindViewById<TextView>(Resource.Id.card_item_stat_tv).ToFont();
+            foreach (MaterialCardView button in _statGroup.Keys)
+                button.FindViewById<TextView>(Resource.Id.card_item_stat_tv).ToFont();
 
             UpdateView();
         }

@@ -258,9 +258,9 @@ namespace GenshinAssistant.Models.Trackers
             return Constellation;
         }
         
-        public virtual void SetConstellation(int ct)
+        public virtual void SetConstellation(int constellation)
         {
-            Constellation = GIDatabase.Instance.ValidateConstellationLevel(ct);
+            Constellation = GIDatabase.Instance.ValidateConstellationLevel(constellation);
         }
 
         public int GetFriendship()

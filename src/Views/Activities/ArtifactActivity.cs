@@ -228,11 +228,11 @@ namespace GenshinAssistant.Views.Activities
             var bundle = new Bundle();
             if (bundle.PutCharacterBuilds(Database, x => x.ArtifactBuilds.Any(UsesArtifactSet)))
             {
-                var characterBuildActivity = new Intent(this, typeof(CharacterBuildsActivity));
-                characterBuildActivity.PutExtra("Bundle", bundle);
-                characterBuildActivity.PutExtra("Title", "Character Builds");
-                characterBuildActivity.PutExtra("Subtitle", $"For {_artifact}");
-                StartActivity(characterBuildActivity);
+                var intent = new Intent(this, typeof(CharacterBuildsActivity));
+                intent.PutExtra("Bundle", bundle);
+                intent.PutExtra("Title", "Character Builds");
+                intent.PutExtra("Subtitle", $"For {_artifact}");
+                StartActivity(intent);
             }
             else
             {

@@ -491,13 +491,13 @@ namespace GenshinAssistant.Views.Activities
 
         private void ButtonReset_OnClick(object sender, EventArgs e)
         {
-            var sender_ = sender as View;
-            if (sender_ == null)
+            var view = sender as View;
+            if (view == null)
             {
                 return;
             }
 
-            sender_.HapticFeedback();
+            view.HapticFeedback();
 
             var dialog = ConfirmationDialog.CreateInstance("Are you sure?", "Do you want to Reset this banner?", false);
             Action onConfirm = null;
@@ -525,13 +525,13 @@ namespace GenshinAssistant.Views.Activities
 
         private void ButtonUndo_OnClick(object sender, EventArgs e)
         {
-            var sender_ = sender as View;
-            if (sender_ == null)
+            var view = sender as View;
+            if (view == null)
             {
                 return;
             }
 
-            sender_.HapticFeedback();
+            view.HapticFeedback();
 
             PityTracker.UndoLastWishAction(_typeOfBanner);
             UpdateView();
@@ -540,13 +540,13 @@ namespace GenshinAssistant.Views.Activities
 
         private void ButtonOneWish_OnClick(object sender, EventArgs e)
         {
-            var sender_ = sender as View;
-            if (sender_ == null)
+            var view = sender as View;
+            if (view == null)
             {
                 return;
             }
 
-            sender_.HapticFeedback();
+            view.HapticFeedback();
 
             var dialog = WishDialog.CreateInstance(_typeOfBanner);
             Action onRegister = null;
@@ -569,13 +569,13 @@ namespace GenshinAssistant.Views.Activities
 
         private void ButtonTenWishes_OnClick(object sender, EventArgs e)
         {
-            var sender_ = sender as View;
-            if (sender_ == null)
+            var view = sender as View;
+            if (view == null)
             {
                 return;
             }
 
-            sender_.HapticFeedback();
+            view.HapticFeedback();
 
             var intent = new Intent(this, typeof(WishActivity));
             intent.PutExtra("Type Of Banner", _typeOfBanner.ToString());

@@ -116,7 +116,7 @@ namespace GenshinAssistant.Views.Activities
             try
             {
                 FindViewById<TextView>(Resource.Id.textview_build_updated)
-                    .SetText($"Build Updated on {_build.Updated.Day} {_build.Updated.Month.GetAbbreviatedDate()} {_build.Updated.Year:0000}").ToFont();
+                    .SetText($"Build Updated on {_build.Updated.Day} {_build.Updated.Month.GetAbbreviatedMonth()} {_build.Updated.Year:0000}").ToFont();
             }
             catch (Exception e)
             {
@@ -385,9 +385,9 @@ namespace GenshinAssistant.Views.Activities
             container.AddView(view);
         }
 
-        private void Entity_OnClick(RarityCardView rarityBackgroundView)
+        private void Entity_OnClick(RarityCardView rarityCardView)
         {
-            rarityBackgroundView.Entity.LaunchView(this);
+            rarityCardView.Entity.LaunchView(this);
         }
     }
 }

@@ -216,7 +216,7 @@ namespace GenshinAssistant.Views.Activities
             for (int i = 0; i < weapons.Count; i++)
             {
                 var weapon = weapons[i];
-                var ct = _calculator.GetWeaponTracker(weapon, 0);
+                var tracker = _calculator.GetWeaponTracker(weapon, 0);
                 var requiredEnhanceMaterials = RequiredMaterials.GetRequiredEnhancementMaterials(Database, weapon);
                 var enhanceCost = new Dictionary<int, int>();
                 RequiredExperienceItems remainingAmountData = default;
@@ -224,7 +224,7 @@ namespace GenshinAssistant.Views.Activities
                 for (int j = 0; j < requiredEnhanceMaterials.Materials.Count; j++)
                 {
                     var material = requiredEnhanceMaterials.Materials[j];
-                    remainingAmountData = requiredEnhanceMaterials.GetAmountRemainingWithWaste(ct.Level, TrackerSystem.GetTargetLevelForCalculator(weapon, 0, ProgressTracker.Level), material);
+                    remainingAmountData = requiredEnhanceMaterials.GetAmountRemainingWithWaste(tracker.Level, TrackerSystem.GetTargetLevelForCalculator(weapon, 0, ProgressTracker.Level), material);
                     if (remainingAmountData.Needed == 0) continue;
 
                     enhanceCost.Add(material.Rarity, requiredEnhanceMaterials.EXPBasedOnRarity(material.Rarity) * remainingAmountData.Needed);
@@ -291,13 +291,13 @@ namespace GenshinAssistant.Views.Activities
             for (int i = 0; i < weapons.Count; i++)
             {
                 var weapon = weapons[i];
-                var ct = _calculator.GetWeaponTracker(weapon, 0);
+                var tracker = _calculator.GetWeaponTracker(weapon, 0);
                 var requiredAscensionMaterials = RequiredMaterials.GetRequiredAscensionMaterials(Database, weapon);
 
                 for (int j = 0; j < requiredAscensionMaterials.Materials.Count; j++)
                 {
                     var material = requiredAscensionMaterials.Materials[j];
-                    var amount = requiredAscensionMaterials.GetAmountRemaining(ct.AscensionPhase, TrackerSystem.GetTargetLevelForCalculator(weapon, 0, ProgressTracker.Ascension), material);
+                    var amount = requiredAscensionMaterials.GetAmountRemaining(tracker.AscensionPhase, TrackerSystem.GetTargetLevelForCalculator(weapon, 0, ProgressTracker.Ascension), material);
 
                     if (amount == 0) continue;
 
@@ -307,7 +307,7 @@ namespace GenshinAssistant.Views.Activities
                         _materialAmounts.Add(material, amount);
                 }
 
-                var mora = requiredAscensionMaterials.GetMoraRemaining(ct.AscensionPhase, TrackerSystem.GetTargetLevelForCalculator(weapon, 0, ProgressTracker.Ascension), _mora);
+                var mora = requiredAscensionMaterials.GetMoraRemaining(tracker.AscensionPhase, TrackerSystem.GetTargetLevelForCalculator(weapon, 0, ProgressTracker.Ascension), _mora);
                 _costWeaponAscension += mora;
             }
         }
@@ -407,9 +407,9 @@ namespace GenshinAssistant.Views.Activities
 
                 if (domain == null) continue;
 
-                var track = TrackerSystem.GetGameTracker().AdventureRank;
-                if (track == 0) track = 1;
-                var range = domain.AmountRangeDropped(material, track);
+                var adventureRank = TrackerSystem.GetGameTracker().AdventureRank;
+                if (adventureRank == 0) adventureRank = 1;
+                var range = domain.AmountRangeDropped(material, adventureRank);
 
                 var minRun = 0;
                 if (range.Length == 1) minRun = range[0];
@@ -442,9 +442,9 @@ namespace GenshinAssistant.Views.Activities
 
                 if (domain == null) continue;
 
-                var track = TrackerSystem.GetGameTracker().AdventureRank;
-                if (track == 0) track = 1;
-                var range = domain.AmountRangeDropped(material, track);
+                var adventureRank = TrackerSystem.GetGameTracker().AdventureRank;
+                if (adventureRank == 0) adventureRank = 1;
+                var range = domain.AmountRangeDropped(material, adventureRank);
 
                 var minRun = 0;
                 if (range.Length == 1) minRun = range[0];

@@ -637,8 +637,8 @@ class CharacterTrackerActivity : BaseActivity, View.IOnClickListener, IMenuItemO
                     FileSystem.TravelerSettings.Element = Element.Anemo;
                     FileSystem.TravelerSettings.Store();
 
-                    var i = new Android.Content.Intent(this, typeof(CharacterTrackerActivity)).PutCharacter(new AnemoTraveler());
-                    StartActivity(i);
+                    var intent = new Android.Content.Intent(this, typeof(CharacterTrackerActivity)).PutCharacter(new AnemoTraveler());
+                    StartActivity(intent);
 
                     Finish();
                     OverridePendingTransition(Resource.Animation.nav_default_enter_anim, Resource.Animation.nav_default_exit_anim);
@@ -651,8 +651,8 @@ class CharacterTrackerActivity : BaseActivity, View.IOnClickListener, IMenuItemO
                     FileSystem.TravelerSettings.Element = Element.Geo;
                     FileSystem.TravelerSettings.Store();
 
-                    var i = new Android.Content.Intent(this, typeof(CharacterTrackerActivity)).PutCharacter(new GeoTraveler());
-                    StartActivity(i);
+                    var intent = new Android.Content.Intent(this, typeof(CharacterTrackerActivity)).PutCharacter(new GeoTraveler());
+                    StartActivity(intent);
 
                     Finish();
                     OverridePendingTransition(Resource.Animation.anim_slide_in_left, Resource.Animation.anim_slide_out_left);
@@ -665,8 +665,8 @@ class CharacterTrackerActivity : BaseActivity, View.IOnClickListener, IMenuItemO
                     FileSystem.TravelerSettings.Element = Element.Electro;
                     FileSystem.TravelerSettings.Store();
 
-                    var i = new Android.Content.Intent(this, typeof(CharacterTrackerActivity)).PutCharacter(new ElectroTraveler());
-                    StartActivity(i);
+                    var intent = new Android.Content.Intent(this, typeof(CharacterTrackerActivity)).PutCharacter(new ElectroTraveler());
+                    StartActivity(intent);
 
                     Finish();
                     OverridePendingTransition(Resource.Animation.anim_slide_in_left, Resource.Animation.anim_slide_out_left);

@@ -120,11 +120,11 @@ namespace GenshinAssistant.Views.Activities
         {
             try
             {
-                var entity = new List<EntityCollection> { EntityCollection.From(character) };
+                var entities = new List<EntityCollection> { EntityCollection.From(character) };
                 var filter = FilterFactory.CharacterFarmingGuideFilter;
 
-                BuildWeeklyFarmingGuide(entity, filter, new FarmingGuideOptions { ShowRelevant = false, ShowTotalMaterialAmount = true, Entity = character });
-                BuildDailyFarmingGuide(entity, filter, new FarmingGuideOptions { ShowRelevant = false, ShowTotalMaterialAmount = true, Entity = character });
+                BuildWeeklyFarmingGuide(entities, filter, new FarmingGuideOptions { ShowRelevant = false, ShowTotalMaterialAmount = true, Entity = character });
+                BuildDailyFarmingGuide(entities, filter, new FarmingGuideOptions { ShowRelevant = false, ShowTotalMaterialAmount = true, Entity = character });
 
                 return true;
             }

@@ -126,29 +126,29 @@ namespace GenshinAssistant.Views.Activities
             {
                 association.TryGetWeapon(Database, out Weapon? weapon);
 
-                var weaponsString = Database!
+                var weaponNames = Database!
                     .GetWeapons()
                     .Where(x => x.TypeOfWeapon == character.TypeOfWeapon)
                     .Select(x => x.Name)
                     .ToArray();
 
-                var intent2 = IntentFactory.EntitySelectorIntent(
+                var intent = IntentFactory.EntitySelectorIntent(
                     this,
                     "Choose Weapon",
                     "Weapon",
                     1,
-                    weaponsString,
+                    weaponNames,
                     new[] { association.Weapon ?? string.Empty },
                     "Party",
                     new EntityListMenuItems(true, true, true));
 
-                StartActivityForResult(intent2, 1002);
+                StartActivityForResult(intent, 1002);
             }
             else if (type == typeof(ArtifactSet))
             {
                 association.TryGetArtifacts(Database, out List<ArtifactSet>? artifactSets);
 
-                var intent2 = IntentFactory.EntitySelectorIntent(
+                var intent = IntentFactory.EntitySelectorIntent(
                     this,
                     "Choose Artifacts",
                     "Artifact",
@@ -158,7 +158,7 @@ namespace GenshinAssistant.Views.Activities
                     null,
                     new EntityListMenuItems(true, true, true));
 
-                StartActivityForResult(intent2, 1003);
+                StartActivityForResult(intent, 1003);
             }
         }
 
@@ -168,23 +168,23 @@ namespace GenshinAssistant.Views.Activities
 
             if (resultCode != Result.Ok) return;
 
-            var selecteds = data!.GetStringArrayExtra("Selected");
+            var selected = data!.GetStringArrayExtra("Selected");
 
             switch (requestCode)
             {
                 case 1001:
-                    FarmingGuide.UpdateCustomFarmingGuideCharacters(selecteds);
+                    FarmingGuide.UpdateCustomFarmingGuideCharacters(selected);
                     FarmingGuide.SaveChanges();
 
                     _adapter!.NotifyDataSetChanged();
                     break;
 
                 case 1002:
-                    SetWeapon(selecteds);
+                    SetWeapon(selected);
                     break;
 
                 case 1003:
-                    SetArtifacts(selecteds);
+                    SetArtifacts(selected);
                     break;
 
                 default:

@@ -235,18 +235,18 @@ namespace GenshinAssistant.Views.Activities
 
             Stopwatch.Restart();
 
-            var selecteds = data!.GetStringArrayExtra("Selected");
+            var selected = data!.GetStringArrayExtra("Selected");
 
             switch (requestCode)
             {
                 case 1001:
-                    InventorySystem!.UpdateCharacters(selecteds);
+                    InventorySystem!.UpdateCharacters(selected);
                     InventorySystem.SaveCharacters();
                     InventorySystem.InvokeCharactersChanged();
                     break;
 
                 case 1002:
-                    InventorySystem!.UpdateWeapons(selecteds);
+                    InventorySystem!.UpdateWeapons(selected);
                     InventorySystem.SaveWeapons();
                     InventorySystem.InvokeWeaponsChanged();
                     break;

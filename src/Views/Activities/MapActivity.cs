@@ -157,7 +157,7 @@ namespace GenshinAssistant.Views.Activities
             }
 
             Intent.RemoveExtra("Bundle");
-            GoToMapPoint(DecodeMapLocation(location));
+            GoToMapPoint(GetMapLocationUrl(location));
         }
 
         protected override void RegisterEvents()
@@ -166,7 +166,7 @@ namespace GenshinAssistant.Views.Activities
             _webviewClient.PageLoadingFinished += Client_OnPageLoadingFinished;
             _webviewClient.OverrideUrlLoading += Client_OnOverrideUrlLoading;
             _webviewClient.Error += Client_OnError;
-            _buttonMapOptions.Click += StatusBar_OnClick;
+            _buttonMapOptions.Click += ButtonMapOptions_OnClick;
         }
 
         protected override void UnregisterEvents()
@@ -175,10 +175,10 @@ namespace GenshinAssistant.Views.Activities
             _webviewClient.PageLoadingFinished -= Client_OnPageLoadingFinished;
             _webviewClient.OverrideUrlLoading -= Client_OnOverrideUrlLoading;
             _webviewClient.Error -= Client_OnError;
-            _buttonMapOptions.Click -= StatusBar_OnClick;
+            _buttonMapOptions.Click -= ButtonMapOptions_OnClick;
         }
 
-        private string DecodeMapLocation(MapLocation location)
+        private string GetMapLocationUrl(MapLocation location)
         {
             return MapManager.BaseMapURL + $"{location.Map}?{location}";
         }
@@ -261,7 +261,7 @@ namespace GenshinAssistant.Views.Activities
             HideProgressSpinner(false);
         }
 
-        private void StatusBar_OnClick(object sender, EventArgs e)
+        private void ButtonMapOptions_OnClick(object sender, EventArgs e)
         {
             if (DialogManager.IsActive<MapDialog>(this)) { return; }
             (sender as View).HapticFeedback();

@@ -254,13 +254,13 @@ namespace GenshinAssistant.Views.Activities
             if (type == typeof(Weapon))
             {
                 association.TryGetWeapon(Database, out var _weapon);
-                var array = Database.GetWeapons().Where(x => x.TypeOfWeapon == character.TypeOfWeapon).Select(x => x.Name).ToArray();
+                var weaponNames = Database.GetWeapons().Where(x => x.TypeOfWeapon == character.TypeOfWeapon).Select(x => x.Name).ToArray();
                 var intent = IntentFactory.EntitySelectorIntent(
                     context: this,
                     title: "Choose Weapon",
                     typeOfEntity: "Weapon",
                     amount: 1,
-                    items: array,
+                    items: weaponNames,
                     selected: new string[] { association.Weapon ?? string.Empty },
                     feature: "Party",
                     menuItems: new Models.Structures.EntityListMenuItems(true, true, true));
@@ -348,9 +348,9 @@ namespace GenshinAssistant.Views.Activities
         {
             if (_fragment is AssociationFragment fragment)
             {
-                var array = Database.GetArtifactSets().Where(x => selected.Contains(x.Name)).ToList();
+                var artifactSets = Database.GetArtifactSets().Where(x => selected.Contains(x.Name)).ToList();
 
-                await fragment.SetArtifactSets(array);
+                await fragment.SetArtifactSets(artifactSets);
                 PartyManager.SaveChanges();
             }
         }

@@ -257,8 +257,8 @@ namespace GenshinAssistant.Views.Activities
 
         private void ButtonTracker_OnClick()
         {
-            var activity = IntentExtensions.PutWeapon(new Android.Content.Intent(this, typeof(WeaponTrackerActivity)),_weapon);
-            Launch.Activity(this, activity);
+            var intent = IntentExtensions.PutWeapon(new Android.Content.Intent(this, typeof(WeaponTrackerActivity)),_weapon);
+            Launch.Activity(this, intent);
         }
 
         private void ButtonRefinementLevel_OnClick(int id)

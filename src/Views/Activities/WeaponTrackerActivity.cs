@@ -80,8 +80,8 @@ namespace GenshinAssistant.Views.Activities
             FindViewById<ImageView>(Resource.Id.Enitity_Stars).SetRarityStars(_weapon.Rarity);
 
             _buttonSettings = FindViewById(Resource.Id.Button_Settings);
-            int id = Intent.GetIntExtra("Index", 0);
-            _tracker = TrackerSystem.GetWeaponTracker(_weapon, id);
+            int index = Intent.GetIntExtra("Index", 0);
+            _tracker = TrackerSystem.GetWeaponTracker(_weapon, index);
 
             SetupWeaponProgressTrackers();
 

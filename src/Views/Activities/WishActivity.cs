@@ -166,7 +166,7 @@ namespace GenshinAssistant.Views.Activities
 
         private void UpdateView()
         {
-            void SetResult(bool result)
+            void UpdateRegisterButton(bool result)
             {
                 _buttonRegisterWishes.SetEnabled(!_results.Any(x => x == false));
 
@@ -195,7 +195,7 @@ namespace GenshinAssistant.Views.Activities
                         _sb.AppendLine($"Expecting a featured 5★ within {_next5StarPity.WishesUntilPity} {GetWishPlural(_next5StarPity.WishesUntilPity)}");
 
                     _results.Add(result);
-                    SetResult(result);
+                    UpdateRegisterButton(result);
                 }
                 else
                 {
@@ -206,7 +206,7 @@ namespace GenshinAssistant.Views.Activities
                         _sb.AppendLine($"Expecting a 5★ within {_next5StarPity.WishesUntilPity} {GetWishPlural(_next5StarPity.WishesUntilPity)}");
 
                     _results.Add(result);
-                    SetResult(result);
+                    UpdateRegisterButton(result);
                 }
             }
 
@@ -220,7 +220,7 @@ namespace GenshinAssistant.Views.Activities
                     _sb.AppendLine($"Expecting a featured 4★ within {_next4StarPity.WishesUntilPity} {GetWishPlural(_next4StarPity.WishesUntilPity)}");
 
                 _results.Add(result);
-                SetResult(result);
+                UpdateRegisterButton(result);
             }
             else
             {
@@ -230,7 +230,7 @@ namespace GenshinAssistant.Views.Activities
                     _sb.AppendLine($"Expecting a 4★ or higher within {_next4StarPity.WishesUntilPity} {GetWishPlural(_next4StarPity.WishesUntilPity)}");
 
                 _results.Add(result);
-                SetResult(result);
+                UpdateRegisterButton(result);
             }
 
             _textviewStatus.SetText(_sb.ToString());

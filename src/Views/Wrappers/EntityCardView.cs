@@ -84,18 +84,18 @@ internal class EntityCardView : Java.Lang.Object, View.IOnClickListener
     }
     public EntityCardView SetAmountAndRequired(int amount, int required)
     {
-        var _amount = amount.ToNumberString();
-        var _required = required.ToNumberString();
+        var amountText = amount.ToNumberString();
+        var requiredText = required.ToNumberString();
 
-        var spannableString = new SpannableString($"{_amount}/{_required}");
+        var spannableString = new SpannableString($"{amountText}/{requiredText}");
 
         if (amount >= required)
         {
-            spannableString.SetSpan(new ForegroundColorSpan(Color.ForestGreen), 0, _amount.Length, SpanTypes.ExclusiveInclusive);
+            spannableString.SetSpan(new ForegroundColorSpan(Color.ForestGreen), 0, amountText.Length, SpanTypes.ExclusiveInclusive);
         }
         else
         {
-            spannableString.SetSpan(new ForegroundColorSpan(Color.IndianRed), 0, _amount.Length, SpanTypes.ExclusiveInclusive);
+            spannableString.SetSpan(new ForegroundColorSpan(Color.IndianRed), 0, amountText.Length, SpanTypes.ExclusiveInclusive);
         }
 
         TextView_Label.SetText(spannableString, TextView.BufferType.Spannable);
@@ -104,11 +104,11 @@ internal class EntityCardView : Java.Lang.Object, View.IOnClickListener
     }
     public EntityCardView SetAmountToSubtract(int amount, int required)
     {
-        var _amount = amount.ToNumberString();
-        var _required = required.ToNumberString();
+        var amountText = amount.ToNumberString();
+        var requiredText = required.ToNumberString();
 
-        var spannableString = new SpannableString($"-{_amount}/{_required}");
-        spannableString.SetSpan(new ForegroundColorSpan(Color.IndianRed), 0, _amount.Length + 1/*for negative sign*/, SpanTypes.ExclusiveInclusive);
+        var spannableString = new SpannableString($"-{amountText}/{requiredText}");
+        spannableString.SetSpan(new ForegroundColorSpan(Color.IndianRed), 0, amountText.Length + 1/*for negative sign*/, SpanTypes.ExclusiveInclusive);
 
         TextView_Label.SetText(spannableString, TextView.BufferType.Spannable);
 

@@ -31,7 +31,7 @@ internal class RarityBackgroundView
     {
         var view = await inflater.InflateAsync<View>(Resource.Layout.view_background_item, container);
 
-        var rarityCardView = new RarityBackgroundView
+        var rarityBackgroundView = new RarityBackgroundView
         {
             View = view,
             Entity = entity,
@@ -41,9 +41,9 @@ internal class RarityBackgroundView
             ImageView_Icon = view.FindViewById<ImageView>(Resource.Id.imageview_icon),
             Textview_Description = view.FindViewById<TextView>(Resource.Id.textview_description).ToFont()
         };
-        await rarityCardView.ImageView_Icon.SetResizedImageResourceAsync(entity.Icon, App.GetDimension(Resource.Dimension.global_avatarsizesmall), App.GetDimension(Resource.Dimension.global_avatarsizesmall));
-        await rarityCardView.ImageView_RarityBackground.SetImageResourceAsync(rarityCardView.GetRarityBackground(entity.Rarity));
-        await rarityCardView.ImageView_Rarity.SetImageResourceAsync(entity.Rarity switch
+        await rarityBackgroundView.ImageView_Icon.SetResizedImageResourceAsync(entity.Icon, App.GetDimension(Resource.Dimension.global_avatarsizesmall), App.GetDimension(Resource.Dimension.global_avatarsizesmall));
+        await rarityBackgroundView.ImageView_RarityBackground.SetImageResourceAsync(rarityBackgroundView.GetRarityBackground(entity.Rarity));
+        await rarityBackgroundView.ImageView_Rarity.SetImageResourceAsync(entity.Rarity switch
         {
             5 => Resource.Drawable.weaponrarity_5,
             4 => Resource.Drawable.weaponrarity_4,
@@ -51,10 +51,10 @@ internal class RarityBackgroundView
             2 => Resource.Drawable.weaponrarity_2,
             _ => Resource.Drawable.weaponrarity_1
         });
-        rarityCardView.Textview_Description.SetText(entity.Name);
-        view.Click += rarityCardView.RarityCardView_OnClick;
+        rarityBackgroundView.Textview_Description.SetText(entity.Name);
+        view.Click += rarityBackgroundView.RarityBackgroundView_OnClick;
 
-        return rarityCardView;
+        return rarityBackgroundView;
     }
 
     public T GetEntity<T>() where T : IRarity => (T)Entity;
@@ -65,7 +65,7 @@ internal class RarityBackgroundView
         return this;
     }
 
-    private void RarityCardView_OnClick(object sender, EventArgs eventArgs)
+    private void RarityBackgroundView_OnClick(object sender, EventArgs eventArgs)
     {
         if (sender is View view)
         {
@@ -89,7 +89,7 @@ internal class RarityBackgroundView
 
     public void OnDestroy(bool recycle)
     {
-        View.Click -= RarityCardView_OnClick;
+        View.Click -= RarityBackgroundView_OnClick;
         if (recycle)
         {
             ImageView_RarityBackground.TryRecycle($"{Entity?.Name} Rarity Background");

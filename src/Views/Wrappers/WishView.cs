@@ -34,13 +34,13 @@ namespace GenshinAssistant.Views.Wrappers
         public void OnStart()
         {
             _spinner.ItemSelected += Spinner_ItemSelected;
-            _switch.CheckedChange += Checkbox_OnCheckChanged;
+            _switch.CheckedChange += Switch_OnCheckChanged;
         }
 
         public void OnStop()
         {
             _spinner.ItemSelected -= Spinner_ItemSelected;
-            _switch.CheckedChange -= Checkbox_OnCheckChanged;
+            _switch.CheckedChange -= Switch_OnCheckChanged;
         }
 
         private void Spinner_ItemSelected(object sender, AdapterView.ItemSelectedEventArgs e)
@@ -49,7 +49,7 @@ namespace GenshinAssistant.Views.Wrappers
             SelectionChanged?.Invoke();
         }
 
-        private void Checkbox_OnCheckChanged(object sender, CompoundButton.CheckedChangeEventArgs e)
+        private void Switch_OnCheckChanged(object sender, CompoundButton.CheckedChangeEventArgs e)
         {
             SelectionChanged?.Invoke();
         }

@@ -29,15 +29,15 @@ namespace GenshinAssistant.Adapters.Recyclers.EntityAdapters {
         }
 
         public override void BindViewHolder(RecyclerView.ViewHolder holder, Character character) {
-            var linearHolder = holder as RecyclerViewHolder;
-            linearHolder.BindViewHolder(character);
+            var viewHolder = holder as RecyclerViewHolder;
+            viewHolder.BindViewHolder(character);
 
             if (_builds == null) {
-                BindViewHolderAllBuildsStrategy(linearHolder, character);
+                BindViewHolderAllBuildsStrategy(viewHolder, character);
                 return;
             }
 
-            BindViewHolderSelectedBuildsStrategy(linearHolder, character);
+            BindViewHolderSelectedBuildsStrategy(viewHolder, character);
         }
 
         private void BindViewHolderAllBuildsStrategy(RecyclerViewHolder viewHolder, Character character) {

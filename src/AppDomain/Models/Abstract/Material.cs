@@ -64,24 +64,24 @@ internal abstract class Material : GIEntity, IRarity, IMaterial
     {
         switch (this)
         {
-            case CommonEnemyMaterial common_enemy_mat:
+            case CommonEnemyMaterial commonEnemyMaterial:
                 {
                     int amount = type switch
                     {
-                        TypeOfCommon.All => common_enemy_mat.TotalAmountRequiredForCharacterAscension(entity) + common_enemy_mat.TotalAmountRequiredForTalentLevelUp(entity),
-                        TypeOfCommon.Character => common_enemy_mat.TotalAmountRequiredForCharacterAscension(entity),
-                        TypeOfCommon.Weapon => common_enemy_mat.TotalAmountRequiredForWeaponAscension(entity),
-                        TypeOfCommon.Talent => common_enemy_mat.TotalAmountRequiredForTalentLevelUp(entity),
+                        TypeOfCommon.All => commonEnemyMaterial.TotalAmountRequiredForCharacterAscension(entity) + commonEnemyMaterial.TotalAmountRequiredForTalentLevelUp(entity),
+                        TypeOfCommon.Character => commonEnemyMaterial.TotalAmountRequiredForCharacterAscension(entity),
+                        TypeOfCommon.Weapon => commonEnemyMaterial.TotalAmountRequiredForWeaponAscension(entity),
+                        TypeOfCommon.Talent => commonEnemyMaterial.TotalAmountRequiredForTalentLevelUp(entity),
                         _ => 0
                     };
                     return amount;
                 }
-            case ICharacterAscensionMaterial asc_char_mat:
-                return asc_char_mat.TotalAmountRequiredForCharacterAscension(entity);
-            case IWeaponAscensionMaterial asc_weapon_mat:
-                return asc_weapon_mat.TotalAmountRequiredForWeaponAscension(entity);
-            case ITalentLevelUpMaterial talent_level_mat:
-                return talent_level_mat.TotalAmountRequiredForTalentLevelUp(entity);
+            case ICharacterAscensionMaterial characterAscensionMaterial:
+                return characterAscensionMaterial.TotalAmountRequiredForCharacterAscension(entity);
+            case IWeaponAscensionMaterial weaponAscensionMaterial:
+                return weaponAscensionMaterial.TotalAmountRequiredForWeaponAscension(entity);
+            case ITalentLevelUpMaterial talentMaterial:
+                return talentMaterial.TotalAmountRequiredForTalentLevelUp(entity);
             default:
                 return 999;
         }

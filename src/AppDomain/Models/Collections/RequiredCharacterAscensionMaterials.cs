@@ -59,14 +59,14 @@ namespace GenshinAssistant.AppDomain.Models.Collections
 
         public bool CanAscend()
         {
-            var i = Singleton<TrackerSystem>.Instance.GetCharacterTracker(Character).GetAscensionPhase();
-            if (i == 6) return false;
+            var phase = Singleton<TrackerSystem>.Instance.GetCharacterTracker(Character).GetAscensionPhase();
+            if (phase == 6) return false;
 
             var booleanList = new List<bool>();
 
             foreach (var material in Materials)
             {
-                var remaining = GetAmountRemaining(i, i + 1, material);
+                var remaining = GetAmountRemaining(phase, phase + 1, material);
                 var actual = Singleton<InventorySystem>.Instance.GetAmount(material);
 
                 booleanList.Add(actual >= remaining);

@@ -347,7 +347,7 @@ internal class Vision : GIEntity
             return null;
         }
 
-        var temp = new List<List<Element>>();
+        var elementGroups = new List<List<Element>>();
 
         var anemo = new List<Element>();
         var cryo = new List<Element>();
@@ -356,7 +356,7 @@ internal class Vision : GIEntity
         var hydro = new List<Element>();
         var pyro = new List<Element>();
 
-        temp.Add(new List<Element>[] { anemo, cryo, electro, geo, hydro, pyro });
+        elementGroups.Add(new List<Element>[] { anemo, cryo, electro, geo, hydro, pyro });
 
         foreach (var element in elements)
         {
@@ -393,7 +393,7 @@ internal class Vision : GIEntity
 
         var results = new List<ElementalResonance>();
 
-        foreach (var list in temp)
+        foreach (var list in elementGroups)
         {
             if (list.Count >= 2)
             {

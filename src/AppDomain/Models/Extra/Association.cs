@@ -22,9 +22,9 @@ internal class Association {
     public bool TryGetArtifacts(GIDatabase database,
         out List<ArtifactSet> artifacts) {
         artifacts = new List<ArtifactSet>();
-        foreach (TypeOfArtifact sets in ArtifactSets) {
-            if (database.TryGetArtifact(sets, out ArtifactSet a)) {
-                artifacts.Add(a);
+        foreach (TypeOfArtifact typeOfArtifact in ArtifactSets) {
+            if (database.TryGetArtifact(typeOfArtifact, out ArtifactSet artifact)) {
+                artifacts.Add(artifact);
             }
         }
         return artifacts.Count > 0;

@@ -105,22 +105,22 @@ namespace GenshinAssistant.AppDomain.Models.Materials
         {
             var exp = CharacterEXP.AmountRequired(level);
 
-            int remainderOne;
-            int amountOfOne = Math.DivRem(exp.Required, CharacterEXP.EXPBasedOnRarity(4), out remainderOne);
+            int remainder;
+            int fourStars = Math.DivRem(exp.Required, CharacterEXP.EXPBasedOnRarity(4), out remainder);
 
-            int amountOfTwo = 0;
-            if (remainderOne != 0)
-                amountOfTwo = Math.DivRem(remainderOne, CharacterEXP.EXPBasedOnRarity(3), out remainderOne);
+            int threeStars = 0;
+            if (remainder != 0)
+                threeStars = Math.DivRem(remainder, CharacterEXP.EXPBasedOnRarity(3), out remainder);
 
-            int amountOfThree = 0;
-            if (remainderOne != 0)
-                amountOfThree = Math.DivRem(remainderOne, CharacterEXP.EXPBasedOnRarity(2), out remainderOne);
+            int twoStars = 0;
+            if (remainder != 0)
+                twoStars = Math.DivRem(remainder, CharacterEXP.EXPBasedOnRarity(2), out remainder);
 
             var required = Rarity switch
             {
-                4 => amountOfOne,
-                3 => amountOfTwo,
-                2 => amountOfThree,
+                4 => fourStars,
+                3 => threeStars,
+                2 => twoStars,
                 _ => 0
             };
 
@@ -131,18 +131,18 @@ namespace GenshinAssistant.AppDomain.Models.Materials
         {
             var exp = CharacterEXP.AmountRequired(level);
 
-            int remainderOne;
-            int amountOfOne = Math.DivRem(exp.Required, CharacterEXP.EXPBasedOnRarity(4), out remainderOne);
+            int remainder;
+            int fourStars = Math.DivRem(exp.Required, CharacterEXP.EXPBasedOnRarity(4), out remainder);
 
-            int amountOfTwo = 0;
-            if (remainderOne != 0)
-                amountOfTwo = Math.DivRem(remainderOne, CharacterEXP.EXPBasedOnRarity(3), out remainderOne);
+            int threeStars = 0;
+            if (remainder != 0)
+                threeStars = Math.DivRem(remainder, CharacterEXP.EXPBasedOnRarity(3), out remainder);
 
-            int amountOfThree = 0;
-            if (remainderOne != 0)
-                amountOfThree = Math.DivRem(remainderOne, CharacterEXP.EXPBasedOnRarity(2), out remainderOne);
+            int twoStars = 0;
+            if (remainder != 0)
+                twoStars = Math.DivRem(remainder, CharacterEXP.EXPBasedOnRarity(2), out remainder);
 
-            return new RequiredEXPMaterials(amountOfOne, amountOfTwo, amountOfThree, remainderOne);
+            return new RequiredEXPMaterials(fourStars, threeStars, twoStars, remainder);
         }
     }
 }

@@ -143,13 +143,13 @@ namespace GenshinAssistant.AppDomain.Models.Talents
         public TypeOfValue SubsequentTypeOfValue { get; init; }
         public string Separator { get; init; }
 
-        public TalentAttributeAddition(string stat, TalentMultiplier mappingFirst, TalentMultiplier mappingSubsequent, TypeOfValue firstValue, TypeOfValue subsequentValue, string separator, params float[] baseValues)
+        public TalentAttributeAddition(string stat, TalentMultiplier mappingFirst, TalentMultiplier mappingSubsequent, TypeOfValue firstTypeOfValue, TypeOfValue subsequentTypeOfValue, string separator, params float[] baseValues)
         {
             Stat = stat;
             Mapping = mappingFirst;
             SubsequentMapping = mappingSubsequent;
-            TypeOfValue = firstValue;
-            SubsequentTypeOfValue = subsequentValue;
+            TypeOfValue = firstTypeOfValue;
+            SubsequentTypeOfValue = subsequentTypeOfValue;
             Separator = separator;
             BaseValues = baseValues;
         }
@@ -193,8 +193,8 @@ namespace GenshinAssistant.AppDomain.Models.Talents
     {
         public string SubsequentSeparator { get; init; }
 
-        public TalentAttributeAdditionExtra(string stat, TalentMultiplier mappingFirst, TalentMultiplier mappingSubsequent, TypeOfValue firstValue, TypeOfValue subsequentValue, string separator, string subsequentSeparator, params float[] baseValues)
-            : base(stat, mappingFirst, mappingSubsequent, firstValue, subsequentValue, separator, baseValues)
+        public TalentAttributeAdditionExtra(string stat, TalentMultiplier mappingFirst, TalentMultiplier mappingSubsequent, TypeOfValue firstTypeOfValue, TypeOfValue subsequentTypeOfValue, string separator, string subsequentSeparator, params float[] baseValues)
+            : base(stat, mappingFirst, mappingSubsequent, firstTypeOfValue, subsequentTypeOfValue, separator, baseValues)
         {
             SubsequentSeparator = subsequentSeparator;
         }

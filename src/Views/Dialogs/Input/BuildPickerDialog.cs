@@ -189,8 +189,8 @@ namespace GenshinAssistant.Views.Dialogs.Input
         public void OnClick(View view)
         {
             view.HapticFeedback();
-            if (_buttons.TryGetValue(view, out var character)) {
-                ItemClick?.Invoke(character.Key, character.Value);
+            if (_buttons.TryGetValue(view, out var selection)) {
+                ItemClick?.Invoke(selection.Key, selection.Value);
             }
         }
 

@@ -17,7 +17,7 @@ namespace GenshinAssistant.Views.Dialogs.Input
 
         public static TextPickerDialog CreateInstance(int icon, string title, string subtitle, string selected, string[] values)
         {
-            TextPickerDialog numberPickerDialog = new TextPickerDialog();
+            TextPickerDialog dialog = new TextPickerDialog();
 
             Bundle bundle = new Bundle();
             bundle.PutInt("Layout", Resource.Layout.dialog_input_other_numberpicker);
@@ -26,9 +26,9 @@ namespace GenshinAssistant.Views.Dialogs.Input
             bundle.PutString("Subtitle", subtitle);
             bundle.PutString("Selected", selected);
             bundle.PutStringArray("Value", values);
-            numberPickerDialog.Arguments = bundle;
+            dialog.Arguments = bundle;
 
-            return numberPickerDialog;
+            return dialog;
         }
 
         protected override void HandleArguments()

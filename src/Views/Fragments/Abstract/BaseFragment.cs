@@ -95,15 +95,15 @@ namespace GenshinAssistant.Views.Fragments.Abstract
 
         protected void LaunchOptionsDialog (string title, int icon, List <OptionButton> options)
         {
-            var dic = options.Select (x => KeyValuePair.Create (x.Title, x.Icon)).ToList ();
-            var dialog = OptionsDialog.CreateInstance (title, icon, dic);
+            var items = options.Select (x => KeyValuePair.Create (x.Title, x.Icon)).ToList ();
+            var dialog = OptionsDialog.CreateInstance (title, icon, items);
 
             void OnItemClick (string key)
             {
-                var temp = options.FirstOrDefault (x => x.Title == key);
-                if(temp != null)
+                var option = options.FirstOrDefault (x => x.Title == key);
+                if(option != null)
                 {
-                    temp.Action?.Invoke ();
+                    option.Action?.Invoke ();
                     return;
                 }
 

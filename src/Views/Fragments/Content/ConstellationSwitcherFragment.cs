@@ -107,11 +107,11 @@ namespace GenshinAssistant.Views.Fragments.Content
             Constellation constellation = _navigationButtons[view];
             if (constellation != null)
             {
-                Talent_OnClick(constellation);
+                Constellation_OnClick(constellation);
             }
         }
 
-        private void Talent_OnClick(Constellation constellation)
+        private void Constellation_OnClick(Constellation constellation)
         {
             SetConstellation(constellation);
         }

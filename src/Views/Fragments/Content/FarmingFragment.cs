@@ -155,10 +155,10 @@ namespace GenshinAssistant.Views.Fragments.Content {
             // table
             var table = farmingCard.FindViewById<LinearLayout>(Resource.Id.centralContainerFarming);
 
-            var msets = schedule.CharacterMaterialSets;
-            for (int i = 0; i < msets.Count; i++)
+            var materialSets = schedule.CharacterMaterialSets;
+            for (int i = 0; i < materialSets.Count; i++)
             {
-                var set = msets[i];
+                var set = materialSets[i];
                 await SetCharacterMaterialRow(table, set);
             }
             
@@ -193,10 +193,10 @@ namespace GenshinAssistant.Views.Fragments.Content {
             // add materials
             for (int i = 0; i < set.MaterialSet.Materials.Count; i++)
             {
-                var m = set.MaterialSet.Materials[i];
-                var rarityCard = RarityCardViewNew.Create(LayoutInflater, materialContainer, m,
+                var material = set.MaterialSet.Materials[i];
+                var rarityCard = RarityCardViewNew.Create(LayoutInflater, materialContainer, material,
                         x => { x.LaunchView(Activity); })
-                    .SetDescription(m.Name);
+                    .SetDescription(material.Name);
                 _rarityCardViewsNew.Add(rarityCard);
 
                 materialContainer.AddView(rarityCard);
@@ -225,15 +225,15 @@ namespace GenshinAssistant.Views.Fragments.Content {
             
             for (int i = 0; i < set.MaterialSet.Materials.Count; i++)
             {
-                var m = set.MaterialSet.Materials[i];
-                var perEntity = m.TotalAmountRequired(_options.Entity);
+                var material = set.MaterialSet.Materials[i];
+                var perEntity = material.TotalAmountRequired(_options.Entity);
 
                 if (perEntity == 0) continue;
                 
-                var rarityCard = RarityCardViewNew.Create(LayoutInflater, materialContainer, m,
+                var rarityCard = RarityCardViewNew.Create(LayoutInflater, materialContainer, material,
                         x => { x.LaunchView(Activity);})
                     .SetLabel($"{perEntity}")
-                    .SetDescription(m.Name);
+                    .SetDescription(material.Name);
                 _rarityCardViewsNew.Add(rarityCard);
 
                 materialContainer.AddView(rarityCard);

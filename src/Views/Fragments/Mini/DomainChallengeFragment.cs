@@ -143,8 +143,8 @@ namespace GenshinAssistant.Views.Fragments.Mini
                             x => { x.As<Material>().LaunchView(Activity); })
                         .SetDescription(material.Name)
                         .SetRarityStars(material.Rarity);
-                    var where = _domain.AmountRangeDroppedToString(material, _challenge.AdventureRank);
-                    entityCardView.SetLabel(where);
+                    var amountRange = _domain.AmountRangeDroppedToString(material, _challenge.AdventureRank);
+                    entityCardView.SetLabel(amountRange);
                     _entityCardViews.Add(entityCardView);
                     container.AddView(entityCardView);
                 }
@@ -175,8 +175,8 @@ namespace GenshinAssistant.Views.Fragments.Mini
                         x => { x.As<Material>().LaunchView(Activity); })
                     .SetDescription(material.Name)
                     .SetRarityStars(material.Rarity);
-                var where = _domain.AmountRangeDroppedToString(material, _challenge.AdventureRank);
-                entityCardView.SetLabel(where);
+                var amountRange = _domain.AmountRangeDroppedToString(material, _challenge.AdventureRank);
+                entityCardView.SetLabel(amountRange);
                 _entityCardViews.Add(entityCardView);
                 container.AddView(entityCardView);
             }
@@ -285,11 +285,11 @@ namespace GenshinAssistant.Views.Fragments.Mini
         {
             var listView = view.FindViewById<ViewGroup>(Resource.Id.list_view_layline_disorders);
 
-            foreach (var ld in _challenge.LeyLineDisorders)
+            foreach (var disorder in _challenge.LeyLineDisorders)
             {
                 new BulletText
                     {
-                        Text = ld
+                        Text = disorder
                     }.FormatText(listView);
             }
         }

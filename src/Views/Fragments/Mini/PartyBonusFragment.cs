@@ -68,10 +68,10 @@ namespace GenshinAssistant.Views.Fragments.Mini
 
         private void SetResonance()
         {
-            var containVisible = _characters.Count == 4;
-            _containerResonance.SetVisible(containVisible);
+            var containerVisible = _characters.Count == 4;
+            _containerResonance.SetVisible(containerVisible);
 
-            if (!containVisible)
+            if (!containerVisible)
             {
                 return;
             }
@@ -82,14 +82,14 @@ namespace GenshinAssistant.Views.Fragments.Mini
                 .ToList();
             if (list.Count > 0)
             {
-                foreach (var v in list)
+                foreach (var elementGroup in list)
                 {
-                    var reson = v.Key;
-                    var resonance = Vision.GetElementalResonance(reson);
+                    var element = elementGroup.Key;
+                    var resonance = Vision.GetElementalResonance(element);
                     var view = LayoutInflater.Inflate(Resource.Layout.fragment_mini_partybonus_elementalresonance, _containerResonance, false);
 
-                    view.FindViewById<ImageView>(Resource.Id.element_first).SetImageResource(reson);
-                    view.FindViewById<ImageView>(Resource.Id.element_second).SetImageResource(reson);
+                    view.FindViewById<ImageView>(Resource.Id.element_first).SetImageResource(element);
+                    view.FindViewById<ImageView>(Resource.Id.element_second).SetImageResource(element);
 
                     view.FindViewById<TextView>(Resource.Id.title).SetText(resonance.Title).ToFont();
                     view.FindViewById<TextView>(Resource.Id.description).SetText(resonance.Description).ToFont();

@@ -45,10 +45,10 @@ namespace GenshinAssistant.Views.Fragments.Mini
             base.OnCreate(savedInstanceState);
 
             _character = Arguments.GetCharacter();
-            if (_character.TryGetTalents(out var stories))
+            if (_character.TryGetTalents(out var talents))
             {
-                var titleName = Arguments.GetString("Talent");
-                _talent = stories.FirstOrDefault(x => x.Name == titleName);
+                var talentName = Arguments.GetString("Talent");
+                _talent = talents.FirstOrDefault(x => x.Name == talentName);
             }
             else
             {

@@ -119,14 +119,14 @@ namespace GenshinAssistant.Views.Fragments.Navigation
         
         private void UpdateView()
         {
-            var reloaded = this.ResinTracker.Resin == 160;
+            var isFull = this.ResinTracker.Resin == 160;
 
             this.SetTime(this.ResinTracker.TimeRemaining.ToTimeString() ?? "");
             this.SetResin(this.ResinTracker.Resin);
 
             if (this.ResinTracker.IsRunning)
                 this.SetStatus($"{ResinTracker.PercentCompleted}%", App.GetColorCompat(Resource.Color.lightGreenGlitch));
-            else this.SetStatus(reloaded ? this.Resources!.GetString(Resource.String.Resin_Can_Be_Activated) : this.Resources!.GetString(Resource.String.Resin_Inactive), reloaded ? App.GetColorCompat(Resource.Color.lightGreenGlitch) : Color.DarkRed);
+            else this.SetStatus(isFull ? this.Resources!.GetString(Resource.String.Resin_Can_Be_Activated) : this.Resources!.GetString(Resource.String.Resin_Inactive), isFull ? App.GetColorCompat(Resource.Color.lightGreenGlitch) : Color.DarkRed);
 
             this._buttonStart!
                 .SetVisible(!this.ResinTracker.HasStoredState() && !this.ResinTracker.IsRunning)

@@ -32,10 +32,10 @@ namespace GenshinAssistant.AppDomain.Models.Sources.Enemies
             }
             else
             {
-                var ss = (list.FirstOrDefault() as IRewardSource);
-                if (ss != null)
+                var rewardSource = (list.FirstOrDefault() as IRewardSource);
+                if (rewardSource != null)
                 {
-                    var dialog = SourceDialog.CreateInstance(ss);
+                    var dialog = SourceDialog.CreateInstance(rewardSource);
                     dialog.Exit += Exit;
                     dialog.Show(activity);
 

@@ -39,10 +39,10 @@ namespace GenshinAssistant.AppDomain.Models.Sources.Enemies
             }
             else
             {
-                var temp = enemies.FirstOrDefault() as IRewardSource;
-                if (temp is null) return;
+                var rewardSource = enemies.FirstOrDefault() as IRewardSource;
+                if (rewardSource is null) return;
 
-                var dialog = SourceDialog.CreateInstance(temp);
+                var dialog = SourceDialog.CreateInstance(rewardSource);
                 Action onExit = null;
                 onExit = () =>
                 {

@@ -43,9 +43,9 @@ namespace GenshinAssistant.AppDomain.Models.Sources.Enemies
         public bool DropsMaterial(Enum @enum)
             => @enum switch
             {
-                TypeOfCharacterAscensionMaterial temp1 => CharacterAscensionMaterialsRewarded == temp1,
-                TypeOfNormalBossMaterial temp2 => NormalBossMaterialRewarded == temp2,
-                TypeOfArtifact temp3 => ArtifactsRewarded.HasFlag(temp3),
+                TypeOfCharacterAscensionMaterial ascensionMaterial => CharacterAscensionMaterialsRewarded == ascensionMaterial,
+                TypeOfNormalBossMaterial bossMaterial => NormalBossMaterialRewarded == bossMaterial,
+                TypeOfArtifact artifact => ArtifactsRewarded.HasFlag(artifact),
                 _ => false,
             };
 

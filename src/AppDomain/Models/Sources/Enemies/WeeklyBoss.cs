@@ -43,9 +43,9 @@ namespace GenshinAssistant.AppDomain.Models.Sources.Enemies
         public bool DropsMaterial(Enum @enum)
             => @enum switch
             {
-                TypeOfCharacterAscensionMaterial temp1 => CharacterAscensionMaterialsRewarded.HasFlag(temp1),
-                TypeOfWeeklyBossMaterial temp2 => WeeklyBossMaterialsRewarded.HasFlag(temp2),
-                TypeOfArtifact temp3 => ArtifactsRewarded.HasFlag(temp3),
+                TypeOfCharacterAscensionMaterial ascensionMaterial => CharacterAscensionMaterialsRewarded.HasFlag(ascensionMaterial),
+                TypeOfWeeklyBossMaterial bossMaterial => WeeklyBossMaterialsRewarded.HasFlag(bossMaterial),
+                TypeOfArtifact artifact => ArtifactsRewarded.HasFlag(artifact),
                 _ => false,
             };
 
