@@ -221,7 +221,7 @@ namespace GenshinAssistant
         public void SetMainActivity(MainActivity activity)
         {
             MainActivity = activity;
-            var tv = ((Activity)MainActivity).FindViewById<TextView>(Resource.Id.tvDailyLogins);
+            var tv = MainActivity.FindViewById<TextView>(Resource.Id.tvDailyLogins);
             DefaultTextViewColor = tv.TextColors;
         }
 

@@ -21,7 +21,7 @@ namespace GenshinAssistant.Singletons
 
         public Fragment GetDialogFragment(BaseActivity activity, string name)
         {
-            return (Fragment)activity.SupportFragmentManager.FindFragmentByTag(name);
+            return activity.SupportFragmentManager.FindFragmentByTag(name);
         }
     }
 }

@@ -228,19 +228,15 @@ internal class GIDatabase : Singleton<GIDatabase>
         }
         else if (type == typeof(DomainOfForgery))
         {
-            var result = GetDomains()
+            return GetDomains()
                 .Where(x => x is DomainOfForgery)
                 .ToList();
-
-            return result;
         }
         else if (type == typeof(DomainOfBlessing))
         {
-            var result = GetDomains()
+            return GetDomains()
                 .Where(x => x is DomainOfBlessing)
                 .ToList();
-
-            return result;
         }
 
         return new List<Domain>();
@@ -436,145 +432,119 @@ internal class GIDatabase : Singleton<GIDatabase>
 
     public List<MaterialSet> GetTalentBookMaterialSets(DayOfWeek day)
     {
-        var result = _provider.TalentBookMaterials
+        return _provider.TalentBookMaterials
             .Where(x => x.DaysOfWeek.Contains(day))
             .GroupBy(x => x.TypeOfTalentBookMaterial)
             .Select(x => new MaterialSet(string.Format("{0}", x.Key), x.Key, Resources.GetString(Resource.String.Material_UsedIn_Talent), x.ToList<Material>()))
             .ToList();
-
-        return result;
     }
 
     public List<MaterialSet> GetTalentBookMaterialSets(TypeOfTalentBookMaterial material)
     {
-        var result = _provider.TalentBookMaterials
+        return _provider.TalentBookMaterials
             .Where(x => material.HasFlag(x.TypeOfTalentBookMaterial))
             .GroupBy(x => x.TypeOfTalentBookMaterial)
             .Select(x => new MaterialSet(string.Format("{0}", x.Key), x.Key, Resources.GetString(Resource.String.Material_UsedIn_Talent), x.ToList<Material>()))
             .ToList();
-
-        return result;
     }
 
     public List<MaterialSet> GetTalentBookMaterialSets(DayOfWeek day, DomainOfMastery domain)
     {
-        var result = _provider.TalentBookMaterials
+        return _provider.TalentBookMaterials
             .Where(x => x.DaysOfWeek.Contains(day) && domain.TalentBooksRewarded.HasFlag(x.TypeOfTalentBookMaterial))
             .GroupBy(x => x.TypeOfTalentBookMaterial)
             .Select(x => new MaterialSet(string.Format("{0}", x.Key), x.Key, Resources.GetString(Resource.String.Material_UsedIn_Talent), x.ToList<Material>()))
             .ToList();
-
-        return result;
     }
 
     public List<MaterialSet> GetCharacterAscensionMaterialSets(IRewardCharacterAscensionMaterial source) 
     {
-        var result = _provider.CharacterAscensionMaterials
+        return _provider.CharacterAscensionMaterials
             .Where(x => source.CharacterAscensionMaterialsRewarded.HasFlag(x.TypeOfCharacterAscensionMaterial)) 
             .GroupBy(x => x.TypeOfCharacterAscensionMaterial)
             .Select(x => new MaterialSet(string.Format("{0}", x.Key), x.Key, Resources.GetString(Resource.String.Material_UsedIn_Ascension), x.ToList<Material>()))
             .ToList();
-
-        return result;
     }
 
     public List<MaterialSet> GetWeaponAscensionMaterialSets(DayOfWeek day) 
     {
-        var result = _provider.WeaponAscensionMaterials
+        return _provider.WeaponAscensionMaterials
             .Where(x => x.DaysOfWeek.Contains(day))
             .GroupBy(x => x.TypeOfWeaponAscensionMaterial)
             .Select(x => new MaterialSet(x.Key.ResolveName(), x.Key, Resources.GetString(Resource.String.Material_UsedIn_Upgradation), x.ToList<Material>()))
             .ToList();
-
-        return result;
     }
 
     public List<MaterialSet> GetWeaponAscensionMaterialSets(DayOfWeek day, DomainOfForgery domain)
     {
-        var result = _provider.WeaponAscensionMaterials
+        return _provider.WeaponAscensionMaterials
             .Where(x => x.DaysOfWeek.Contains(day) && domain.WeaponAscensionSetsRewarded.HasFlag(x.TypeOfWeaponAscensionMaterial))
             .GroupBy(x => x.TypeOfWeaponAscensionMaterial)
             .Select(x => new MaterialSet(x.Key.ResolveName(), x.Key, Resources.GetString(Resource.String.Material_UsedIn_Upgradation), x.ToList<Material>()))
             .ToList();
-
-        return result;
     }
 
     public List<MaterialSet> GetWeaponAscensionMaterialSets(TypeOfWeaponAscensionMaterial material)
     {
-        var result = _provider.WeaponAscensionMaterials
+        return _provider.WeaponAscensionMaterials
             .Where(x => material.HasFlag(x.TypeOfWeaponAscensionMaterial))
             .GroupBy(x => x.TypeOfWeaponAscensionMaterial)
             .Select(x => new MaterialSet(x.Key.ResolveName(), x.Key, Resources.GetString(Resource.String.Material_UsedIn_Upgradation), x.ToList<Material>()))
             .ToList();
-
-        return result;
     }
 
     public List<MaterialSet> GetWeeklyBossTalentMaterialSets(WeeklyBoss boss)
     {
-        var result = _provider.WeeklyBossTalentMaterials
+        return _provider.WeeklyBossTalentMaterials
             .Where(x => boss.WeeklyBossMaterialsRewarded.HasFlag(x.TypeOfWeeklyBossMaterial))
             .GroupBy(x => x.TypeOfWeeklyBossMaterial)
             .Select(x => new MaterialSet(x.FirstOrDefault()?.Name, x.Key, Resources.GetString(Resource.String.Material_UsedIn_Talent), x.ToList<Material>()))
             .ToList();
-
-        return result;
     }
 
     public List<MaterialSet> GetNormalBossCharacterAscensionMaterialSets(NormalBoss boss)
     {
-        var result = _provider.NormalBossCharacterAscensionMaterials
+        return _provider.NormalBossCharacterAscensionMaterials
             .Where(x => boss.NormalBossMaterialRewarded == x.TypeOfNormalBossMaterial)
             .GroupBy(x => x.TypeOfNormalBossMaterial)
             .Select(x => new MaterialSet(x.FirstOrDefault()?.Name, x.Key, Resources.GetString(Resource.String.Material_UsedIn_Ascension), x.ToList<Material>()))
             .ToList();
-
-        return result;
     }
 
     public List<MaterialSet> GetEliteEnemyWeaponAscensionMaterialSets(EliteEnemy enemy)
     {
-        var result = _provider.EliteEnemyWeaponAscensionMaterials
+        return _provider.EliteEnemyWeaponAscensionMaterials
             .Where(x => enemy.WeaponAscensionMaterialsRewarded == x.TypeOfEliteEnemyMaterial)
             .GroupBy(x => x.TypeOfEliteEnemyMaterial)
             .Select(x => new MaterialSet(x.Key.ResolveName(), x.Key, Resources.GetString(Resource.String.Material_UsedIn_Upgradation), x.ToList<Material>()))
             .ToList();
-
-        return result;
     }
 
     public List<MaterialSet> GetLocalSpecialityMaterialSets(Location nation)
     {
-        var result = _provider.LocalSpecialities
+        return _provider.LocalSpecialities
             .Where(x => x.Location == nation)
             .GroupBy(x => x.TypeOfLocalSpeciality)
             .Select(x => new MaterialSet(x.FirstOrDefault()?.Name, x.Key, Resources.GetString(Resource.String.Material_UsedIn_Ascension), x.ToList<Material>()))
             .ToList();
-
-        return result;
     }
 
     public List<MaterialSet> GetArtifactMaterialSets(IRewardArtifact source) 
     {
-        var result = _provider.ArtifactSets
+        return _provider.ArtifactSets
             .Where(x => source.ArtifactsRewarded.HasFlag(x.TypeOfArtifact))
             .GroupBy(x => x.TypeOfArtifact)
             .Select(x => new MaterialSet(x.FirstOrDefault()?.Name, x.Key, Resources.GetString(Resource.String.Material_UsedIn_Artifact), x.ToList<Material>()))
             .ToList();
-
-        return result;
     }
 
     public List<MaterialSet> GetCommonEnemyMaterialSets(CommonEnemy enemy)
     {
-        var result = _provider.CommonEnemyAscensionMaterials
+        return _provider.CommonEnemyAscensionMaterials
             .Where(x => enemy.CommonAscensionMaterialRewarded.HasFlag(x.TypeOfCommonEnemyMaterial))
             .GroupBy(x => x.TypeOfCommonEnemyMaterial)
             .Select(x => new MaterialSet(x.Key.ResolveName(), x.Key, Resources.GetString(Resource.String.Material_UsedIn_Enhancement), x.ToList<Material>()))
             .ToList();
-
-        return result;
     }
 
     public Mora GetMora()

@@ -108,8 +108,8 @@ namespace GenshinAssistant.Views.Activities
             // Talents Priority List
             for (int i = 0; i < _build.PriorityOfTalents.Count; i++)
             {
-                var s = _build.PriorityOfTalents[i];
-                await CreateTextCard(talentContainer, $"({i + 1})\n\n{s}");
+                var talent = _build.PriorityOfTalents[i];
+                await CreateTextCard(talentContainer, $"({i + 1})\n\n{talent}");
             }
 
             FindViewById<TextView>(Resource.Id.textview_build_warning).ToFont().SetText(Resource.String.build_help_thanks, TextView.BufferType.Spannable);

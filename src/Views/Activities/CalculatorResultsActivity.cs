@@ -418,8 +418,7 @@ namespace GenshinAssistant.Views.Activities
 
                 if (dictionary.ContainsKey(domain))
                 {
-                    var currentNum = dictionary[domain];
-                    dictionary[domain] = currentNum + minRun;
+                    dictionary[domain] += minRun;
                 }
                 else
                 {
@@ -453,8 +452,7 @@ namespace GenshinAssistant.Views.Activities
 
                 if (dictionary.ContainsKey(domain))
                 {
-                    var currentNum = dictionary[domain];
-                    dictionary[domain] = currentNum + minRun;
+                    dictionary[domain] += minRun;
                 }
                 else
                 {

@@ -137,7 +137,7 @@ namespace GenshinAssistant.Adapters.Recyclers.Abstract
             RecyclerLayout = layout;
         }
 
-        public GIEntity GetItem(int adapterPosition) => (GIEntity)BindingList[adapterPosition];
+        public GIEntity GetItem(int adapterPosition) => BindingList[adapterPosition];
 
         public TEntity GetItem<TEntity>(int adapterPosition) where TEntity : GIEntity => BindingList[adapterPosition] as TEntity;
 

@@ -35,8 +35,7 @@ namespace GenshinAssistant.Adapters.Recyclers.Abstract
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
         {
             var view = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.item_recycler_simple_icon, parent, false);
-            var viewHolder = new RecyclerViewHolder(view, InvokeItemClick, InvokeItemLongClick);
-            return viewHolder;
+            return new RecyclerViewHolder(view, InvokeItemClick, InvokeItemLongClick);
         }
 
         public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)

@@ -66,7 +66,7 @@ internal abstract class Material : GIEntity, IRarity, IMaterial
         {
             case CommonEnemyMaterial commonEnemyMaterial:
                 {
-                    int amount = type switch
+                    return type switch
                     {
                         TypeOfCommon.All => commonEnemyMaterial.TotalAmountRequiredForCharacterAscension(entity) + commonEnemyMaterial.TotalAmountRequiredForTalentLevelUp(entity),
                         TypeOfCommon.Character => commonEnemyMaterial.TotalAmountRequiredForCharacterAscension(entity),
@@ -74,7 +74,6 @@ internal abstract class Material : GIEntity, IRarity, IMaterial
                         TypeOfCommon.Talent => commonEnemyMaterial.TotalAmountRequiredForTalentLevelUp(entity),
                         _ => 0
                     };
-                    return amount;
                 }
             case ICharacterAscensionMaterial characterAscensionMaterial:
                 return characterAscensionMaterial.TotalAmountRequiredForCharacterAscension(entity);

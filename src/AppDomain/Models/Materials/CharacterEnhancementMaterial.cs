@@ -17,15 +17,13 @@ namespace GenshinAssistant.AppDomain.Models.Materials
         {
             get
             {
-                var type = Rarity switch
+                return Rarity switch
                 {
                     4 => $"{CHARACTER_EXP_MATERIAL}\n(Worth {20000.ToNumberString()} EXP)",
                     3 => $"{CHARACTER_EXP_MATERIAL}\n(Worth {5000.ToNumberString()} EXP)",
                     2 => $"{CHARACTER_EXP_MATERIAL}\n(Worth {1000.ToNumberString()} EXP)",
                     _ => $"{CHARACTER_EXP_MATERIAL})"
                 };
-
-                return type;
             }
         }
 
@@ -60,7 +58,7 @@ namespace GenshinAssistant.AppDomain.Models.Materials
 
         public int AmountRequiredForCharacterAscension(Phase phase, IRarity character)
         {
-            var type = Rarity switch
+            return Rarity switch
             {
                 2 => phase switch
                 {
@@ -97,8 +95,6 @@ namespace GenshinAssistant.AppDomain.Models.Materials
                 },
                 _ => 0
             };
-
-            return type;
         }
 
         public int AmountRequiredForLevel(int level, IRarity entity)
@@ -116,15 +112,13 @@ namespace GenshinAssistant.AppDomain.Models.Materials
             if (remainder != 0)
                 twoStars = Math.DivRem(remainder, CharacterEXP.EXPBasedOnRarity(2), out remainder);
 
-            var required = Rarity switch
+            return Rarity switch
             {
                 4 => fourStars,
                 3 => threeStars,
                 2 => twoStars,
                 _ => 0
             };
-
-            return required;
         }
 
         public RequiredEXPMaterials AmountRequiredForLevelWithWaste(int level, IRarity entity)

@@ -35,7 +35,7 @@ namespace GenshinAssistant.AppDomain.Models.Materials
 
         public int TotalAmountRequiredForCharacterAscension(IRarity character)
         {
-            var amount = character switch
+            return character switch
             {
                 Traveler => TypeOfCommonEnemyMaterial == TypeOfCommonEnemyMaterial.Mask ?
                 Rarity switch
@@ -54,13 +54,11 @@ namespace GenshinAssistant.AppDomain.Models.Materials
                 },
                 _ => 0
             };
-
-            return amount;
         }
 
         public int TotalAmountRequiredForWeaponAscension(IRarity weapon)
         {
-            var amount = weapon.Rarity switch
+            return weapon.Rarity switch
             {
                 3 => Rarity switch
                 {
@@ -85,13 +83,11 @@ namespace GenshinAssistant.AppDomain.Models.Materials
                 },
                 _ => 0
             };
-
-            return amount;
         }
 
         public int TotalAmountRequiredForTalentLevelUp(Traveler traveler, Talent talent)
         {
-            var amount = traveler.Element switch
+            return traveler.Element switch
             {
                 Element.Anemo => TypeOfCommonEnemyMaterial == TypeOfCommonEnemyMaterial.Scroll ? 
                 Rarity switch
@@ -131,13 +127,11 @@ namespace GenshinAssistant.AppDomain.Models.Materials
                 } : 0,
                 _ => 0
             };
-
-            return amount;
         }
 
         public int TotalAmountRequiredForTalentLevelUp(IRarity character)
         {
-            var amount = character switch
+            return character switch
             {
                 Traveler t => t.Element switch
                 {
@@ -186,13 +180,11 @@ namespace GenshinAssistant.AppDomain.Models.Materials
                 },
                 _ => 0
             };
-
-            return amount;
         }
 
         public int AmountRequiredForCharacterAscension(Phase phase, IRarity character)
         {
-            var amount = Rarity switch
+            return Rarity switch
             {
                 1 => phase switch
                 {
@@ -214,13 +206,11 @@ namespace GenshinAssistant.AppDomain.Models.Materials
                 },
                 _ => 0
             };
-
-            return amount;
         }
 
         public int AmountRequiredForWeaponAscension(Phase phase, int weaponRarity)
         {
-            var amount = weaponRarity switch
+            return weaponRarity switch
             {
                 3 => Rarity switch
                 {
@@ -290,13 +280,11 @@ namespace GenshinAssistant.AppDomain.Models.Materials
                 },
                 _ => 0
             };
-
-            return amount;
         }
 
         public int AmountRequiredForTalentLevelUp(Phase phase, IRarity character, Talent talent)
         {
-            var amount = character switch
+            return character switch
             {
                 Traveler t => t.Element switch
                 {
@@ -317,8 +305,6 @@ namespace GenshinAssistant.AppDomain.Models.Materials
                 Character c => AmountRequiredForTalentLevelUp(phase),
                 _ => 0
             };
-
-            return amount;
         }
 
         private int AmountRequiredForTalentLevelUp(Phase phase) => Rarity switch

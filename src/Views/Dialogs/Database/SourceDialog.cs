@@ -40,9 +40,7 @@ namespace GenshinAssistant.Views.Dialogs.Database
             bundle.PutString("Type Of Source", source.TypeOfSource);
             bundle.PutString(source.TypeOfSource, source.Name);
 
-            var frag = new SourceDialog {Arguments = bundle};
-
-            return frag;
+            return new SourceDialog {Arguments = bundle};
         }
 
         public override void OnCreate(Bundle savedInstanceState)

@@ -39,12 +39,10 @@ namespace GenshinAssistant.Views.Dialogs.Input
 
         public static AscendDialog CreateInstance(Bundle arguments)
         {
-            AscendDialog ascendDialog = new AscendDialog()
+            return new AscendDialog()
             {
                 Arguments = arguments
             };
-
-            return ascendDialog;
         }
 
         public override void OnCreate(Bundle savedInstanceState)

@@ -115,7 +115,7 @@ namespace GenshinAssistant.Views.Dialogs.Tracker {
         }
         
         private void Switch_OnCheckedChanged(object sender, CompoundButton.CheckedChangeEventArgs e) {
-            var switchButton = (View)(sender as SwitchMaterial)!;
+            var switchButton = (sender as SwitchMaterial)!;
             switchButton.HapticFeedback();
             switch (switchButton.Id) {
                 case Resource.Id.switch_notify_20_resin:

@@ -22,7 +22,7 @@ namespace GenshinAssistant.Views.Fragments.Abstract
     internal abstract class BaseFragment : Fragment, ISingletonContract
     {
         protected new BaseActivity Activity => base.Activity as BaseActivity;
-        protected FragmentManager SupportFragmentManager => ((FragmentActivity) Activity).SupportFragmentManager;
+        protected FragmentManager SupportFragmentManager => Activity.SupportFragmentManager;
         protected AsyncInflater AsyncInflater { get; private set; }
         protected View ProgressSpinner { get; private set; }
         protected ViewGroup ContentContainer { get; private set; }

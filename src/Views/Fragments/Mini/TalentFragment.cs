@@ -58,9 +58,7 @@ namespace GenshinAssistant.Views.Fragments.Mini
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
-            var view = inflater.Inflate(Resource.Layout.mini_talent, container, false);
-
-            return view;
+            return inflater.Inflate(Resource.Layout.mini_talent, container, false);
         }
 
         public override void OnViewCreated(View view, Bundle savedInstanceState)

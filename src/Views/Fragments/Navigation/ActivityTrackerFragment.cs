@@ -165,7 +165,7 @@ namespace GenshinAssistant.Views.Fragments.Navigation
                 dialog.DismissAllowingStateLoss();
             }
 
-            dialog.Show((BaseActivity)Activity);
+            dialog.Show(Activity);
         }
 
 
@@ -216,7 +216,7 @@ namespace GenshinAssistant.Views.Fragments.Navigation
                 dialog.DismissAllowingStateLoss();
             }
 
-            dialog.Show((BaseActivity)Activity);
+            dialog.Show(Activity);
         }
 
         #endregion

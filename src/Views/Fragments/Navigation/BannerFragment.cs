@@ -80,10 +80,7 @@ namespace GenshinAssistant.Views.Fragments.Navigation
 
                 banner_group.AddView(banner_view);
 
-                var key = banner_view;
-                var value = i + 1;
-
-                _buttonGroupCharacterBanner.Add(key, value);
+                _buttonGroupCharacterBanner.Add(banner_view, i + 1);
             }
         }
 
@@ -137,7 +134,7 @@ namespace GenshinAssistant.Views.Fragments.Navigation
 
             _buttonGroupFates.Add(view.FindViewById<ImageView>(Resource.Id.button_intertwined_fate).SetImageResized(Resource.Drawable.intertwined_fate, Resource.Dimension.fate_size), new Action(() =>
             {
-                if (DialogManager.IsActive<MaterialDialog>((BaseActivity)Activity)) return;
+                if (DialogManager.IsActive<MaterialDialog>(Activity)) return;
                 Database.GetIntertwinedFate().LaunchView(Activity);
             }));
 
@@ -156,7 +153,7 @@ namespace GenshinAssistant.Views.Fragments.Navigation
 
             _buttonGroupFates.Add(_buttonWeaponBanner.FindViewById<ImageView>(Resource.Id.button_intertwined_fate).SetImageResized(Resource.Drawable.intertwined_fate, Resource.Dimension.fate_size), new Action(() =>
             {
-                if (DialogManager.IsActive<MaterialDialog>((BaseActivity)Activity)) return;
+                if (DialogManager.IsActive<MaterialDialog>(Activity)) return;
                 Database.GetIntertwinedFate().LaunchView(Activity);
             }));
 
@@ -173,7 +170,7 @@ namespace GenshinAssistant.Views.Fragments.Navigation
 
             _buttonGroupFates.Add(_buttonStandardBanner.FindViewById<ImageView>(Resource.Id.button_intertwined_fate).SetImageResized(Resource.Drawable.acquaint_fate, Resource.Dimension.fate_size), new Action(() =>
             {
-                if (DialogManager.IsActive<MaterialDialog>((BaseActivity)Activity)) return;
+                if (DialogManager.IsActive<MaterialDialog>(Activity)) return;
                 Database.GetAcquaintFate().LaunchView(Activity);
             }));
 
@@ -186,12 +183,12 @@ namespace GenshinAssistant.Views.Fragments.Navigation
         }
         private void IntertwinedFate_OnClick(object sender, EventArgs e)
         {
-            if (DialogManager.IsActive<MaterialDialog>((BaseActivity)Activity)) return;
+            if (DialogManager.IsActive<MaterialDialog>(Activity)) return;
             Database.GetIntertwinedFate().LaunchView(Activity);
         }
         private void AcquaintFate_OnClick(object sender, EventArgs e)
         {
-            if (DialogManager.IsActive<MaterialDialog>((BaseActivity)Activity)) return;
+            if (DialogManager.IsActive<MaterialDialog>(Activity)) return;
             Database.GetAcquaintFate().LaunchView(Activity);
         }
 

@@ -234,7 +234,7 @@ namespace GenshinAssistant.Views.Fragments.Navigation
             dialog.FilterChanged += filter;
             dialog.Exit += exit;
 
-            dialog.Show((BaseActivity)Activity);
+            dialog.Show(Activity);
         }
 
         public void OnScrollChange(

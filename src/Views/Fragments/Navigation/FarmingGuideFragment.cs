@@ -53,8 +53,7 @@ namespace GenshinAssistant.Views.Fragments.Navigation
 
         public static FarmingGuideFragment CreateInstance()
         {
-            FarmingGuideFragment fragment = new FarmingGuideFragment();
-            return fragment;
+            return new FarmingGuideFragment();
         }
 
         public override void OnCreate(Bundle savedInstanceState)
@@ -403,7 +402,7 @@ namespace GenshinAssistant.Views.Fragments.Navigation
             };
             dialog.Exit += onExit;
 
-            dialog.Show((BaseActivity)this.Activity);
+            dialog.Show(this.Activity);
         }
 
         public override void OnDestroyView()

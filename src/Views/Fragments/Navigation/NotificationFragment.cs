@@ -152,7 +152,7 @@ namespace GenshinAssistant.Views.Fragments.Navigation
             dialog.Confirm += confirm;
             dialog.Exit += exit;
 
-            dialog.Show((BaseActivity)Activity);
+            dialog.Show(Activity);
         }
 
         private void ButtonDailyCheckIn_OnClick()

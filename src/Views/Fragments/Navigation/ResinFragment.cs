@@ -164,7 +164,7 @@ namespace GenshinAssistant.Views.Fragments.Navigation
 
         private void ButtonResin_OnClick(object? sender, System.EventArgs e)
         {
-            if (DialogManager.IsActive<ResinInputDialog>((BaseActivity)this.Activity!)) return;
+            if (DialogManager.IsActive<ResinInputDialog>(this.Activity!)) return;
 
             this._buttonResin!.HapticFeedback();
 
