@@ -10,6 +10,7 @@ using AndroidX.Core.App;
 using GenshinAssistant.Enums;
 using GenshinAssistant.Extensions;
 using GenshinAssistant.Models.Notifications;
+using GenshinAssistant.Singletons;
 
 namespace GenshinAssistant.Services;
 
@@ -81,17 +82,17 @@ internal class ResinService : BaseService
         {
             case Resource.String.notification_action_20_resin:
                 NotifyOnExtra($"You have Replenished another 20 Resin!",
-                    $"You now have {ResinTracker.Resin} / {160}", "Replenished",
+                    $"You now have {ResinTracker.Resin} / {ResinTracker.RESIN_CAP}", "Replenished",
                     NotificationId.ResinTrackerNotifyEvery20Resin);
                 break;
             case Resource.String.notification_action_40_resin:
                 NotifyOnExtra($"You have Replenished another 40 Resin!",
-                    $"You now have {ResinTracker.Resin} / {160}", "Replenished",
+                    $"You now have {ResinTracker.Resin} / {ResinTracker.RESIN_CAP}", "Replenished",
                     NotificationId.ResinTrackerNotifyEvery40Resin);
                 break;
             case Resource.String.notification_action_60_resin:
                 NotifyOnExtra($"You have Replenished another 60 Resin!",
-                    $"You now have {ResinTracker.Resin} / {160}", "Replenished",
+                    $"You now have {ResinTracker.Resin} / {ResinTracker.RESIN_CAP}", "Replenished",
                     NotificationId.ResinTrackerNotifyEvery60Resin);
                 break;
         }
@@ -101,10 +102,10 @@ internal class ResinService : BaseService
     {
         NotificationSystem.Builder.ModifyForeground(ForegroundBuilder, new ForegroundNotification
         {
-            Title = $"Resin: {ResinTracker.Resin}/{160}",
+            Title = $"Resin: {ResinTracker.Resin}/{ResinTracker.RESIN_CAP}",
             Text = "Time Remaining: " + ResinTracker.TimeRemaining.ToTimeString(),
             SubText = $"Replenished {ResinTracker.PercentCompleted}%",
-            MaxProgress = 160,
+            MaxProgress = ResinTracker.RESIN_CAP,
             Progress = ResinTracker.Resin
         });
 
@@ -116,7 +117,7 @@ internal class ResinService : BaseService
         NotificationSystem.SendNotification(NotificationSystem.Builder.NewAlertNotificationBuilder(this, new AlertNotification
         {
             Title = Resources.GetString(Resource.String.service_resin_tracker_delegate_finished_title),
-            Text = $"You have {ResinTracker.Resin} / {160} Resin.",
+            Text = $"You have {ResinTracker.Resin} / {ResinTracker.RESIN_CAP} Resin.",
             SubText = Resources.GetString(Resource.String.resin_tracker_service_subtext),
             LargeIcon = ResinIcon,
             SmallIcon = Resource.Drawable.NotificationIconResin
@@ -134,7 +135,7 @@ internal class ResinService : BaseService
                 TabSwitch = TabSwitch.Resin,
                 WithDismiss = true,
                 DismissButtonText = Resources.GetString(Resource.String.dismiss_message_dismiss),
-                MaxProgress = 160,
+                MaxProgress = ResinTracker.RESIN_CAP,
                 Progress = 0,
                 SmallIcon = Resource.Drawable.NotificationIconResin,
                 LargeIcon = ResinIcon,

@@ -11,6 +11,7 @@ using GenshinAssistant.Models.Trackers;
 using GenshinAssistant.Services;
 using GenshinAssistant.Views.Activities;
 using System.Collections.Generic;
+using GenshinAssistant.Constants;
 
 namespace GenshinAssistant.Singletons
 {
@@ -325,7 +326,7 @@ namespace GenshinAssistant.Singletons
 
                 var intent = new Intent(service, typeof(DismissReceiver));
 
-                var pendingIntent = PendingIntent.GetBroadcast(service, 606, intent, PendingIntentFlags.OneShot);
+                var pendingIntent = PendingIntent.GetBroadcast(service, RequestCodes.DISMISS_NOTIFICATION, intent, PendingIntentFlags.OneShot);
 
                 return new NotificationCompat.Action.Builder(notification.SmallIcon, notification.DismissButtonText, pendingIntent)
                     .Build();

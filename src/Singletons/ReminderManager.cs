@@ -7,6 +7,8 @@ using GenshinAssistant.Extensions;
 using GenshinAssistant.Models.Notifications;
 using GenshinAssistant.Persistance;
 using System;
+using GenshinAssistant.Constants;
+using GenshinAssistant.Enums;
 
 namespace GenshinAssistant.Singletons
 {
@@ -33,7 +35,7 @@ namespace GenshinAssistant.Singletons
 
         public void SetupDailyCheckInAlerts()
         {
-            CancelReminder(999);
+            CancelReminder(RequestCodes.DAILY_CHECK_IN);
 
             if(!AppSettings.Instance.IsUsingDailyCheckInAlarm())
             {
@@ -58,8 +60,8 @@ namespace GenshinAssistant.Singletons
                 $"{alarmTimeUnix} @ DateTime: {DateTimeOffset.FromUnixTimeMilliseconds(alarmTimeUnix).DayOfWeek} @ " +
                 $"{DateTimeOffset.FromUnixTimeMilliseconds(alarmTimeUnix).ToTimeString()}");
 
-            SetReminder(999, "Daily Check-In", "Don't forget to claim your Daily Check-In rewards! " +
-                "Tap to launch Daily Check-In.", 666, Resource.Drawable.icon_whole_app_icon_wt, 
+            SetReminder(RequestCodes.DAILY_CHECK_IN, "Daily Check-In", "Don't forget to claim your Daily Check-In rewards! " +
+                "Tap to launch Daily Check-In.", (int)NotificationId.DailyCheckIn, Resource.Drawable.icon_whole_app_icon_wt, 
                 "Daily Check In Alarm", alarmTimeUnix);
         }
 

@@ -113,13 +113,13 @@ namespace GenshinAssistant.Singletons
         {
             return progress switch
             {
-                Enums.ProgressTracker.Level => Prefs.Instance.GetInt(character.GetUniqueIdentifier() + " Target Level", 90),
-                Enums.ProgressTracker.Friendship => Prefs.Instance.GetInt(character.GetUniqueIdentifier() + " Target Friendship", 10),
-                Enums.ProgressTracker.Ascension => Prefs.Instance.GetInt(character.GetUniqueIdentifier() + " Target Ascension", 6),
-                Enums.ProgressTracker.Constellation => Prefs.Instance.GetInt(character.GetUniqueIdentifier() + " Target Constellation", 6),
-                Enums.ProgressTracker.NormalAttack => Prefs.Instance.GetInt(character.GetUniqueIdentifier() + " Target Normal Attack", 10),
-                Enums.ProgressTracker.ElementalSkill => Prefs.Instance.GetInt(character.GetUniqueIdentifier() + " Target Elemental Skill", 10),
-                Enums.ProgressTracker.ElementalBurst => Prefs.Instance.GetInt(character.GetUniqueIdentifier() + " Target Elemental Burst", 10),
+                Enums.ProgressTracker.Level => Prefs.Instance.GetInt(character.GetUniqueIdentifier() + " Target Level", GIDatabase.CHARACTER_LEVEL_MAX),
+                Enums.ProgressTracker.Friendship => Prefs.Instance.GetInt(character.GetUniqueIdentifier() + " Target Friendship", GIDatabase.FRIENDSHIP_LEVEL_MAX),
+                Enums.ProgressTracker.Ascension => Prefs.Instance.GetInt(character.GetUniqueIdentifier() + " Target Ascension", GIDatabase.ASCENSION_LEVEL_MAX),
+                Enums.ProgressTracker.Constellation => Prefs.Instance.GetInt(character.GetUniqueIdentifier() + " Target Constellation", GIDatabase.CHARACTER_CONSTELLATION_MAX),
+                Enums.ProgressTracker.NormalAttack => Prefs.Instance.GetInt(character.GetUniqueIdentifier() + " Target Normal Attack", GIDatabase.TALENT_LEVEL_MAX),
+                Enums.ProgressTracker.ElementalSkill => Prefs.Instance.GetInt(character.GetUniqueIdentifier() + " Target Elemental Skill", GIDatabase.TALENT_LEVEL_MAX),
+                Enums.ProgressTracker.ElementalBurst => Prefs.Instance.GetInt(character.GetUniqueIdentifier() + " Target Elemental Burst", GIDatabase.TALENT_LEVEL_MAX),
                 _ => 0,
             };
         }
@@ -157,8 +157,8 @@ namespace GenshinAssistant.Singletons
             return progress switch
             {
                 Enums.ProgressTracker.Level => Prefs.Instance.GetInt(weapon.Name + "-" + index + " Target Level", 90),
-                Enums.ProgressTracker.Ascension => Prefs.Instance.GetInt(weapon.Name + "-" + index + " Target Ascension", 6),
-                Enums.ProgressTracker.Refinement => Prefs.Instance.GetInt(weapon.Name + "-" + index + " Target Refinement", 5),
+                Enums.ProgressTracker.Ascension => Prefs.Instance.GetInt(weapon.Name + "-" + index + " Target Ascension", GIDatabase.ASCENSION_LEVEL_MAX),
+                Enums.ProgressTracker.Refinement => Prefs.Instance.GetInt(weapon.Name + "-" + index + " Target Refinement", GIDatabase.REFINEMENT_LEVEL_MAX),
                 _ => 0,
             };
         }
@@ -183,13 +183,13 @@ namespace GenshinAssistant.Singletons
         {
             return progress switch
             {
-                Enums.ProgressTracker.Level => Prefs.Instance.GetInt(character.GetUniqueIdentifier() + " Calculator Target Level", 90),
-                Enums.ProgressTracker.Friendship => Prefs.Instance.GetInt(character.GetUniqueIdentifier() + " Calculator Target Friendship", 10),
-                Enums.ProgressTracker.Ascension => Prefs.Instance.GetInt(character.GetUniqueIdentifier() + " Calculator Target Ascension", 6),
-                Enums.ProgressTracker.Constellation => Prefs.Instance.GetInt(character.GetUniqueIdentifier() + " Calculator Target Constellation", 6),
-                Enums.ProgressTracker.NormalAttack => Prefs.Instance.GetInt(character.GetUniqueIdentifier() + " Calculator Target Normal Attack", 10),
-                Enums.ProgressTracker.ElementalSkill => Prefs.Instance.GetInt(character.GetUniqueIdentifier() + " Calculator Target Elemental Skill", 10),
-                Enums.ProgressTracker.ElementalBurst => Prefs.Instance.GetInt(character.GetUniqueIdentifier() + " Calculator Target Elemental Burst", 10),
+                Enums.ProgressTracker.Level => Prefs.Instance.GetInt(character.GetUniqueIdentifier() + " Calculator Target Level", GIDatabase.CHARACTER_LEVEL_MAX),
+                Enums.ProgressTracker.Friendship => Prefs.Instance.GetInt(character.GetUniqueIdentifier() + " Calculator Target Friendship", GIDatabase.FRIENDSHIP_LEVEL_MAX),
+                Enums.ProgressTracker.Ascension => Prefs.Instance.GetInt(character.GetUniqueIdentifier() + " Calculator Target Ascension", GIDatabase.ASCENSION_LEVEL_MAX),
+                Enums.ProgressTracker.Constellation => Prefs.Instance.GetInt(character.GetUniqueIdentifier() + " Calculator Target Constellation", GIDatabase.CHARACTER_CONSTELLATION_MAX),
+                Enums.ProgressTracker.NormalAttack => Prefs.Instance.GetInt(character.GetUniqueIdentifier() + " Calculator Target Normal Attack", GIDatabase.TALENT_LEVEL_MAX),
+                Enums.ProgressTracker.ElementalSkill => Prefs.Instance.GetInt(character.GetUniqueIdentifier() + " Calculator Target Elemental Skill", GIDatabase.TALENT_LEVEL_MAX),
+                Enums.ProgressTracker.ElementalBurst => Prefs.Instance.GetInt(character.GetUniqueIdentifier() + " Calculator Target Elemental Burst", GIDatabase.TALENT_LEVEL_MAX),
                 _ => 0,
             };
         }
@@ -227,8 +227,8 @@ namespace GenshinAssistant.Singletons
             return progress switch
             {
                 Enums.ProgressTracker.Level => Prefs.Instance.GetInt(weapon.Name + "-" + index + " Calculator Target Level", 90),
-                Enums.ProgressTracker.Ascension => Prefs.Instance.GetInt(weapon.Name + "-" + index + " Calculator Target Ascension", 6),
-                Enums.ProgressTracker.Refinement => Prefs.Instance.GetInt(weapon.Name + "-" + index + " Calculator Target Refinement", 5),
+                Enums.ProgressTracker.Ascension => Prefs.Instance.GetInt(weapon.Name + "-" + index + " Calculator Target Ascension", GIDatabase.ASCENSION_LEVEL_MAX),
+                Enums.ProgressTracker.Refinement => Prefs.Instance.GetInt(weapon.Name + "-" + index + " Calculator Target Refinement", GIDatabase.REFINEMENT_LEVEL_MAX),
                 _ => 0,
             };
         }
@@ -252,7 +252,7 @@ namespace GenshinAssistant.Singletons
         public int GetTargetLevelForCalculator(Enums.ProgressTracker progress)
         {
             return progress == Enums.ProgressTracker.AdventureRank
-                ? Prefs.Instance.GetInt("Calculator Target Adventure Rank", 60)
+                ? Prefs.Instance.GetInt("Calculator Target Adventure Rank", GIDatabase.ADVENTURE_RANK_MAX)
                 : 0;
         }
 
@@ -266,13 +266,13 @@ namespace GenshinAssistant.Singletons
 
         public void ResetAllTargetLevels(Character character)
         {
-            SetTargetLevel(character, Enums.ProgressTracker.Level, 90);
-            SetTargetLevel(character, Enums.ProgressTracker.Friendship, 10);
-            SetTargetLevel(character, Enums.ProgressTracker.Ascension, 6);
-            SetTargetLevel(character, Enums.ProgressTracker.Constellation, 6);
-            SetTargetLevel(character, Enums.ProgressTracker.NormalAttack, 10);
-            SetTargetLevel(character, Enums.ProgressTracker.ElementalSkill, 10);
-            SetTargetLevel(character, Enums.ProgressTracker.ElementalBurst, 10);
+            SetTargetLevel(character, Enums.ProgressTracker.Level, GIDatabase.CHARACTER_LEVEL_MAX);
+            SetTargetLevel(character, Enums.ProgressTracker.Friendship, GIDatabase.FRIENDSHIP_LEVEL_MAX);
+            SetTargetLevel(character, Enums.ProgressTracker.Ascension, GIDatabase.ASCENSION_LEVEL_MAX);
+            SetTargetLevel(character, Enums.ProgressTracker.Constellation, GIDatabase.CHARACTER_CONSTELLATION_MAX);
+            SetTargetLevel(character, Enums.ProgressTracker.NormalAttack, GIDatabase.TALENT_LEVEL_MAX);
+            SetTargetLevel(character, Enums.ProgressTracker.ElementalSkill, GIDatabase.TALENT_LEVEL_MAX);
+            SetTargetLevel(character, Enums.ProgressTracker.ElementalBurst, GIDatabase.TALENT_LEVEL_MAX);
         }
 
         public ActivityTracker GetActivityTracker(AppDomain.Models.Activities.GameActivity activity)

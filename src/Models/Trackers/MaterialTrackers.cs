@@ -564,13 +564,13 @@ namespace GenshinAssistant.Models.Trackers
         {
             return progress switch
             {
-                ProgressTracker.Level        => Prefs.Instance.GetInt(character.Name + " Target Level", 90),
-                ProgressTracker.Friendship   => Prefs.Instance.GetInt(character.Name + " Target Friendship", 10),
-                ProgressTracker.Ascension    => Prefs.Instance.GetInt(character.Name + " Target Ascension", 6),
-                ProgressTracker.Constellation=> Prefs.Instance.GetInt(character.Name + " Target Constellation", 6),
-                ProgressTracker.NormalAttack => Prefs.Instance.GetInt(character.Name + " Target Normal Attack", 10),
-                ProgressTracker.ElementalSkill => Prefs.Instance.GetInt(character.Name + " Target Elemental Skill", 10),
-                ProgressTracker.ElementalBurst => Prefs.Instance.GetInt(character.Name + " Target Elemental Burst", 10),
+                ProgressTracker.Level        => Prefs.Instance.GetInt(character.Name + " Target Level", GIDatabase.CHARACTER_LEVEL_MAX),
+                ProgressTracker.Friendship   => Prefs.Instance.GetInt(character.Name + " Target Friendship", GIDatabase.FRIENDSHIP_LEVEL_MAX),
+                ProgressTracker.Ascension    => Prefs.Instance.GetInt(character.Name + " Target Ascension", GIDatabase.ASCENSION_LEVEL_MAX),
+                ProgressTracker.Constellation=> Prefs.Instance.GetInt(character.Name + " Target Constellation", GIDatabase.CHARACTER_CONSTELLATION_MAX),
+                ProgressTracker.NormalAttack => Prefs.Instance.GetInt(character.Name + " Target Normal Attack", GIDatabase.TALENT_LEVEL_MAX),
+                ProgressTracker.ElementalSkill => Prefs.Instance.GetInt(character.Name + " Target Elemental Skill", GIDatabase.TALENT_LEVEL_MAX),
+                ProgressTracker.ElementalBurst => Prefs.Instance.GetInt(character.Name + " Target Elemental Burst", GIDatabase.TALENT_LEVEL_MAX),
                 _ => 0
             };
         }

@@ -26,6 +26,8 @@ using System.Threading.Tasks;
 using Character = GenshinAssistant.AppDomain.Models.Entities.Character;
 using EntityType = GenshinAssistant.AppDomain.Enums.EntityType;
 using RarityCardView = GenshinAssistant.Views.Wrappers.RarityCardView;
+using GenshinAssistant.Constants;
+using GenshinAssistant.Singletons;
 
 namespace GenshinAssistant.Views.Activities
 {
@@ -339,7 +341,7 @@ namespace GenshinAssistant.Views.Activities
                 _clickableWeapons.Add(view);
             }
 
-            _progressFiveStarPity.SetMax(80);
+            _progressFiveStarPity.SetMax(GIDatabase.WEAPON_WISH_PITY);
 
             FindViewById<View>(Resource.Id.banner_details_how_to_use)
                 .SetTitleDivider("How to use");
@@ -580,7 +582,7 @@ namespace GenshinAssistant.Views.Activities
             var intent = new Intent(this, typeof(WishActivity));
             intent.PutExtra("Type Of Banner", _typeOfBanner.ToString());
 
-            StartActivityForResult(intent, 2000);
+            StartActivityForResult(intent, RequestCodes.WISH);
         }
 
         protected override void OnActivityResult(int requestCode, [GeneratedEnum] Result resultCode, Intent data)
@@ -593,7 +595,7 @@ namespace GenshinAssistant.Views.Activities
 
             switch (requestCode)
             {
-                case 2000:
+                case RequestCodes.WISH:
 
                     var snackbar = Snackbar.Make(FindViewById<View>(Resource.Id.root), "Wishes Registered!", 5000);
                     snackbar.SetAction("Undo", (view) =>

@@ -26,6 +26,7 @@ using System.Linq;
 using static Android.Widget.CompoundButton;
 using static Android.Widget.TextView;
 using static Android.Views.View;
+using GenshinAssistant.Singletons;
 
 namespace GenshinAssistant.Views.Activities
 {
@@ -179,7 +180,7 @@ namespace GenshinAssistant.Views.Activities
                     void UpdateCalculator(int current, int target)
                     {
                         _calculator.AdventureRank = current;
-                        if (current != 60)
+                        if (current != GIDatabase.ADVENTURE_RANK_MAX)
                         {
                             var min = AdventureEXP.AmountRequired(current);
                             var max = AdventureEXP.AmountRequired(current + 1);
@@ -195,7 +196,7 @@ namespace GenshinAssistant.Views.Activities
                         UpdateAdventureRankTrackable();
                         TrackerSystem.SaveCalculatorChanges();
                     }
-                    LaunchInputDialog("Set Adventure Rank", Resource.Mipmap.icon_trailblaze_level_32, 0, new NumberValues(_calculator.AdventureRank, 1, 60), TrackerSystem.GetTargetLevelForCalculator(ProgressTracker.AdventureRank), UpdateCalculator);
+                    LaunchInputDialog("Set Adventure Rank", Resource.Mipmap.icon_trailblaze_level_32, 0, new NumberValues(_calculator.AdventureRank, GIDatabase.ADVENTURE_RANK_MIN, GIDatabase.ADVENTURE_RANK_MAX), TrackerSystem.GetTargetLevelForCalculator(ProgressTracker.AdventureRank), UpdateCalculator);
                 }
                 break;
 
@@ -319,12 +320,12 @@ namespace GenshinAssistant.Views.Activities
         private void AddCharacters()
         {
             var intent = IntentFactory.EntitySelectorIntent(this, "Choose Characters", "Character", 0, Database.GetCharacters().Select(x => x.Name).ToArray(), _calculator.Characters.ToArray(), null, new EntityListMenuItems(true, true, true));
-            StartActivityForResult(intent, 1001);
+            StartActivityForResult(intent, RequestCodes.CHARACTER_SELECTOR);
         }
         private void AddWeapons()
         {
             var intent = IntentFactory.EntitySelectorIntent(this, "Choose Weapons", "Weapon", 0, Database.GetWeapons().Select(x => x.Name).ToArray(), _calculator.Weapons.ToArray(), null, new EntityListMenuItems(true, true, true));
-            StartActivityForResult(intent, 1002);
+            StartActivityForResult(intent, RequestCodes.WEAPON_SELECTOR);
         }
         protected override void OnActivityResult(int requestCode, [GeneratedEnum] Result resultCode, Intent? data)
         {
@@ -343,7 +344,7 @@ namespace GenshinAssistant.Views.Activities
             System.Action? notifyDataSetChanged = default;
             switch (requestCode)
             {
-                case 1001:
+                case RequestCodes.CHARACTER_SELECTOR:
                     _calculator.Characters.Clear();
                     _calculator.Characters.AddRange(selected);
 
@@ -357,7 +358,7 @@ namespace GenshinAssistant.Views.Activities
                     notifyDataSetChanged = () => _adapterCharacter.NotifyDataSetChanged();
                     break;
 
-                case 1002:
+                case RequestCodes.WEAPON_SELECTOR:
                     _calculator.Weapons.Clear();
                     _calculator.Weapons.AddRange(selected);
 

@@ -30,6 +30,7 @@ using Calculator = GenshinAssistant.Persistance.Calculator;
 using Character = GenshinAssistant.AppDomain.Models.Entities.Character;
 using Weapon = GenshinAssistant.AppDomain.Models.Entities.Weapon;
 using EXP = GenshinAssistant.AppDomain.Models.EXP;
+using GenshinAssistant.Singletons;
 
 namespace GenshinAssistant.Views.Activities
 {
@@ -153,7 +154,7 @@ namespace GenshinAssistant.Views.Activities
         {
             var currentAdventureRank = _calculator.AdventureRank;
 
-            if (currentAdventureRank == 60)
+            if (currentAdventureRank == GIDatabase.ADVENTURE_RANK_MAX)
                 return;
             else if (currentAdventureRank == 0)
                 currentAdventureRank = TrackerSystem.GetGameTracker().AdventureRank;

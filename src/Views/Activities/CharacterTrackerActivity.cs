@@ -22,6 +22,7 @@ using GenshinAssistant.AppDomain.Models.Extra;
 using GenshinAssistant.AppDomain.Models.Talents;
 using GenshinAssistant.AppDomain.Enums;
 using GenshinAssistant.Models.Trackers;
+using GenshinAssistant.Singletons;
 using GenshinAssistant.Views.Activities.Abstract;
 using GenshinAssistant.Views.Fragments.Abstract;
 using GenshinAssistant.Views.Fragments.ProgressViewFragments;
@@ -127,7 +128,7 @@ class CharacterTrackerActivity : BaseActivity, View.IOnClickListener, IMenuItemO
                         return NextLevelFragment.CreateInstance("Character EXP", experience.Required, CharacterEXP.RemainingEXP(level, target), 
                             Resource.Drawable.ic_game_mora, _character, level, target, "Enhancement Materials");
                     }
-                    else return MessageFragment.CreateInstance(target == 90 ? "You have reached the maximum level.": "You have reached your target level.");
+                    else return MessageFragment.CreateInstance(target == GIDatabase.CHARACTER_LEVEL_MAX ? "You have reached the maximum level.": "You have reached your target level.");
                 }
             case ProgressTracker.Friendship:
                 {
@@ -138,26 +139,26 @@ class CharacterTrackerActivity : BaseActivity, View.IOnClickListener, IMenuItemO
                         return EXPFragment.CreateInstance("Companionship EXP", experience.Required, CompanionshipEXP.RemainingEXP(friendship, target), 
                             Resource.Drawable.ic_ui_item_vision_cards);
                     }
-                    else return MessageFragment.CreateInstance(target == 10 ? "You have reached the maximum level." : "You have reached your target level.");
+                    else return MessageFragment.CreateInstance(target == GIDatabase.FRIENDSHIP_LEVEL_MAX ? "You have reached the maximum level." : "You have reached your target level.");
                 }
             case ProgressTracker.Ascension:
                 {
                     int ascension = _tracker.GetAscensionPhase(), target = TrackerSystem.GetTargetLevel(_character, ProgressTracker.Ascension);
                     if (ascension != target) return RequiredMaterialsFragment.CreateInstance(_character, ascension, target,
                         "Ascension Materials", false);
-                    else return MessageFragment.CreateInstance(target == 6 ? "You have reached the maximum phase." : "You have reached your target phase.");
+                    else return MessageFragment.CreateInstance(target == GIDatabase.ASCENSION_LEVEL_MAX ? "You have reached the maximum phase." : "You have reached your target phase.");
                 }
             case ProgressTracker.Constellation:
                 {
                     int constellation = _tracker.GetConstellation(), target = TrackerSystem.GetTargetLevel(_character, ProgressTracker.Constellation);
                     if (constellation != target) return NextConstellationFragment.CreateInstance(_character, constellation);
-                    else return MessageFragment.CreateInstance(target == 6 ? "You have unlocked every Constellation." : "You have reached unlocked your target Constellation.");
+                    else return MessageFragment.CreateInstance(target == GIDatabase.CHARACTER_CONSTELLATION_MAX ? "You have unlocked every Constellation." : "You have reached unlocked your target Constellation.");
                 }
             case ProgressTracker.NormalAttack:
                 {
                     int normalAttack = _tracker.GetNormalAttackLevel(), target = TrackerSystem.GetTargetLevel(_character, ProgressTracker.NormalAttack);
                     if (normalAttack != target) return RequiredMaterialsFragment.CreateInstance(_character, normalAttack, target, "Talent 1", false);
-                    else return MessageFragment.CreateInstance(target == 10 ? "You have reached the maximum level." : "You have reached your target level.");
+                    else return MessageFragment.CreateInstance(target == GIDatabase.TALENT_LEVEL_MAX ? "You have reached the maximum level." : "You have reached your target level.");
                 }
             case ProgressTracker.ElementalSkill:
                 {
@@ -165,7 +166,7 @@ class CharacterTrackerActivity : BaseActivity, View.IOnClickListener, IMenuItemO
                     bool constellation = _elementalSkillProgressTrackerView.ConstellationAffect;
 
                     if (skill != target) return RequiredMaterialsFragment.CreateInstance(_character, skill, target, "Talent 2", constellation);
-                    else return MessageFragment.CreateInstance(target == 10 ? "You have reached the maximum level." : "You have reached your target level.");
+                    else return MessageFragment.CreateInstance(target == GIDatabase.TALENT_LEVEL_MAX ? "You have reached the maximum level." : "You have reached your target level.");
                 }
             case ProgressTracker.ElementalBurst:
                 {
@@ -173,7 +174,7 @@ class CharacterTrackerActivity : BaseActivity, View.IOnClickListener, IMenuItemO
                     bool constellation = _elementalBurstProgressTrackerView.ConstellationAffect;
 
                     if (burst != target) return RequiredMaterialsFragment.CreateInstance(_character, burst, target, "Talent 3", constellation);
-                    else return MessageFragment.CreateInstance(target == 10 ? "You have reached the maximum level." : "You have reached your target level.");
+                    else return MessageFragment.CreateInstance(target == GIDatabase.TALENT_LEVEL_MAX ? "You have reached the maximum level." : "You have reached your target level.");
                 }
             default: return null;
         }
@@ -452,7 +453,7 @@ class CharacterTrackerActivity : BaseActivity, View.IOnClickListener, IMenuItemO
             case Resource.Id.constraint_layout_level:
                 {
                     LaunchInputDialog("Set Character Level", Resource.Drawable.ic_game_mora, 0,
-                        new NumberValues() { Min = 1, Max = 90, Value = _tracker.GetLevel() }, TrackerSystem.GetTargetLevel(_character, ProgressTracker.Level),
+                        new NumberValues() { Min = GIDatabase.CHARACTER_LEVEL_MIN, Max = GIDatabase.CHARACTER_LEVEL_MAX, Value = _tracker.GetLevel() }, TrackerSystem.GetTargetLevel(_character, ProgressTracker.Level),
                         (value, target) =>
                         {
                             TrackerSystem.SetTrackerLevel(_character, _tracker, value);
@@ -481,7 +482,7 @@ class CharacterTrackerActivity : BaseActivity, View.IOnClickListener, IMenuItemO
             case Resource.Id.constraint_layout_friendship:
                 {
                     LaunchInputDialog("Set Friendship Level", Resource.Drawable.ic_ui_item_vision_cards, 0,
-                        new NumberValues() { Min = 1, Max = 10, Value = _tracker.GetFriendship() }, TrackerSystem.GetTargetLevel(_character, ProgressTracker.Friendship),
+                        new NumberValues() { Min = GIDatabase.FRIENDSHIP_LEVEL_MIN, Max = GIDatabase.FRIENDSHIP_LEVEL_MAX, Value = _tracker.GetFriendship() }, TrackerSystem.GetTargetLevel(_character, ProgressTracker.Friendship),
                         (value, target) =>
                         {
                             _tracker.SetFriendship(value);
@@ -499,7 +500,7 @@ class CharacterTrackerActivity : BaseActivity, View.IOnClickListener, IMenuItemO
             case Resource.Id.constraint_layout_ascension:
                 {
                     LaunchInputDialog("Set Ascension Phase", Resource.Drawable.ic_side_tab_bag, Resource.Color.universalRed,
-                        new NumberValues() { Min = 0, Max = 6, Value = _tracker.GetAscensionPhase() }, TrackerSystem.GetTargetLevel(_character, ProgressTracker.Ascension),
+                        new NumberValues() { Min = GIDatabase.ASCENSION_LEVEL_MIN, Max = GIDatabase.ASCENSION_LEVEL_MAX, Value = _tracker.GetAscensionPhase() }, TrackerSystem.GetTargetLevel(_character, ProgressTracker.Ascension),
                         (value, target) =>
                         {
                             _tracker.SetAscensionPhase(value);
@@ -528,7 +529,7 @@ class CharacterTrackerActivity : BaseActivity, View.IOnClickListener, IMenuItemO
             case Resource.Id.constraint_layout_constellation:
                 {
                     LaunchInputDialog("Set Constellation", Resource.Drawable.ic_ui_star_6, FormattedText.GetColorResource(_character.Element),
-                        new NumberValues() { Min = 0, Max = 6, Value = _tracker.GetConstellation() }, TrackerSystem.GetTargetLevel(_character, ProgressTracker.Constellation),
+                        new NumberValues() { Min = GIDatabase.CHARACTER_CONSTELLATION_MIN, Max = GIDatabase.CHARACTER_CONSTELLATION_MAX, Value = _tracker.GetConstellation() }, TrackerSystem.GetTargetLevel(_character, ProgressTracker.Constellation),
                         (value, target) =>
                         {
                             TrackerSystem.SetCharacterTrackerConstellation(_character, _tracker, value);
@@ -546,7 +547,7 @@ class CharacterTrackerActivity : BaseActivity, View.IOnClickListener, IMenuItemO
             case Resource.Id.constraint_layout_talent_1:
                 {
                     LaunchInputDialog($"Set Normal Attack Level", _talents![0].Icon, 0,
-                        new NumberValues() { Min = 1, Max = 10, Value = _tracker.GetNormalAttackLevel() }, TrackerSystem.GetTargetLevel(_character, ProgressTracker.NormalAttack),
+                        new NumberValues() { Min = GIDatabase.TALENT_LEVEL_MIN, Max = GIDatabase.TALENT_LEVEL_MAX, Value = _tracker.GetNormalAttackLevel() }, TrackerSystem.GetTargetLevel(_character, ProgressTracker.NormalAttack),
                         (value, target) =>
                         {
                             _tracker.SetNormalAttackLevel(value);
@@ -581,7 +582,7 @@ class CharacterTrackerActivity : BaseActivity, View.IOnClickListener, IMenuItemO
                             }
                         );
                     else LaunchInputDialog($"Set Elemental Skill Level", _talents![1].Icon, 0,
-                            new NumberValues() { Min = 1, Max = 10, Value = _tracker.GetElementalSkillLevel() }, TrackerSystem.GetTargetLevel(_character, ProgressTracker.ElementalSkill),
+                            new NumberValues() { Min = GIDatabase.TALENT_LEVEL_MIN, Max = GIDatabase.TALENT_LEVEL_MAX, Value = _tracker.GetElementalSkillLevel() }, TrackerSystem.GetTargetLevel(_character, ProgressTracker.ElementalSkill),
                             (value, target) =>
                             {
                                 _tracker.SetElementalSkillLevel(value);
@@ -616,7 +617,7 @@ class CharacterTrackerActivity : BaseActivity, View.IOnClickListener, IMenuItemO
                             }
                         );
                     else LaunchInputDialog($"Set Elemental Burst Level", _talents![2].Icon, 0,
-                        new NumberValues() { Min = 1, Max = 10, Value = _tracker.GetElementalBurstLevel() }, TrackerSystem.GetTargetLevel(_character, ProgressTracker.ElementalBurst),
+                        new NumberValues() { Min = GIDatabase.TALENT_LEVEL_MIN, Max = GIDatabase.TALENT_LEVEL_MAX, Value = _tracker.GetElementalBurstLevel() }, TrackerSystem.GetTargetLevel(_character, ProgressTracker.ElementalBurst),
                         (value, target) =>
                         {
                             _tracker.SetElementalBurstLevel(value);
@@ -713,14 +714,14 @@ class CharacterTrackerActivity : BaseActivity, View.IOnClickListener, IMenuItemO
         TrackerSystem.ResetAllTargetLevels(_character);
         TrackerSystem.SaveTrackerChanges();
 
-        _levelProgressTrackerView.SetMax(90);
-        _friendshipProgressTrackerView.SetMax(10);
-        _ascensionProgressTrackerView.SetMax(6);
-        _constellationProgressTrackerView.SetMax(6);
+        _levelProgressTrackerView.SetMax(GIDatabase.CHARACTER_LEVEL_MAX);
+        _friendshipProgressTrackerView.SetMax(GIDatabase.FRIENDSHIP_LEVEL_MAX);
+        _ascensionProgressTrackerView.SetMax(GIDatabase.ASCENSION_LEVEL_MAX);
+        _constellationProgressTrackerView.SetMax(GIDatabase.CHARACTER_CONSTELLATION_MAX);
 
-        _normalAttackProgressTrackerView.SetMax(10);
-        _elementalSkillProgressTrackerView.SetMax(10);
-        _elementalBurstProgressTrackerView.SetMax(10);
+        _normalAttackProgressTrackerView.SetMax(GIDatabase.TALENT_LEVEL_MAX);
+        _elementalSkillProgressTrackerView.SetMax(GIDatabase.TALENT_LEVEL_MAX);
+        _elementalBurstProgressTrackerView.SetMax(GIDatabase.TALENT_LEVEL_MAX);
     }
 
     private void Settings_OnClick()

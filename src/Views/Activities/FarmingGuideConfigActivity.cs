@@ -17,6 +17,7 @@ using GenshinAssistant.Views.Fragments.Mini;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using GenshinAssistant.Constants;
 
 namespace GenshinAssistant.Views.Activities
 {
@@ -90,7 +91,7 @@ namespace GenshinAssistant.Views.Activities
                 feature: "Farming Guide",
                 menuItems: new EntityListMenuItems(true, true, true));
 
-            StartActivityForResult(intent, 1001);
+            StartActivityForResult(intent, RequestCodes.CHARACTER_SELECTOR);
         }
 
         private void Adapter_OnItemClick(int adapterPosition)
@@ -142,7 +143,7 @@ namespace GenshinAssistant.Views.Activities
                     "Party",
                     new EntityListMenuItems(true, true, true));
 
-                StartActivityForResult(intent, 1002);
+                StartActivityForResult(intent, RequestCodes.WEAPON_SELECTOR);
             }
             else if (type == typeof(ArtifactSet))
             {
@@ -158,7 +159,7 @@ namespace GenshinAssistant.Views.Activities
                     null,
                     new EntityListMenuItems(true, true, true));
 
-                StartActivityForResult(intent, 1003);
+                StartActivityForResult(intent, RequestCodes.ARTIFACT_SELECTOR);
             }
         }
 
@@ -172,18 +173,18 @@ namespace GenshinAssistant.Views.Activities
 
             switch (requestCode)
             {
-                case 1001:
+                case RequestCodes.CHARACTER_SELECTOR:
                     FarmingGuide.UpdateCustomFarmingGuideCharacters(selected);
                     FarmingGuide.SaveChanges();
 
                     _adapter!.NotifyDataSetChanged();
                     break;
 
-                case 1002:
+                case RequestCodes.WEAPON_SELECTOR:
                     SetWeapon(selected);
                     break;
 
-                case 1003:
+                case RequestCodes.ARTIFACT_SELECTOR:
                     SetArtifacts(selected);
                     break;
 

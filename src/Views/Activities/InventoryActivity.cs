@@ -14,6 +14,7 @@ using GenshinAssistant.Views.Activities.Abstract;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using GenshinAssistant.Constants;
 
 namespace GenshinAssistant.Views.Activities
 {
@@ -205,7 +206,7 @@ namespace GenshinAssistant.Views.Activities
                             null,
                             new Models.Structures.EntityListMenuItems(false, true, true));
 
-                    StartActivityForResult(intent, 1001);
+                    StartActivityForResult(intent, RequestCodes.CHARACTER_SELECTOR);
                     break;
 
                 case 1:
@@ -219,7 +220,7 @@ namespace GenshinAssistant.Views.Activities
                             null,
                             new Models.Structures.EntityListMenuItems(false, true, true));
 
-                    StartActivityForResult(intent, 1002);
+                    StartActivityForResult(intent, RequestCodes.WEAPON_SELECTOR);
                     break;
 
                 default:
@@ -239,13 +240,13 @@ namespace GenshinAssistant.Views.Activities
 
             switch (requestCode)
             {
-                case 1001:
+                case RequestCodes.CHARACTER_SELECTOR:
                     InventorySystem!.UpdateCharacters(selected);
                     InventorySystem.SaveCharacters();
                     InventorySystem.InvokeCharactersChanged();
                     break;
 
-                case 1002:
+                case RequestCodes.WEAPON_SELECTOR:
                     InventorySystem!.UpdateWeapons(selected);
                     InventorySystem.SaveWeapons();
                     InventorySystem.InvokeWeaponsChanged();

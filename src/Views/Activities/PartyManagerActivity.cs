@@ -25,6 +25,7 @@ using View = Android.Views.View;
 using GenshinAssistant.Views.Fragments.Abstract;
 using GenshinAssistant.Extensions;
 using GenshinAssistant.Interfaces;
+using GenshinAssistant.Constants;
 
 namespace GenshinAssistant.Views.Activities
 {
@@ -265,7 +266,7 @@ namespace GenshinAssistant.Views.Activities
                     feature: "Party",
                     menuItems: new Models.Structures.EntityListMenuItems(true, true, true));
 
-                StartActivityForResult(intent, 1002);
+                StartActivityForResult(intent, RequestCodes.WEAPON_SELECTOR);
 
             }
             else if (type == typeof(ArtifactSet))
@@ -281,7 +282,7 @@ namespace GenshinAssistant.Views.Activities
                     feature: null,
                     menuItems: new Models.Structures.EntityListMenuItems(true, true, true));
 
-                StartActivityForResult(intent, 1003);
+                StartActivityForResult(intent, RequestCodes.ARTIFACT_SELECTOR);
             }
         }
 
@@ -297,7 +298,7 @@ namespace GenshinAssistant.Views.Activities
                 feature: "Party",
                 menuItems: new Models.Structures.EntityListMenuItems(true, true, true));
 
-            StartActivityForResult(intent, 1001);
+            StartActivityForResult(intent, RequestCodes.CHARACTER_SELECTOR);
         }
 
         protected override void OnActivityResult(int requestCode, Android.App.Result resultCode, Android.Content.Intent data)
@@ -312,14 +313,14 @@ namespace GenshinAssistant.Views.Activities
 
             switch (requestCode)
             {
-                case 1001:
+                case RequestCodes.CHARACTER_SELECTOR:
                 SetParty(selected);
                 SetFragment(PartyBonusFragment.CreateInstance());
                 break;
-                case 1002:
+                case RequestCodes.WEAPON_SELECTOR:
                 SetWeapon(selected);
                 break;
-                case 1003:
+                case RequestCodes.ARTIFACT_SELECTOR:
                 SetArtifacts(selected);
                 break;
                 default:

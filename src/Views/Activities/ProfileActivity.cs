@@ -52,8 +52,8 @@ namespace GenshinAssistant.Views.Activities
             FindViewById<TextView>(Resource.Id.tv_adventure_rank).SetText($"{_tracker.AdventureRank}").ToFont();
             FindViewById<TextView>(Resource.Id.tv_trust_rank_value).SetText($"{_tracker.TrustRank}").ToFont();
 
-            FindViewById<ProgressBar>(Resource.Id.progress_adventure_rank).SetValues(new Models.NumberValues() { Value = _tracker.AdventureRank, Min = 1, Max = 60 });
-            FindViewById<ProgressBar>(Resource.Id.progress_trust_rank).SetValues(new Models.NumberValues() { Value = _tracker.TrustRank, Min = 0, Max = 10 });
+            FindViewById<ProgressBar>(Resource.Id.progress_adventure_rank).SetValues(new Models.NumberValues() { Value = _tracker.AdventureRank, Min = GIDatabase.ADVENTURE_RANK_MIN, Max = GIDatabase.ADVENTURE_RANK_MAX });
+            FindViewById<ProgressBar>(Resource.Id.progress_trust_rank).SetValues(new Models.NumberValues() { Value = _tracker.TrustRank, Min = GIDatabase.TRUST_RANK_MIN, Max = GIDatabase.TRUST_RANK_MAX });
 
             FindViewById<TextView>(Resource.Id.tv_account_server).SetText($"Server: {Server.CurrentServer}").ToFont();
             FindViewById<TextView>(Resource.Id.tv_account_id).SetText($"UID: {_tracker.UID}").ToFont();

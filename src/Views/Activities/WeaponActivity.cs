@@ -15,6 +15,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using static Android.Views.View;
+using GenshinAssistant.Singletons;
 
 namespace GenshinAssistant.Views.Activities
 {
@@ -168,9 +169,9 @@ namespace GenshinAssistant.Views.Activities
             _refinementButtonGroup.ExpandView(level - 1);
             _textviewRefinement.SetHtmlText(_weapon.GetRefinementForLevel(level));
             _textviewRefinementCost.SetText($"{_weapon.GetRefinementCost(level):N0}");
-            _textviewRefinementNextLevel.SetText(level != 5 ? GetString(Resource.String.taptoimprove) : GetString(Resource.String.maxed));
-            _imageviewRefinementMora.SetVisible(level != 5, ViewStates.Invisible);
-            _textviewRefinementCost.SetVisible(level != 5, ViewStates.Invisible);
+            _textviewRefinementNextLevel.SetText(level != GIDatabase.REFINEMENT_LEVEL_MAX ? GetString(Resource.String.taptoimprove) : GetString(Resource.String.maxed));
+            _imageviewRefinementMora.SetVisible(level != GIDatabase.REFINEMENT_LEVEL_MAX, ViewStates.Invisible);
+            _textviewRefinementCost.SetVisible(level != GIDatabase.REFINEMENT_LEVEL_MAX, ViewStates.Invisible);
         }
 
         private void SetWeaponSeries()

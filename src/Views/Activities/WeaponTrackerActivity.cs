@@ -20,6 +20,7 @@ using GenshinAssistant.Models.Trackers;
 using GenshinAssistant.Extensions;
 using GenshinAssistant.Enums;
 using GenshinAssistant.AppDomain.Models.Extra;
+using GenshinAssistant.Singletons;
 using static GenshinAssistant.App;
 
 using View = Android.Views.View;
@@ -338,7 +339,7 @@ namespace GenshinAssistant.Views.Activities
                     }
                 case Resource.Id.Ascension_IncludeLayout:
                     {
-                        LaunchInputDialog("Set Ascension Phase", Resource.Drawable.icon_level_ascension, Resource.Color.selector_navigation_inverse, new NumberValues() { Min = 0, Max = 6, Value = _tracker.AscensionPhase }, GetTargetLevel(ProgressTracker.Ascension), (value, target) =>
+                        LaunchInputDialog("Set Ascension Phase", Resource.Drawable.icon_level_ascension, Resource.Color.selector_navigation_inverse, new NumberValues() { Min = GIDatabase.ASCENSION_LEVEL_MIN, Max = GIDatabase.ASCENSION_LEVEL_MAX, Value = _tracker.AscensionPhase }, GetTargetLevel(ProgressTracker.Ascension), (value, target) =>
                         {
                             _tracker.AscensionPhase = value;
                             SetTargetLevel(ProgressTracker.Ascension, target);
@@ -359,7 +360,7 @@ namespace GenshinAssistant.Views.Activities
                     }
                 case Resource.Id.Refinement_IncludeLayout:
                     {
-                        LaunchInputDialog("Set Refinement Rank", Resource.Drawable.icon_talent_weapon_refinement, 0, new NumberValues() { Min = 1, Max = 5, Value = _tracker.RefinementLevel }, GetTargetLevel(ProgressTracker.Refinement), (value, target) =>
+                        LaunchInputDialog("Set Refinement Rank", Resource.Drawable.icon_talent_weapon_refinement, 0, new NumberValues() { Min = GIDatabase.REFINEMENT_LEVEL_MIN, Max = GIDatabase.REFINEMENT_LEVEL_MAX, Value = _tracker.RefinementLevel }, GetTargetLevel(ProgressTracker.Refinement), (value, target) =>
                         {
                             TrackerSystem.SetWeaponTrackerRefinement(_weapon, _tracker, value);
                             SetTargetLevel(ProgressTracker.Refinement, target);
@@ -407,8 +408,8 @@ namespace GenshinAssistant.Views.Activities
             return progress switch
             {
                 ProgressTracker.Level => PrefManager.GetInt($"{_weapon.Name} Target Level", 90),
-                ProgressTracker.Ascension => PrefManager.GetInt($"{_weapon.Name} Target Ascension", 6),
-                ProgressTracker.Refinement => PrefManager.GetInt($"{_weapon.Name} Target Refinement", 5),
+                ProgressTracker.Ascension => PrefManager.GetInt($"{_weapon.Name} Target Ascension", GIDatabase.ASCENSION_LEVEL_MAX),
+                ProgressTracker.Refinement => PrefManager.GetInt($"{_weapon.Name} Target Refinement", GIDatabase.REFINEMENT_LEVEL_MAX),
                 _ => 0
             };
         }
@@ -431,12 +432,12 @@ namespace GenshinAssistant.Views.Activities
 
         private void ResetTargetLevels()
         {
-            SetTargetLevel(ProgressTracker.Level, 90);
-            SetTargetLevel(ProgressTracker.Ascension, 6);
-            SetTargetLevel(ProgressTracker.Refinement, 5);
+            SetTargetLevel(ProgressTracker.Level, GIDatabase.CHARACTER_LEVEL_MAX);
+            SetTargetLevel(ProgressTracker.Ascension, GIDatabase.ASCENSION_LEVEL_MAX);
+            SetTargetLevel(ProgressTracker.Refinement, GIDatabase.REFINEMENT_LEVEL_MAX);
             _levelTrackerProgressView.SetMax(90);
-            _ascensionTrackerProgressView.SetMax(6);
-            _refinementTrackerProgressView.SetMax(5);
+            _ascensionTrackerProgressView.SetMax(GIDatabase.ASCENSION_LEVEL_MAX);
+            _refinementTrackerProgressView.SetMax(GIDatabase.REFINEMENT_LEVEL_MAX);
         }
 
         private void Settings_OnClick()

@@ -1,8 +1,10 @@
+using GenshinAssistant.Singletons;
+
 namespace GenshinAssistant.AppDomain.Models.Banners {
     internal class StandardBanner : Banner {
         public override int FiveStarPity {
             get {
-                return 90;
+                return GIDatabase.STANDARD_WISH_PITY;
             }
         }
 

@@ -1,10 +1,11 @@
 using GenshinAssistant.Models.Banners;
+using GenshinAssistant.Singletons;
 
 namespace GenshinAssistant.AppDomain.Models.Banners {
     internal class WeaponBanner : Banner {
         public override int FiveStarPity {
             get {
-                return 80;
+                return GIDatabase.WEAPON_WISH_PITY;
             }
         }
 

@@ -11,7 +11,7 @@ namespace GenshinAssistant.AppDomain.Models.Builds
 
         public string GetRefinementString()
         {
-            if (Refinement != 5)
+            if (Refinement != GIDatabase.REFINEMENT_LEVEL_MAX)
                 return string.Format("R{0}+", Refinement);
 
             return string.Format("R{0}", Refinement);

@@ -60,7 +60,7 @@ namespace GenshinAssistant.AppDomain.Models.Collections
         public bool CanAscend()
         {
             var phase = Singleton<TrackerSystem>.Instance.GetCharacterTracker(Character).GetAscensionPhase();
-            if (phase == 6) return false;
+            if (phase == GIDatabase.ASCENSION_LEVEL_MAX) return false;
 
             var booleanList = new List<bool>();
 

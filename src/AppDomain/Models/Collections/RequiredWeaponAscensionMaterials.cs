@@ -51,7 +51,7 @@ namespace GenshinAssistant.AppDomain.Models.Collections {
 
         public bool CanAscend() {
             int phase = TrackerSystem.Instance.GetWeaponTracker(Weapon).AscensionPhase;
-            if (phase == 6) return false;
+            if (phase == GIDatabase.ASCENSION_LEVEL_MAX) return false;
 
             List<bool> materialResults = new List<bool>();
             foreach (var material in Materials) {

@@ -26,6 +26,7 @@ using GenshinAssistant.Views.Fragments.Navigation;
 using Fragment = AndroidX.Fragment.App.Fragment;
 using Uri = Android.Net.Uri;
 using View = Android.Views.View;
+using GenshinAssistant.Constants;
 
 namespace GenshinAssistant.Views.Activities.Abstract;
 
@@ -149,7 +150,7 @@ internal abstract class BaseNavigationActivity : BaseActivity, View.IOnClickList
             return;
         }
 
-        if (requestCode is 1010)
+        if (requestCode is RequestCodes.NAV_HEADER_SELECTOR)
         {
             var values = data!.GetStringArrayExtra("Selected");
             string? selectedName = values?.FirstOrDefault();
@@ -161,7 +162,7 @@ internal abstract class BaseNavigationActivity : BaseActivity, View.IOnClickList
             }
         }
 
-        if (requestCode is 1011)
+        if (requestCode is RequestCodes.NAV_HEADER_ICON_SELECTOR)
         {
             var values = data!.GetStringArrayExtra("Selected");
             string? selectedName = values?.FirstOrDefault();
@@ -228,14 +229,14 @@ internal abstract class BaseNavigationActivity : BaseActivity, View.IOnClickList
     {
         string navHeaderName = AppSettings.GetNavHeaderIcon();
         var intent = IntentFactory.EntitySelectorIntent(this, "Choose Icon", nameof(Character), 1, null, new[] { navHeaderName }, null, new EntityListMenuItems(false, true, true));
-        StartActivityForResult(intent, 1011);
+        StartActivityForResult(intent, RequestCodes.NAV_HEADER_ICON_SELECTOR);
     }
 
     private void ButtonNamecard_OnClick()
     {
         string navHeaderName = AppSettings.GetNavHeaderNamecard();
         var intent = IntentFactory.EntitySelectorIntent(this, "Choose Header", nameof(Namecard), 1, null, new[] { navHeaderName }, null, new EntityListMenuItems(false, true, false));
-        StartActivityForResult(intent, 1010);
+        StartActivityForResult(intent, RequestCodes.NAV_HEADER_SELECTOR);
     }
 
     private void ButtonTravelerElement_OnClick()

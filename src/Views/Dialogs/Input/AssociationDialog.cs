@@ -14,6 +14,7 @@ using System.Linq;
 using System.Text;
 using static Android.Views.ViewGroup;
 using GenshinAssistant.Models.Structures;
+using GenshinAssistant.Constants;
 
 namespace GenshinAssistant.Views.Dialogs.Input
 {
@@ -84,14 +85,14 @@ namespace GenshinAssistant.Views.Dialogs.Input
                 var values = Database.GetWeapons().Where(x => x.TypeOfWeapon == character.TypeOfWeapon).Select(x => x.Name).ToArray();
                 var change = IntentFactory.EntitySelectorIntent(Activity, "Choose Weapon", "Weapon", 1, values, new string[] { association.Weapon ?? string.Empty }, "Party", new EntityListMenuItems(true, true, true));
 
-                Activity.StartActivityForResult(change, 1002);
+                Activity.StartActivityForResult(change, RequestCodes.WEAPON_SELECTOR);
             }
             else if (type == typeof(ArtifactSet))
             {
                 association.TryGetArtifacts(Database, out var pieces);
 
                 var change = IntentFactory.EntitySelectorIntent(Activity, "Choose Artifacts", "Artifact", 3, null, pieces.Select(x => x.Name).ToArray(), null, new EntityListMenuItems(true, true, true));
-                Activity.StartActivityForResult(change, 1003);
+                Activity.StartActivityForResult(change, RequestCodes.ARTIFACT_SELECTOR);
             }
 
             ChangeGear?.Invoke(type, character, association);

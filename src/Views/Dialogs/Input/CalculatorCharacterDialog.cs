@@ -79,7 +79,7 @@ namespace GenshinAssistant.Views.Dialogs.Input
                         "Set Character Level",
                         Resource.Drawable.icon_star_24dp_circled,
                         0,
-                        new NumberValues { Min = 1, Max = 90, Value = _characterCalculatorTracker.GetLevel() },
+                        new NumberValues { Min = GIDatabase.CHARACTER_LEVEL_MIN, Max = GIDatabase.CHARACTER_LEVEL_MAX, Value = _characterCalculatorTracker.GetLevel() },
                         TrackerSystem.GetTargetLevelForCalculator(_character, ProgressTracker.Level),
                         (int value, int target) =>
                         {
@@ -121,7 +121,7 @@ namespace GenshinAssistant.Views.Dialogs.Input
                         "Set Ascension Phase",
                         Resource.Drawable.icon_characters_8dp,
                         Resource.Color.colorPrimary,
-                        new NumberValues { Min = 0, Max = 6, Value = _characterCalculatorTracker.GetAscensionPhase() },
+                        new NumberValues { Min = GIDatabase.ASCENSION_LEVEL_MIN, Max = GIDatabase.ASCENSION_LEVEL_MAX, Value = _characterCalculatorTracker.GetAscensionPhase() },
                         TrackerSystem.GetTargetLevelForCalculator(_character, ProgressTracker.Ascension),
                         (int value, int target) =>
                         {
@@ -166,7 +166,7 @@ namespace GenshinAssistant.Views.Dialogs.Input
                                 "Set Normal Attack Level",
                                 talents[0].Icon,
                                 0,
-                                new NumberValues { Min = 1, Max = 10, Value = _characterCalculatorTracker.GetNormalAttackLevel() },
+                                new NumberValues { Min = GIDatabase.TALENT_LEVEL_MIN, Max = GIDatabase.TALENT_LEVEL_MAX, Value = _characterCalculatorTracker.GetNormalAttackLevel() },
                                 TrackerSystem.GetTargetLevelForCalculator(_character, ProgressTracker.NormalAttack),
                                 (int value, int target) =>
                                 {
@@ -203,7 +203,7 @@ namespace GenshinAssistant.Views.Dialogs.Input
                                 "Set Elemental Skill Level",
                                 talents[1].Icon,
                                 0,
-                                new NumberValues { Min = 1, Max = 10, Value = _characterCalculatorTracker.GetElementalSkillLevel() },
+                                new NumberValues { Min = GIDatabase.TALENT_LEVEL_MIN, Max = GIDatabase.TALENT_LEVEL_MAX, Value = _characterCalculatorTracker.GetElementalSkillLevel() },
                                 TrackerSystem.GetTargetLevelForCalculator(_character, ProgressTracker.ElementalSkill),
                                 (int value, int target) =>
                                 {
@@ -240,7 +240,7 @@ namespace GenshinAssistant.Views.Dialogs.Input
                                 "Set Elemental Burst Level",
                                 talents[2].Icon,
                                 0,
-                                new NumberValues { Min = 1, Max = 10, Value = _characterCalculatorTracker.GetElementalBurstLevel() },
+                                new NumberValues { Min = GIDatabase.TALENT_LEVEL_MIN, Max = GIDatabase.TALENT_LEVEL_MAX, Value = _characterCalculatorTracker.GetElementalBurstLevel() },
                                 TrackerSystem.GetTargetLevelForCalculator(_character, ProgressTracker.ElementalBurst),
                                 (int value, int target) =>
                                 {

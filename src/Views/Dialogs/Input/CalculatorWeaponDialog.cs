@@ -17,6 +17,7 @@ using GenshinAssistant.Views.Dialogs.Options;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using GenshinAssistant.Singletons;
 
 namespace GenshinAssistant.Views.Dialogs.Input
 {
@@ -109,7 +110,7 @@ namespace GenshinAssistant.Views.Dialogs.Input
 
             CreateTrackableView(view.FindViewById<View>(Resource.Id.tracker_ascension), 0, "Ascension", _weaponCalculatorTracker.AscensionPhase, TrackerSystem.GetTargetLevelForCalculator(_weapon, 0, ProgressTracker.Ascension), () =>
             {
-                LaunchInputDialog("Set Ascension Phase", Resource.Drawable.vd_ascension_applied, Resource.Color.white, new NumberValues { Min = 0, Max = 6, Value = _weaponCalculatorTracker.AscensionPhase }, TrackerSystem.GetTargetLevelForCalculator(_weapon, 0, ProgressTracker.Ascension), (value, target) =>
+                LaunchInputDialog("Set Ascension Phase", Resource.Drawable.vd_ascension_applied, Resource.Color.white, new NumberValues { Min = GIDatabase.ASCENSION_LEVEL_MIN, Max = GIDatabase.ASCENSION_LEVEL_MAX, Value = _weaponCalculatorTracker.AscensionPhase }, TrackerSystem.GetTargetLevelForCalculator(_weapon, 0, ProgressTracker.Ascension), (value, target) =>
                 {
                     _weaponCalculatorTracker.SetAscensionPhase(value);
                     TrackerSystem.SetTargetLevelForCalculator(_weapon, 0, ProgressTracker.Ascension, target);

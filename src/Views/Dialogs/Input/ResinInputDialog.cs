@@ -81,8 +81,8 @@ namespace GenshinAssistant.Views.Dialogs.Input
 
                 if (value < 0)
                     value = 0;
-                if (value > 160)
-                    value = 160;
+                if (value > ResinTracker.RESIN_CAP)
+                    value = ResinTracker.RESIN_CAP;
 
                 _numberPicker.Value = value;
 

@@ -26,6 +26,7 @@ using Google.Android.Material.BottomSheet;
 using Google.Android.Material.FloatingActionButton;
 using Xamarin.Essentials;
 using Math = System.Math;
+using GenshinAssistant.Singletons;
 
 namespace GenshinAssistant.Views.Dialogs.Tracker {
     class GameTrackerDialog : BaseDialogFragment, View.IOnClickListener {
@@ -76,9 +77,9 @@ namespace GenshinAssistant.Views.Dialogs.Tracker {
 
             SetupProgressTracker(0, Resource.Drawable.ic_flag_avatar, "UID", $"{_tracker.UID}");
             SetupProgressTracker(1, Resource.Drawable.ic_custom_world_64, "Server", $"{Server.CurrentServer}");
-            SetupProgressTracker(2, Resource.Drawable.ic_star_64, "Adventure Rank", _tracker.AdventureRank, 60);
+            SetupProgressTracker(2, Resource.Drawable.ic_star_64, "Adventure Rank", _tracker.AdventureRank, GIDatabase.ADVENTURE_RANK_MAX);
             SetupProgressTracker(3, Resource.Drawable.ic_tea_64, "World Level", (int)_tracker.WorldLevel, 8);
-            SetupProgressTracker(4, Resource.Drawable.ic_compass_64, "Trust Rank", _tracker.TrustRank, 10);
+            SetupProgressTracker(4, Resource.Drawable.ic_compass_64, "Trust Rank", _tracker.TrustRank, GIDatabase.TRUST_RANK_MAX);
 
             _buttonProfile = view.FindViewById<ExtendedFloatingActionButton>(Resource.Id.button_profile)!.ToFont();
             RegisterEvents();
@@ -142,7 +143,7 @@ namespace GenshinAssistant.Views.Dialogs.Tracker {
                     });
                     break;
                 case Resource.Id.button_adventure_rank:
-                    LaunchInputDialog(2, "Set Adventure Rank", null!, Resource.Drawable.ic_star_64, new NumberValues { Min = 1, Max = 60, Value = _tracker.AdventureRank }, value => {
+                    LaunchInputDialog(2, "Set Adventure Rank", null!, Resource.Drawable.ic_star_64, new NumberValues { Min = GIDatabase.ADVENTURE_RANK_MIN, Max = GIDatabase.ADVENTURE_RANK_MAX, Value = _tracker.AdventureRank }, value => {
                         var prevRank = _tracker.AdventureRank; 
                         _tracker.AdventureRank = value;
                         TrackerSystem.SaveTrackerChanges();
@@ -158,7 +159,7 @@ namespace GenshinAssistant.Views.Dialogs.Tracker {
                     });
                     break;
                 case Resource.Id.button_reputation:
-                    LaunchInputDialog(4, "Set Trust Rank", null!, Resource.Drawable.ic_compass_64, new NumberValues { Min = 0, Max = 10, Value = _tracker.TrustRank }, value => {
+                    LaunchInputDialog(4, "Set Trust Rank", null!, Resource.Drawable.ic_compass_64, new NumberValues { Min = GIDatabase.TRUST_RANK_MIN, Max = GIDatabase.TRUST_RANK_MAX, Value = _tracker.TrustRank }, value => {
                         var prevRank = _tracker.TrustRank; 
                         _tracker.TrustRank = value;
                         TrackerSystem.SaveTrackerChanges();

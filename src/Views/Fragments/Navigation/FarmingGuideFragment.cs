@@ -22,6 +22,7 @@ using GenshinAssistant.Views.Fragments.Navigation.Abstract;
 using GenshinAssistant.Views.Wrappers;
 using GenshinAssistant.Adapters.Recyclers;
 using GenshinAssistant.Factory;
+using GenshinAssistant.Constants;
 
 namespace GenshinAssistant.Views.Fragments.Navigation
 {
@@ -186,7 +187,7 @@ namespace GenshinAssistant.Views.Fragments.Navigation
                 .GetStringArrayExtra("Selected")?
                 .FirstOrDefault();
 
-            if (requestCode == 1001)
+            if (requestCode == RequestCodes.CHARACTER_SELECTOR)
             {
                 if (Database.TryGetCharacter(selected, out Character? character))
                 {
@@ -194,7 +195,7 @@ namespace GenshinAssistant.Views.Fragments.Navigation
                 }
             }
 
-            if (requestCode == 1002)
+            if (requestCode == RequestCodes.WEAPON_SELECTOR)
             {
                 if (Database.TryGetWeapon(selected, out Weapon? weapon))
                 {
@@ -202,7 +203,7 @@ namespace GenshinAssistant.Views.Fragments.Navigation
                 }
             }
 
-            if (requestCode == 1003)
+            if (requestCode == RequestCodes.ARTIFACT_SELECTOR)
             {
                 if (Database.TryGetArtifact(selected, out ArtifactSet? artifact))
                 {
@@ -344,7 +345,7 @@ namespace GenshinAssistant.Views.Fragments.Navigation
                         null,
                         new EntityListMenuItems(true, false, true)
                     );
-                    this.Activity.StartActivityForResult(intent, 1001);
+                    this.Activity.StartActivityForResult(intent, RequestCodes.CHARACTER_SELECTOR);
                     break;
                 
                 case Resource.Id.button_weapons:
@@ -358,7 +359,7 @@ namespace GenshinAssistant.Views.Fragments.Navigation
                         null,
                         new EntityListMenuItems(true, false, true)
                     );
-                    this.Activity.StartActivityForResult(intent, 1002);
+                    this.Activity.StartActivityForResult(intent, RequestCodes.WEAPON_SELECTOR);
                     break;
 
                 case Resource.Id.button_artifacts:
@@ -372,7 +373,7 @@ namespace GenshinAssistant.Views.Fragments.Navigation
                         null,
                         new EntityListMenuItems(false, false, true)
                     );
-                    this.Activity.StartActivityForResult(intent, 1003);
+                    this.Activity.StartActivityForResult(intent, RequestCodes.ARTIFACT_SELECTOR);
                     break;
             }
         }

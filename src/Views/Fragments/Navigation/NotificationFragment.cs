@@ -24,6 +24,7 @@ using GenshinAssistant.Singletons;
 using GenshinAssistant.Views.Activities.Abstract;
 using GenshinAssistant.Views.Dialogs.Input;
 using GenshinAssistant.Views.Fragments.Navigation.Abstract;
+using GenshinAssistant.Constants;
 
 namespace GenshinAssistant.Views.Fragments.Navigation
 {
@@ -214,7 +215,7 @@ namespace GenshinAssistant.Views.Fragments.Navigation
             }
             else
             {
-                ReminderManager.CancelReminder(999);
+                ReminderManager.CancelReminder(RequestCodes.DAILY_CHECK_IN);
             }
         }
 

@@ -119,7 +119,7 @@ namespace GenshinAssistant.Views.Fragments.Navigation
         
         private void UpdateView()
         {
-            var isFull = this.ResinTracker.Resin == 160;
+            var isFull = this.ResinTracker.Resin == ResinTracker.RESIN_CAP;
 
             this.SetTime(this.ResinTracker.TimeRemaining.ToTimeString() ?? "");
             this.SetResin(this.ResinTracker.Resin);
@@ -130,7 +130,7 @@ namespace GenshinAssistant.Views.Fragments.Navigation
 
             this._buttonStart!
                 .SetVisible(!this.ResinTracker.HasStoredState() && !this.ResinTracker.IsRunning)
-                .SetEnabled(!(this.ResinTracker.Resin == 160));
+                .SetEnabled(!(this.ResinTracker.Resin == ResinTracker.RESIN_CAP));
             this._buttonStop!.SetVisible(this.ResinTracker.IsRunning);
             this._buttonResume!.SetVisible(this.ResinTracker.HasStoredState());
         }
@@ -144,7 +144,7 @@ namespace GenshinAssistant.Views.Fragments.Navigation
         {
             this._progressRegenerated!.SetProgressCompat(this.ResinTracker.Counter);
             this._progressTotal!.SetProgressCompat(resin);
-            this._textviewResin!.SetText($"{resin} / {160}");
+            this._textviewResin!.SetText($"{resin} / {ResinTracker.RESIN_CAP}");
         }
         private void SetTime(string time) => this._textviewTime!.SetText(time);
         
@@ -168,7 +168,7 @@ namespace GenshinAssistant.Views.Fragments.Navigation
 
             this._buttonResin!.HapticFeedback();
 
-            var dialog = ResinInputDialog.CreateInstance(Resource.Drawable.orib, this.Resources!.GetString(Resource.String.Resin), new NumberValues { Max = 160, Min = 0, Value = this.ResinTracker.Resin });
+            var dialog = ResinInputDialog.CreateInstance(Resource.Drawable.orib, this.Resources!.GetString(Resource.String.Resin), new NumberValues { Max = ResinTracker.RESIN_CAP, Min = 0, Value = this.ResinTracker.Resin });
 
             void OnConfirm(int resin)
             {

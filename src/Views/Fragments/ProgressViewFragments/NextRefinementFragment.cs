@@ -5,6 +5,7 @@ using GenshinAssistant.AppDomain.Models.Entities;
 using GenshinAssistant.Extensions;
 using GenshinAssistant.Views.Fragments.Abstract;
 using System.Collections.Generic;
+using GenshinAssistant.Singletons;
 
 namespace GenshinAssistant.Views.Fragments.ProgressViewFragments
 {
@@ -60,7 +61,7 @@ namespace GenshinAssistant.Views.Fragments.ProgressViewFragments
             }
             else
             {
-                if (maxRank == 5) // has reached max refinement rank
+                if (maxRank == GIDatabase.REFINEMENT_LEVEL_MAX) // has reached max refinement rank
                     view.SetProgressFragmentTitle("Max Refinement Rank", 0, 0);
                 else // has reached target rank but still below max
                     view.SetProgressFragmentTitle("Target Refinement Rank", 0, 0);

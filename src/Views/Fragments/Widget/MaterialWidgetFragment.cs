@@ -17,6 +17,7 @@ using GenshinAssistant.Models.Structures;
 using GenshinAssistant.Views.Fragments.Abstract;
 using GenshinAssistant.Views.Wrappers;
 using Enums = GenshinAssistant.Enums;
+using GenshinAssistant.Singletons;
 
 namespace GenshinAssistant.Views.Fragments.Widget
 {
@@ -140,7 +141,7 @@ namespace GenshinAssistant.Views.Fragments.Widget
             _buttonTotalMaterials.SetOnClickListener(null);
         }
 
-        protected virtual int GetMaxPhase() => 6;
+        protected virtual int GetMaxPhase() => GIDatabase.ASCENSION_LEVEL_MAX;
 
         protected virtual List<MaterialCollection> GetMaterialCollection()
         {

@@ -15,6 +15,7 @@ using GenshinAssistant.Views.Wrappers;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Linq;
+using GenshinAssistant.Singletons;
 
 namespace GenshinAssistant.Views.Fragments.Widget
 {
@@ -132,7 +133,7 @@ namespace GenshinAssistant.Views.Fragments.Widget
 
         protected override int GetMaxPhase()
         {
-            return 10;
+            return GIDatabase.TALENT_LEVEL_MAX;
         }
 
         public async override void OnClick(View view)
