@@ -8,7 +8,7 @@ using GenshinAssistant.Singletons;
 namespace GenshinAssistant.AppDomain.Models.Sources.Domains
 {
     /// <summary>
-    /// A <see cref="GIDomainEntity"/> that rewards Artifacts
+    /// A <see cref="Abstract.Domain"/> that rewards Artifacts
     /// </summary>
     internal class DomainOfBlessing : Abstract.Domain, IDailyRewardSource, IRewardSource, IRewardArtifact
     {

@@ -8,7 +8,7 @@ using GenshinAssistant.Singletons;
 namespace GenshinAssistant.AppDomain.Models.Sources.Domains
 {
     /// <summary>
-    /// A <see cref="GIDomainEntity"/> that rewards Weapon Ascension materials
+    /// A <see cref="Abstract.Domain"/> that rewards Weapon Ascension materials
     /// </summary>
     internal class DomainOfForgery : Abstract.Domain, IWeeklyRewardSource, IRewardSource
     {

@@ -8,7 +8,7 @@ using GenshinAssistant.Singletons;
 namespace GenshinAssistant.AppDomain.Models.Sources.Domains
 {
     /// <summary>
-    /// A <see cref="GIDomainEntity"/> that rewards Talent Books
+    /// A <see cref="Abstract.Domain"/> that rewards Talent Books
     /// </summary>
     internal class DomainOfMastery : Abstract.Domain, IWeeklyRewardSource, IRewardSource
     {
