@@ -128,6 +128,11 @@ namespace GenshinAssistant.Views.Dialogs.Input
                 _entityCardViews.Add(entityCardView);
             }
 
+            SetAscendable(view, checks);
+        }
+
+        private void SetAscendable(View view, List<bool> checks)
+        {
             if (checks.All(x => x == true))
             {
                 view.FindViewById<TextView>(Resource.Id.label_dialog_input_ascend_insufficient_materials).SetVisible(false);
@@ -153,17 +158,7 @@ namespace GenshinAssistant.Views.Dialogs.Input
                 entityCardView.SetAmountAndRequired(available, required);
             });
 
-            TextView label = this.View?.FindViewById<TextView>(Resource.Id.label_dialog_input_ascend_insufficient_materials);
-            if (checks.All(x => x == true))
-            {
-                label?.SetVisible(false);
-                _buttonAscend?.SetEnabled(true);
-            }
-            else
-            {
-                label?.SetVisible(true).ToFont().SetTextColor(Android.Graphics.Color.IndianRed);
-                _buttonAscend?.SetEnabled(false);
-            }
+            if (View != null) SetAscendable(View, checks);
         }
 
         public void OnClick(View view)
