@@ -156,11 +156,15 @@ namespace GenshinAssistant.Tests
         {
             using var phone = new Phone();
             var names = Names(phone.Run("menu nav_main_browse_characters"));
-            var output = phone.Run(names.SelectMany(name => new[] { "menu nav_main_browse_characters", $"tap \"{name}\"", "tap \"View\"", "tab tab_layout 1", "tab tab_layout 2", "back", "back" }).ToArray());
+            var output = phone.Run(names.SelectMany(name => new[] { "menu nav_main_browse_characters", $"tap \"{name}\"", "tap \"View\"",
+                "tap layout_speaker_textview_phase4", "tap layout_speaker_textview_phase5", "tab tab_layout 1", "tab tab_layout 2", "back", "back" }).ToArray());
 
             Assert.Equal(48, names.Count);
             Assert.DoesNotContain("crash:", output);
             Assert.Equal(names.Count, output.Split("\n> tab tab_layout 2\n").Skip(1).Count(screen => screen.Split("\n> ")[0].Contains("#talent_name \"")));
+            int Atk(string screen, string view) => int.Parse(screen.Split($"#layout_speaker_textview_{view} \"")[1].Split('"')[0]);
+            Assert.All(Enumerable.Range(0, names.Count), i => Assert.True(Atk(Screen(output, "tap layout_speaker_textview_phase4", i), "maxatk")
+                < Atk(Screen(output, "tap layout_speaker_textview_phase5", i), "minatk"), names[i]));
         }
 
         [Fact]

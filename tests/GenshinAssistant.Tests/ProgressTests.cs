@@ -140,13 +140,15 @@ namespace GenshinAssistant.Tests
                 .Concat(Track("constraint_layout_talent_1", 2, 8))
                 .Concat(new[] { "back", "tap \"Copy Tracker\"", "tap toolbar_exit", "tap \"Skyward Harp\"" })
                 .Concat(Track("tracker_level", 20, 70))
-                .Concat(new[] { "tap toolbar_exit", "tap button_edit_exp", "type edittext_input 120000", "tap button_confirm",
+                .Concat(new[] { "tap toolbar_exit", "tap button_edit_exp", "type edittext_input 500000", "tap button_confirm",
                     "check switch_adventure_rank", "tap button_calculate" });
             var output = phone.Run(commands.ToArray());
 
             var copied = Screen(output, "tap \"Copy Tracker\"");
             Assert.Contains("#layout_progress_tracker_normal_value \"40\"\n    TextView #layout_progress_tracker_normal_value_remaining \"70\"", copied);
-            Assert.Contains("#view_trackable_exp_text \"EXP 120,000\"", Screen(output, "tap button_confirm", 2));
+            var exp = Screen(output, "tap button_confirm", 2);
+            Assert.Contains("#view_trackable_exp_text \"EXP 500,000\"", exp);
+            Assert.Contains("#view_trackable_1_text \"55\"", exp);
             var results = Phone.Last(output);
             Assert.Contains("== CalculatorResultsActivity", results);
             Assert.Contains("#progress_item_title \"Adventure Rank\"", results);

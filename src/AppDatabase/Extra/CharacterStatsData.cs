@@ -188,7 +188,7 @@ namespace GenshinAssistant.AppDatabase.Extra
                     new(){AscensionPhase = Phase.Two, BaseATK = 102, BaseDEF = 431, BaseHP = 5779, MaxATK = 117, MaxDEF = 496, MaxHP = 6649, Stat = 4.8f},
                     new(){AscensionPhase = Phase.Three, BaseATK = 132, BaseDEF = 557, BaseHP = 7462, MaxATK = 147, MaxDEF = 622, MaxHP = 8341, Stat = 9.6f},
                     new(){AscensionPhase = Phase.Four, BaseATK = 158, BaseDEF = 668, BaseHP = 8951, MaxATK = 174, MaxDEF = 734, MaxHP = 9838, Stat = 9.6f},
-                    new(){AscensionPhase = Phase.Five, BaseATK = 185, BaseDEF = 779, BaseHP = 10448, MaxATK = 299, MaxDEF = 846, MaxHP = 11345, Stat = 14.4f},
+                    new(){AscensionPhase = Phase.Five, BaseATK = 185, BaseDEF = 779, BaseHP = 10448, MaxATK = 200, MaxDEF = 846, MaxHP = 11345, Stat = 14.4f},
                     new(){AscensionPhase = Phase.Six, BaseATK = 211, BaseDEF = 892, BaseHP = 11954, MaxATK = 227, MaxDEF = 959, MaxHP = 12858, Stat = 19.2f},
                 }},
                 {App.GetResources().GetString(Resource.String.Jean), new List<CharacterStats>

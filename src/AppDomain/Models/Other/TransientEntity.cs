@@ -28,7 +28,7 @@ namespace GenshinAssistant.AppDomain.Models.Other
                     Singleton<GIDatabase>.Instance.TryGetArtifact(Name, out var artifact);
                     return artifact.Icon;
                 case "Material":
-                    Singleton<GIDatabase>.Instance.TryGetArtifact(Name, out var material);
+                    Singleton<GIDatabase>.Instance.TryGetMaterial(Name, out var material);
                     return material.Icon;
                 case "Enemy":
                     Singleton<GIDatabase>.Instance.TryGetEnemy(Name, out var enemy);
