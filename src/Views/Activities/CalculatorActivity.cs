@@ -152,7 +152,7 @@ namespace GenshinAssistant.Views.Activities
 
                 case Resource.Id.button_edit_exp:
                     {
-                        var dialog = InputDialog.CreateInstance("Adventure EXP", _calculator.AdventureEXP, "Current EXP", 1880200);
+                        var dialog = InputDialog.CreateInstance("Adventure EXP", _calculator.AdventureEXP, "Current EXP", AdventureEXP.AmountRequired(GIDatabase.ADVENTURE_RANK_MAX).TotalAcquired);
                         dialog.ConfirmValue += ExpDialog_ConfirmValue;
                         dialog.Exit += dialog_Exit;
                         dialog.Show(this);
